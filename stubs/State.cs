@@ -1,0 +1,198 @@
+// Stand-in for the outside web-control framework: the view-state backed property bags, settings
+// objects and collections that the project's settings and controls derive from.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace DevExpress.Web {
+	public interface IPropertiesOwner {
+		void Changed(PropertiesBase properties);
+	}
+	public interface IWebControlObject {
+		bool IsDesignMode();
+		bool IsLoading();
+		bool IsRendering();
+		void LayoutChanged();
+		void TemplatesChanged();
+	}
+
+	// A bag of values kept by key; a value equal to its default is not stored.
+	public abstract partial class StateManager : IStateManager {
+		readonly Dictionary<string, object> values = new Dictionary<string, object>();
+		bool tracking;
+
+		protected internal Dictionary<string, object> PropertyValues { get { return values; } }
+		protected internal virtual IStateManager[] GetStateManagedObjects() { return null; }
+
+		protected internal object GetObjectProperty(string key, object defaultValue) {
+			object value;
+			return values.TryGetValue(key, out value) ? value : defaultValue;
+		}
+		protected internal void SetObjectProperty(string key, object defaultValue, object value) {
+			if(Equals(value, defaultValue))
+				values.Remove(key);
+			else
+				values[key] = value;
+		}
+		protected internal string GetStringProperty(string key, string defaultValue) { return (string)GetObjectProperty(key, defaultValue); }
+		protected internal void SetStringProperty(string key, string defaultValue, string value) { SetObjectProperty(key, defaultValue, value); }
+		protected internal bool GetBoolProperty(string key, bool defaultValue) { return (bool)GetObjectProperty(key, defaultValue); }
+		protected internal void SetBoolProperty(string key, bool defaultValue, bool value) { SetObjectProperty(key, defaultValue, value); }
+		protected internal int GetIntProperty(string key, int defaultValue) { return (int)GetObjectProperty(key, defaultValue); }
+		protected internal void SetIntProperty(string key, int defaultValue, int value) { SetObjectProperty(key, defaultValue, value); }
+		protected internal decimal GetDecimalProperty(string key, decimal defaultValue) { return (decimal)GetObjectProperty(key, defaultValue); }
+		protected internal void SetDecimalProperty(string key, decimal defaultValue, decimal value) { SetObjectProperty(key, defaultValue, value); }
+		protected internal object GetEnumProperty(string key, object defaultValue) { return GetObjectProperty(key, defaultValue); }
+		protected internal void SetEnumProperty(string key, object defaultValue, object value) { SetObjectProperty(key, defaultValue, value); }
+		protected internal DevExpress.Utils.DefaultBoolean GetDefaultBooleanProperty(string key, DevExpress.Utils.DefaultBoolean defaultValue) { return (DevExpress.Utils.DefaultBoolean)GetObjectProperty(key, defaultValue); }
+		protected internal void SetDefaultBooleanProperty(string key, DevExpress.Utils.DefaultBoolean defaultValue, DevExpress.Utils.DefaultBoolean value) { SetObjectProperty(key, defaultValue, value); }
+		protected internal Unit GetUnitProperty(string key, Unit defaultValue) { return (Unit)GetObjectProperty(key, defaultValue); }
+		protected internal void SetUnitProperty(string key, Unit defaultValue, Unit value) { SetObjectProperty(key, defaultValue, value); }
+
+		bool IStateManager.IsTrackingViewState { get { return tracking; } }
+		void IStateManager.TrackViewState() {
+			tracking = true;
+			foreach(IStateManager child in GetStateManagedObjects() ?? new IStateManager[0])
+				if(child != null) child.TrackViewState();
+		}
+		object IStateManager.SaveViewState() {
+			IStateManager[] children = GetStateManagedObjects() ?? new IStateManager[0];
+			object[] childStates = new object[children.Length];
+			for(int i = 0; i < children.Length; i++)
+				childStates[i] = children[i] != null ? children[i].SaveViewState() : null;
+			return new Pair(new Dictionary<string, object>(values), childStates);
+		}
+		void IStateManager.LoadViewState(object state) {
+			Pair pair = state as Pair;
+			if(pair == null) return;
+			values.Clear();
+			foreach(KeyValuePair<string, object> entry in (Dictionary<string, object>)pair.First)
+				values[entry.Key] = entry.Value;
+			IStateManager[] children = GetStateManagedObjects() ?? new IStateManager[0];
+			object[] childStates = (object[])pair.Second;
+			for(int i = 0; i < children.Length && i < childStates.Length; i++)
+				if(children[i] != null) children[i].LoadViewState(childStates[i]);
+		}
+	}
+
+	// Settings owned by a control or another settings object; Changed tells the owner.
+	public partial class PropertiesBase : StateManager {
+		public PropertiesBase() { }
+		public PropertiesBase(IPropertiesOwner owner) { Owner = owner; }
+		public IPropertiesOwner Owner { get; private set; }
+		public virtual void Assign(PropertiesBase source) {
+			if(source == null) return;
+			foreach(KeyValuePair<string, object> entry in source.PropertyValues)
+				PropertyValues[entry.Key] = entry.Value;
+		}
+		protected internal virtual void Changed() {
+			if(Owner != null) Owner.Changed(this);
+		}
+		protected internal virtual void LayoutChanged() { Changed(); }
+		public override string ToString() { return string.Empty; }
+	}
+
+	// An item of a Collection: knows its collection and index.
+	public partial class CollectionItem : StateManager {
+		public CollectionItem() { }
+		public Collection Collection { get; internal set; }
+		public int Index {
+			get { return Collection != null ? Collection.IndexOf(this) : -1; }
+			set { if(Collection != null) Collection.Move(Index, value); }
+		}
+		public virtual void Assign(CollectionItem source) {
+			if(source == null) return;
+			foreach(KeyValuePair<string, object> entry in source.PropertyValues)
+				PropertyValues[entry.Key] = entry.Value;
+		}
+		protected internal virtual void Changed() {
+			if(Collection != null) Collection.Changed();
+		}
+		protected internal virtual void LayoutChanged() { Changed(); }
+		protected IWebControlObject Owner { get { return Collection != null ? Collection.Owner : null; } }
+		public override string ToString() { return GetType().Name; }
+	}
+
+	// A list of items that knows its owner; items learn the collection they are in.
+	public partial class Collection : StateManager, IList {
+		readonly List<CollectionItem> items = new List<CollectionItem>();
+		public Collection() { }
+		public Collection(IWebControlObject owner) { Owner = owner; }
+		public IWebControlObject Owner { get; private set; }
+		protected List<CollectionItem> Items { get { return items; } }
+		public int Count { get { return items.Count; } }
+		public CollectionItem GetItem(int index) { return items[index]; }
+		public int IndexOf(CollectionItem item) { return items.IndexOf(item); }
+		protected virtual Type GetKnownType() { return typeof(CollectionItem); }
+		protected virtual Type[] GetKnownTypes() { return new Type[] { GetKnownType() }; }
+		public void Add(CollectionItem item) { Insert(items.Count, item); }
+		public virtual void Insert(int index, CollectionItem item) {
+			if(item == null) throw new ArgumentNullException("item");
+			item.Collection = this;
+			items.Insert(index, item);
+			OnChanged();
+		}
+		public void Remove(CollectionItem item) {
+			if(items.Remove(item)) {
+				item.Collection = null;
+				OnChanged();
+			}
+		}
+		public void RemoveAt(int index) { Remove(items[index]); }
+		public virtual void Clear() {
+			foreach(CollectionItem item in items) item.Collection = null;
+			items.Clear();
+			OnChanged();
+		}
+		public void Move(int oldIndex, int newIndex) {
+			CollectionItem item = items[oldIndex];
+			items.RemoveAt(oldIndex);
+			items.Insert(Math.Max(0, Math.Min(newIndex, items.Count)), item);
+			OnChanged();
+		}
+		public virtual void Assign(Collection source) {
+			Clear();
+			foreach(CollectionItem sourceItem in source.items) {
+				CollectionItem item = (CollectionItem)Activator.CreateInstance(sourceItem.GetType());
+				item.Assign(sourceItem);
+				Add(item);
+			}
+		}
+		protected internal virtual void Changed() { OnChanged(); }
+		protected virtual void OnChanged() {
+			if(Owner != null) Owner.LayoutChanged();
+		}
+		protected internal override IStateManager[] GetStateManagedObjects() { return items.ToArray(); }
+		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+
+		object IList.this[int index] { get { return items[index]; } set { items[index] = (CollectionItem)value; ((CollectionItem)value).Collection = this; } }
+		int IList.Add(object value) { Add((CollectionItem)value); return items.Count - 1; }
+		bool IList.Contains(object value) { return items.Contains(value as CollectionItem); }
+		int IList.IndexOf(object value) { return items.IndexOf(value as CollectionItem); }
+		void IList.Insert(int index, object value) { Insert(index, (CollectionItem)value); }
+		void IList.Remove(object value) { Remove((CollectionItem)value); }
+		bool IList.IsFixedSize { get { return false; } }
+		bool IList.IsReadOnly { get { return false; } }
+		void ICollection.CopyTo(Array array, int index) { ((ICollection)items).CopyTo(array, index); }
+		bool ICollection.IsSynchronized { get { return false; } }
+		object ICollection.SyncRoot { get { return items; } }
+	}
+	public partial class Collection<T> : Collection, IEnumerable<T> where T : CollectionItem {
+		public Collection() { }
+		public Collection(IWebControlObject owner) : base(owner) { }
+		public T this[int index] { get { return (T)GetItem(index); } }
+		protected override Type GetKnownType() { return typeof(T); }
+		public void Add(T item) { base.Add(item); }
+		public void Insert(int index, T item) { base.Insert(index, item); }
+		public void Remove(T item) { base.Remove(item); }
+		public int IndexOf(T item) { return base.IndexOf(item); }
+		public bool Contains(T item) { return IndexOf(item) >= 0; }
+		public void AddRange(IEnumerable<T> items) { foreach(T item in items) Add(item); }
+		public T Find(Predicate<T> match) { foreach(T item in this) if(match(item)) return item; return null; }
+		public List<T> FindAll(Predicate<T> match) { List<T> result = new List<T>(); foreach(T item in this) if(match(item)) result.Add(item); return result; }
+		public void ForEach(Action<T> action) { foreach(T item in new List<T>(this)) action(item); }
+		IEnumerator<T> IEnumerable<T>.GetEnumerator() { foreach(CollectionItem item in Items) yield return (T)item; }
+	}
+}

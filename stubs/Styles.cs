@@ -1,0 +1,84 @@
+// Stand-in for the outside web-control framework: styles and image settings. They store what is
+// set and nothing more; themes and style rendering are not part of the stand-in.
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace DevExpress.Web {
+	public partial class AppearanceStyleBase : Style {
+		public AppearanceStyleBase() { }
+	}
+	public partial class AppearanceStyle : AppearanceStyleBase { }
+	public partial class AppearanceItemStyle : AppearanceStyle { }
+
+	// Styles of a framework button: only the base style is used.
+	public partial class ButtonControlStyles : PropertiesBase {
+		AppearanceStyle style;
+		public ButtonControlStyles(IPropertiesOwner owner) : base(owner) { }
+		public AppearanceStyle Style { get { return style ?? (style = new AppearanceStyle()); } }
+	}
+
+	public partial class SpriteProperties : PropertiesBase {
+		public SpriteProperties() { }
+		public SpriteProperties(IPropertiesOwner owner) : base(owner) { }
+		public string CssClass {
+			get { return GetStringProperty("CssClass", string.Empty); }
+			set { SetStringProperty("CssClass", string.Empty, value); Changed(); }
+		}
+		public override void Assign(PropertiesBase source) {
+			SpriteProperties properties = source as SpriteProperties;
+			if(properties != null) CssClass = properties.CssClass;
+		}
+	}
+
+	// An image: a URL, an alternate text, a size and its sprite (a CSS class).
+	public partial class ImagePropertiesBase : PropertiesBase {
+		SpriteProperties spriteProperties;
+		public ImagePropertiesBase() { }
+		public ImagePropertiesBase(IPropertiesOwner owner) : base(owner) { }
+		public string Url {
+			get { return GetStringProperty("Url", string.Empty); }
+			set { SetStringProperty("Url", string.Empty, value); Changed(); }
+		}
+		public string AlternateText {
+			get { return GetStringProperty("AlternateText", string.Empty); }
+			set { SetStringProperty("AlternateText", string.Empty, value); Changed(); }
+		}
+		public string ToolTip {
+			get { return GetStringProperty("ToolTip", string.Empty); }
+			set { SetStringProperty("ToolTip", string.Empty, value); Changed(); }
+		}
+		public Unit Width {
+			get { return GetUnitProperty("Width", Unit.Empty); }
+			set { SetUnitProperty("Width", Unit.Empty, value); Changed(); }
+		}
+		public Unit Height {
+			get { return GetUnitProperty("Height", Unit.Empty); }
+			set { SetUnitProperty("Height", Unit.Empty, value); Changed(); }
+		}
+		public SpriteProperties SpriteProperties { get { return spriteProperties ?? (spriteProperties = new SpriteProperties(this.Owner)); } }
+		public bool IsEmpty { get { return string.IsNullOrEmpty(Url) && string.IsNullOrEmpty(SpriteProperties.CssClass); } }
+		public override void Assign(PropertiesBase source) {
+			base.Assign(source);
+			ImagePropertiesBase image = source as ImagePropertiesBase;
+			if(image != null) SpriteProperties.Assign(image.SpriteProperties);
+		}
+	}
+	public partial class ImageProperties : ImagePropertiesBase {
+		public ImageProperties() { }
+		public ImageProperties(IPropertiesOwner owner) : base(owner) { }
+		public ImageProperties(string url) { Url = url; }
+	}
+	public partial class ImagePropertiesEx : ImageProperties {
+		public ImagePropertiesEx() { }
+		public ImagePropertiesEx(IPropertiesOwner owner) : base(owner) { }
+	}
+	public partial class ItemImageProperties : ImageProperties {
+		public ItemImageProperties() { }
+		public ItemImageProperties(IPropertiesOwner owner) : base(owner) { }
+	}
+	public partial class ButtonImageProperties : ImageProperties {
+		public ButtonImageProperties() { }
+		public ButtonImageProperties(IPropertiesOwner owner) : base(owner) { }
+	}
+}
