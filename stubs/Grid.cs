@@ -9,13 +9,6 @@ using DevExpress.Web.Internal;
 
 namespace DevExpress.Web {
 	public enum GridCommandButtonRenderMode { Default, Link, Image, Button }
-	public enum GridCommandButtonType {
-		Edit, New, Delete, Select, Update, Cancel, Recover, ClearFilter, ApplySearch, ClearSearch, Apply, Link,
-		ShowAdaptiveDetail, HideAdaptiveDetail, SelectCheckbox, BatchEditSaveAllChanges, BatchEditCancelAllChanges,
-		CustomizationDialogApplyButton, CustomizationDialogCloseButton, DataRowEditButton, DataRowDeleteButton,
-		DataRowRecoverButton, DataRowSelectButton, DataRowSelectEditorButton, NewRowButton, FilterRowApplyButton,
-		FilterRowClearButton, SearchPanelApplyButton, SearchPanelClearButton, ShowAdaptiveDetailButton, HideAdaptiveDetailButton
-	}
 	public enum PopupControlAdaptivityMode { Disabled, OnWindowInnerWidth, Always }
 	public enum ASPxColumnCaptionLocation { Default, Near, Top, None }
 
@@ -298,4 +291,14 @@ namespace DevExpress.Web {
 
 namespace DevExpress.Data {
 	public enum ColumnSortOrder { None, Ascending, Descending }
+}
+
+namespace DevExpress.Web.Internal {
+	public enum GridCommandButtonType {
+		Edit, New, Delete, Select, Update, Cancel, Recover, ClearFilter, ApplySearch, ClearSearch, Apply, Link,
+		ShowAdaptiveDetail, HideAdaptiveDetail, SelectCheckbox, BatchEditSaveAllChanges, BatchEditCancelAllChanges,
+		CustomizationDialogApplyButton, CustomizationDialogCloseButton, DataRowEditButton, DataRowDeleteButton,
+		DataRowRecoverButton, DataRowSelectButton, DataRowSelectEditorButton, NewRowButton, FilterRowApplyButton,
+		FilterRowClearButton, SearchPanelApplyButton, SearchPanelClearButton, ShowAdaptiveDetailButton, HideAdaptiveDetailButton
+	}
 }

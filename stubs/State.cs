@@ -5,17 +5,22 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using DevExpress.Web.Internal;
 
-namespace DevExpress.Web {
-	public interface IPropertiesOwner {
-		void Changed(PropertiesBase properties);
-	}
+namespace DevExpress.Web.Internal {
+	// What a collection and its items know of the control that owns them.
 	public interface IWebControlObject {
 		bool IsDesignMode();
 		bool IsLoading();
 		bool IsRendering();
 		void LayoutChanged();
 		void TemplatesChanged();
+	}
+}
+
+namespace DevExpress.Web {
+	public interface IPropertiesOwner {
+		void Changed(PropertiesBase properties);
 	}
 
 	// A bag of values kept by key; a value equal to its default is not stored.

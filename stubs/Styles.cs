@@ -82,3 +82,73 @@ namespace DevExpress.Web {
 		public ButtonImageProperties(IPropertiesOwner owner) : base(owner) { }
 	}
 }
+
+namespace DevExpress.Web {
+	public enum ImagePosition { Left, Right, Top, Bottom }
+	public enum AnimationType { Auto, None, Fade, Slide }
+	public enum PopupHorizontalAlign { NotSet, LeftSides, RightSides, Center, OutsideLeft, OutsideRight, WindowCenter }
+	public enum PopupVerticalAlign { NotSet, TopSides, BottomSides, Middle, Above, Below, WindowCenter }
+
+	// A border side: its colour, style and width.
+	public partial class Border {
+		public System.Drawing.Color BorderColor { get; set; }
+		public BorderStyle BorderStyle { get; set; }
+		public Unit BorderWidth { get; set; }
+	}
+	public partial class BorderWrapper : Border { }
+	public partial class BackgroundImage {
+		public string ImageUrl { get; set; }
+		public string Repeat { get; set; }
+		public string HorizontalPosition { get; set; }
+		public string VerticalPosition { get; set; }
+	}
+	// Paddings or margins of an element, each side on its own.
+	public partial class Paddings {
+		public Paddings() { }
+		public Paddings(Unit padding) { Padding = padding; }
+		public Unit Padding { get; set; }
+		public Unit PaddingLeft { get; set; }
+		public Unit PaddingTop { get; set; }
+		public Unit PaddingRight { get; set; }
+		public Unit PaddingBottom { get; set; }
+		public bool IsEmpty { get { return Padding.IsEmpty && PaddingLeft.IsEmpty && PaddingTop.IsEmpty && PaddingRight.IsEmpty && PaddingBottom.IsEmpty; } }
+	}
+	public partial class DisabledStyle : AppearanceStyleBase { }
+	public partial class LoadingPanelStyle : AppearanceStyle { }
+	public partial class HelpTextStyle : AppearanceStyleBase { }
+
+	// The styles and images of a control, stored and handed on.
+	public partial class StylesBase : PropertiesBase {
+		public StylesBase() { }
+		public StylesBase(IPropertiesOwner owner) : base(owner) { }
+	}
+	public partial class ImagesBase : PropertiesBase {
+		public ImagesBase() { }
+		public ImagesBase(IPropertiesOwner owner) : base(owner) { }
+	}
+
+	// The loading panel a control shows during a callback.
+	public partial class SettingsLoadingPanel : PropertiesBase {
+		public SettingsLoadingPanel(IPropertiesOwner owner) : base(owner) { }
+		public bool Enabled {
+			get { return GetBoolProperty("Enabled", true); }
+			set { SetBoolProperty("Enabled", true, value); Changed(); }
+		}
+		public string Text {
+			get { return GetStringProperty("Text", "Loading&hellip;"); }
+			set { SetStringProperty("Text", "Loading&hellip;", value); Changed(); }
+		}
+		public bool ShowImage {
+			get { return GetBoolProperty("ShowImage", true); }
+			set { SetBoolProperty("ShowImage", true, value); Changed(); }
+		}
+		public ImagePosition ImagePosition {
+			get { return (ImagePosition)GetEnumProperty("ImagePosition", ImagePosition.Left); }
+			set { SetEnumProperty("ImagePosition", ImagePosition.Left, value); Changed(); }
+		}
+		public int Delay {
+			get { return GetIntProperty("Delay", 300); }
+			set { SetIntProperty("Delay", 300, value); Changed(); }
+		}
+	}
+}

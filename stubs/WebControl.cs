@@ -18,17 +18,29 @@ namespace DevExpress.Utils {
 	}
 }
 
-namespace DevExpress.Web {
+namespace System.ComponentModel {
+	// Marks a property that an auto format does (or does not) copy.
 	[AttributeUsage(AttributeTargets.All)]
 	public class AutoFormatEnableAttribute : Attribute { }
 	[AttributeUsage(AttributeTargets.All)]
 	public class AutoFormatDisableAttribute : Attribute { }
+}
+
+namespace DevExpress.Web {
 	[AttributeUsage(AttributeTargets.Class)]
 	public class DXWebToolboxItemAttribute : Attribute {
 		public DXWebToolboxItemAttribute(bool visible) { Visible = visible; }
 		public bool Visible { get; private set; }
 	}
 	public class ToolboxBitmapAccess { }
+	public enum CheckState { Checked, Unchecked, Indeterminate }
+	// Names of the design-time assemblies that attributes point at.
+	public static class AssemblyInfo {
+		public const string SRAssemblyWebDesign = "Web.Design";
+		public const string SRAssemblyBootstrapDesign = "Web.Bootstrap.Design";
+		public const string SRAssemblyWebBootstrapDesignFull = "Web.Bootstrap.Design, Culture=neutral";
+		public const string DXTabBootstrap = "Bootstrap Controls";
+	}
 
 	// The shared life cycle: EnsureChildControls builds the hierarchy (CreateControlHierarchy),
 	// rendering prepares it (PrepareControlHierarchy) and writes the root tag, when there is one,
@@ -63,9 +75,98 @@ namespace DevExpress.Web {
 		}
 	}
 
-	// A web control of the framework: settings in view state, a client object created by script.
-	public partial class ASPxWebControl : HierarchyWebControl, IPropertiesOwner, IWebControlObject {
+	// A web control of the framework: settings in view state, a client object created by script,
+	// callbacks and posted data routed to overridable methods.
+	public partial class ASPxWebControl : HierarchyWebControl, IPropertiesOwner, IWebControlObject, ICallbackEventHandler, IPostBackDataHandler {
+		protected internal static readonly object EventCustomJsProperties = new object();
+		protected internal static readonly object EventBeforeGetCallbackResult = new object();
+		readonly List<string> includeScripts = new List<string>();
+		readonly Dictionary<string, string> scriptBlocks = new Dictionary<string, string>();
+		ClientSideEventsBase clientSideEvents;
+		Dictionary<string, object> jsProperties;
 		public ASPxWebControl() { }
+
+		protected virtual Type GetLicenseType() { return GetType(); }
+		protected virtual string GetControlDesignerType() { return string.Empty; }
+		protected virtual Type GetResourceType() { return GetType(); }
+		protected virtual string GetResourceImagePath() { return string.Empty; }
+
+		public virtual bool ClientVisible {
+			get { return GetBoolProperty("ClientVisible", true); }
+			set { SetBoolProperty("ClientVisible", true, value); }
+		}
+		public bool IsClientVisible() { return Visible && ClientVisible; }
+		public virtual bool ClientEnabled {
+			get { return GetBoolProperty("ClientEnabled", true); }
+			set { SetBoolProperty("ClientEnabled", true, value); }
+		}
+		public virtual bool IsEnabled() { return Enabled && ClientEnabled; }
+		public bool EncodeHtml {
+			get { return GetBoolProperty("EncodeHtml", true); }
+			set { SetBoolProperty("EncodeHtml", true, value); }
+		}
+		public bool RightToLeft {
+			get { return GetBoolProperty("RightToLeft", false); }
+			set { SetBoolProperty("RightToLeft", false, value); }
+		}
+		public bool IsRightToLeft() { return RightToLeft; }
+		public bool AccessibilityCompliant {
+			get { return GetBoolProperty("AccessibilityCompliant", false); }
+			set { SetBoolProperty("AccessibilityCompliant", false, value); }
+		}
+		public bool IsAccessibilityCompliant() { return AccessibilityCompliant; }
+		public bool IsAccessibilityCompliantRender() { return AccessibilityCompliant; }
+
+		// Scripts and style sheets: their names are kept; the stand-in writes no client files.
+		protected internal IList<string> IncludeScripts { get { return includeScripts; } }
+		protected virtual void RegisterIncludeScripts() { }
+		public virtual void RegisterStyleSheets() { }
+		protected void RegisterIncludeScript(Type type, string resourceName) { RegisterIncludeScript(type, resourceName, true); }
+		protected void RegisterIncludeScript(Type type, string resourceName, bool needRegister) {
+			if(needRegister && !includeScripts.Contains(resourceName)) includeScripts.Add(resourceName);
+		}
+		protected void RegisterScriptBlock(string key, string script) { scriptBlocks[key] = script; }
+		protected virtual bool IsStateIncludeScriptEnabled() { return IsScriptEnabled(); }
+		protected bool IsScriptEnabled() { return !DesignMode; }
+		protected virtual bool HasFunctionalityScripts() { return true; }
+		protected virtual bool NeedRenderStylesInStartupScript() { return false; }
+		protected virtual void EnsurePreRender() { }
+		protected override void OnPreRender(EventArgs e) {
+			base.OnPreRender(e);
+			EnsurePreRender();
+			RegisterIncludeScripts();
+			RegisterStyleSheets();
+			if(Page != null) Page.RegisterRequiresPostBack(this);
+		}
+
+		// The client object: its client-side event handlers and custom properties.
+		protected ClientSideEventsBase ClientSideEventsInternal { get { return clientSideEvents ?? (clientSideEvents = CreateClientSideEvents()); } }
+		protected virtual ClientSideEventsBase CreateClientSideEvents() { return new ClientSideEvents(this); }
+		protected Dictionary<string, object> JSPropertiesInternal { get { return jsProperties ?? (jsProperties = new Dictionary<string, object>()); } }
+		public virtual bool IsClientSideAPIEnabled() { return true; }
+		protected virtual bool IsServerSideEventsAssigned() { return false; }
+		protected virtual string GetStartupScript() { return string.Empty; }
+		protected virtual bool HasLoadingPanel() { return false; }
+		protected virtual bool HasLoadingDiv() { return false; }
+		protected internal virtual bool IsCallBacksEnabled() { return false; }
+		protected internal virtual bool IsCallbackAnimationEnabled() { return false; }
+		protected internal virtual bool IsAdaptivityEnabled() { return false; }
+		protected internal virtual bool IsSwipeGesturesEnabled() { return false; }
+		protected internal virtual bool IsSwipeGesturesDisabled() { return false; }
+
+		// A callback: RaiseCallbackEvent receives the client's argument, GetCallbackResult answers.
+		protected virtual void RaiseCallbackEvent(string eventArgument) { }
+		protected virtual object GetCallbackResult() { return null; }
+		void ICallbackEventHandler.RaiseCallbackEvent(string eventArgument) { RaiseCallbackEvent(eventArgument); }
+		string ICallbackEventHandler.GetCallbackResult() {
+			object result = GetCallbackResult();
+			return result as string ?? (result == null ? string.Empty : HtmlConvertor.ToJSON(result));
+		}
+		// Posted data: LoadPostData reads the form, RaisePostDataChangedEvent reports a change.
+		protected virtual bool LoadPostData(System.Collections.Specialized.NameValueCollection postCollection) { return false; }
+		protected virtual void RaisePostDataChangedEvent() { }
+		bool IPostBackDataHandler.LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection) { return LoadPostData(postCollection); }
+		void IPostBackDataHandler.RaisePostDataChangedEvent() { RaisePostDataChangedEvent(); }
 		protected internal string ClientInstanceNameInternal {
 			get { return (string)ViewState["ClientInstanceName"] ?? string.Empty; }
 			set { ViewState["ClientInstanceName"] = value; }
@@ -112,6 +213,10 @@ namespace DevExpress.Web {
 				stb.AppendFormat("var dxo = new {0}('{1}');\n", GetClientObjectClassName(), ClientID);
 				stb.AppendFormat("dxo.clientName = '{0}';\n", clientName);
 				GetCreateClientObjectPropertiesScript(stb, "dxo", clientName);
+				foreach(KeyValuePair<string, string> handler in ClientSideEventsInternal.GetAssignedHandlers())
+					stb.AppendFormat("dxo.{0}.AddHandler({1});\n", handler.Key, handler.Value);
+				if(jsProperties != null && jsProperties.Count > 0)
+					stb.AppendFormat("dxo.cp = {0};\n", HtmlConvertor.ToJSON(jsProperties));
 			}
 			stb.Append(GetPostponedStartupScript());
 			return stb.ToString();
@@ -142,10 +247,6 @@ namespace DevExpress.Web {
 			get { return GetStringProperty("DataMember", string.Empty); }
 			set { SetStringProperty("DataMember", string.Empty, value); }
 		}
-		protected internal bool EncodeHtml {
-			get { return GetBoolProperty("EncodeHtml", true); }
-			set { SetBoolProperty("EncodeHtml", true, value); }
-		}
 		public override void DataBind() {
 			OnDataBinding(EventArgs.Empty);
 			PerformDataBinding(DataUtils.GetDataSourceItems(this));
@@ -156,6 +257,9 @@ namespace DevExpress.Web {
 }
 
 namespace DevExpress.Web.Internal {
+	// A control whose markup is written by its render controls alone, with no extra wrappers.
+	public interface ISimpleRenderControl { }
+
 	// The framework's licence check: no licence is installed for this stand-in, so it always refuses.
 	public static class LicenseUtils {
 		public static void ValidateLicense(Type type) {
