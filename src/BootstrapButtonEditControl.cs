@@ -130,7 +130,7 @@ namespace DevExpress.Web.Bootstrap {
 			bool showErrorImage = (ButtonEdit.DesignMode && ButtonEdit.ShowErrorFrame) || !ButtonEdit.IsValid;
 			if(ButtonEdit.IsErrorFrameRequired) {
 				if(showErrorImage) {
-					if(BootstrapRenderUtils.BootstrapMode > BootstrapModes.Version3) {
+					if(BootstrapRenderUtils.BootstrapMode > BootstrapMode.Bootstrap3) {
 						BootstrapRenderUtils.SetRenderElement(InputControl, BootstrapRenderElement.InvalidFormControl);
 						BootstrapRenderUtils.SetRenderElement(FeedbackControl, BootstrapRenderElement.InvalidFeedback);
 					} else {

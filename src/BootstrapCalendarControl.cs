@@ -175,7 +175,7 @@ namespace DevExpress.Web.Bootstrap {
 					if(isValid) {
 						// Bootstrap 4 and later mark the control and feedback element as invalid;
 						// Bootstrap 3 sets the error state on the root instead.
-						if(BootstrapRenderUtils.BootstrapMode > BootstrapMode.V3) {
+						if(BootstrapRenderUtils.BootstrapMode > BootstrapMode.Bootstrap3) {
 							BootstrapRenderUtils.SetRenderElement(CalendarContainer, BootstrapRenderElement.InvalidFormControl);
 							BootstrapRenderUtils.SetRenderElement(FeedbackControl, BootstrapRenderElement.InvalidFeedback);
 						}

@@ -158,12 +158,12 @@ namespace DevExpress.Web.Bootstrap {
 		/// <summary>
 		/// Whenever the drop-down style changes, the data security mode is recomputed here, so the
 		/// hidden DataSecurityMode setter is overridden by the next style change.
-		/// DropDownStyle.DropDown gives Strict and every other style gives Default.
+		/// DropDownStyle.DropDownList gives Strict and every other style gives Default.
 		/// </summary>
 		protected override void OnDropDownStyleChanged() {
 			// DropDownStyleInternal is read rather than the public DropDownStyle, so the value the
 			// base class has just stored decides the mode.
-			base.DataSecurityMode = this.DropDownStyleInternal == DropDownStyle.DropDown ? DataSecurityMode.Strict : DataSecurityMode.Default;
+			base.DataSecurityMode = this.DropDownStyleInternal == DropDownStyle.DropDownList ? DataSecurityMode.Strict : DataSecurityMode.Default;
 		}
 
 		#region Hidden properties

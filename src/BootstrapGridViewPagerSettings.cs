@@ -72,7 +72,7 @@ namespace DevExpress.Web.Bootstrap {
 		/// when code goes through this type; a call through an ASPxGridViewPagerSettings reference
 		/// reaches the base setter directly.
 		/// </summary>
-		[DefaultValue(GridViewPagerMode.NextPrev), DevExpressWebBootstrapLocalizedDescription("BootstrapGridViewPagerSettingsMode"), NotifyParentProperty(true), AutoFormatDisable]
+		[DefaultValue(GridViewPagerMode.ShowPager), DevExpressWebBootstrapLocalizedDescription("BootstrapGridViewPagerSettingsMode"), NotifyParentProperty(true), AutoFormatDisable]
 		public new GridViewPagerMode Mode {
 			get { return base.Mode; }
 			set {

@@ -134,7 +134,7 @@ namespace DevExpress.Web.Bootstrap {
 					// Bootstrap 4+ drop-down items use the drop-down checkbox element; all other
 					// cases render as a list-group checkbox item.
 					BootstrapRenderUtils.SetRenderElement(CheckControl, IsDropDownMenuItem && BootstrapRenderUtils.BootstrapMode > BootstrapMode.Bootstrap3 ?
-						BootstrapRenderElement.DropDownMenuCheckBox : BootstrapRenderElement.ListGroupItem, BootstrapRenderElement.CheckBox);
+						BootstrapRenderElement.DropDownItem : BootstrapRenderElement.ListGroupItem, BootstrapRenderElement.CheckBox);
 				}
 				if(CheckInputControl != null) {
 					BootstrapRenderUtils.SetRenderElement(CheckInputControl, BootstrapRenderElement.FormCheckInput);

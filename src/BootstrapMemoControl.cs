@@ -75,7 +75,7 @@ namespace DevExpress.Web.Bootstrap {
 				if(showErrorImage) {
 					// Bootstrap 4 and newer styles the textarea and feedback as invalid; version 3
 					// sets an error state on the root.
-					if(BootstrapRenderUtils.BootstrapMode > BootstrapModes.Version3) {
+					if(BootstrapRenderUtils.BootstrapMode > BootstrapMode.Bootstrap3) {
 						BootstrapRenderUtils.SetRenderElement(TextAreaControl, BootstrapRenderElement.InvalidFormControl);
 						BootstrapRenderUtils.SetRenderElement(FeedbackControl, BootstrapRenderElement.InvalidFeedback);
 					} else {

@@ -314,7 +314,7 @@ namespace DevExpress.Web.Bootstrap {
 		protected override TokenCollection CreateTokens() {
 			return new BootstrapTagCollection(this);
 		}
-		protected override ValidationSettings CreateValidationSettings() {
+		protected override DevExpress.Web.ValidationSettings CreateValidationSettings() {
 			return BootstrapEditorValidationSettings.CreateBootstrapValidationSettings(Owner);
 		}
 		protected override TextEditHelpTextSettings CreateHelpTextSettings() {

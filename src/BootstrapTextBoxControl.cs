@@ -74,7 +74,7 @@ namespace DevExpress.Web.Bootstrap {
 				if (showErrorImage) {
 					// Newer Bootstrap marks the input and feedback elements as invalid; version 3
 					// and older marks the whole root with an error state instead.
-					if(BootstrapRenderUtils.BootstrapMode > BootstrapModes.Version3) {
+					if(BootstrapRenderUtils.BootstrapMode > BootstrapMode.Bootstrap3) {
 						BootstrapRenderUtils.SetRenderElement(InputControl, BootstrapRenderElement.InvalidFormControl);
 						BootstrapRenderUtils.SetRenderElement(FeedbackControl, BootstrapRenderElement.InvalidFeedback);
 					} else {

@@ -108,7 +108,7 @@ namespace DevExpress.Web.Bootstrap {
 		{
 			return new BootstrapTextEditHelpSettings(this);
 		}
-		protected override DevExpress.Web.Internal.CaptionSettingsBase CreateCaptionSettings() {
+		protected override CaptionSettingsBase CreateCaptionSettings() {
 			return new BootstrapEditorCaptionSettings(this);
 		}
 		protected override EditButtonCollection CreateButtons()

@@ -44,7 +44,7 @@ namespace DevExpress.Web {
 			names.AddRange(new[] { "BeginCallback", "EndCallback", "CallbackError" });
 		}
 	}
-	public partial class EditClientSideEvents : CallbackClientSideEventsBase {
+	public partial class EditClientSideEvents : EditClientSideEventsBase {
 		public EditClientSideEvents() { }
 		public EditClientSideEvents(IPropertiesOwner owner) : base(owner) { }
 		public string Validation { get { return GetEventHandler("Validation"); } set { SetEventHandler("Validation", value); } }

@@ -29,7 +29,7 @@ namespace DevExpress.Web {
 		bool tracking;
 
 		protected internal Dictionary<string, object> PropertyValues { get { return values; } }
-		protected internal virtual IStateManager[] GetStateManagedObjects() { return null; }
+		protected virtual IStateManager[] GetStateManagedObjects() { return null; }
 
 		protected internal object GetObjectProperty(string key, object defaultValue) {
 			object value;
@@ -137,6 +137,7 @@ namespace DevExpress.Web {
 			if(item == null) throw new ArgumentNullException("item");
 			item.Collection = this;
 			items.Insert(index, item);
+			OnInsertComplete(index, item);
 			OnChanged();
 		}
 		public void Remove(CollectionItem item) {
@@ -166,10 +167,11 @@ namespace DevExpress.Web {
 			}
 		}
 		protected internal virtual void Changed() { OnChanged(); }
+		protected virtual void OnInsertComplete(int index, object value) { }
 		protected virtual void OnChanged() {
 			if(Owner != null) Owner.LayoutChanged();
 		}
-		protected internal override IStateManager[] GetStateManagedObjects() { return items.ToArray(); }
+		protected override IStateManager[] GetStateManagedObjects() { return items.ToArray(); }
 		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
 
 		object IList.this[int index] { get { return items[index]; } set { items[index] = (CollectionItem)value; ((CollectionItem)value).Collection = this; } }

@@ -17,12 +17,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 namespace DevExpress.Web {
-	// A piece of script written into JSON as it is, not as a string.
-	public class JSONScriptValue {
-		public JSONScriptValue(string script) { Script = script; }
-		public string Script { get; private set; }
-		public override string ToString() { return Script; }
-	}
 	// Reads a comma-separated list as a string array and writes it back.
 	public class StringListConverter : TypeConverter {
 		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) {
@@ -47,6 +41,34 @@ namespace DevExpress.Web {
 }
 
 namespace DevExpress.Web.Internal {
+	// A piece of script written into JSON as it is, not as a string.
+	public partial class JSONScriptValue {
+		public JSONScriptValue(string script) { JSScript = script; }
+		public string JSScript { get; private set; }
+		public override string ToString() { return JSScript; }
+	}
+
+	// The web resources (scripts and style sheets) a page needs: their names are kept per page,
+	// and their URLs name the resource; the stand-in serves no resource files.
+	public static partial class ResourceManager {
+		const string ScriptsKey = "ResourceManager.Scripts", CssKey = "ResourceManager.Css";
+		static void Register(Page page, string key, string resourceName) {
+			if(page == null) return;
+			List<string> names = page.Items[key] as List<string>;
+			if(names == null) page.Items[key] = names = new List<string>();
+			if(!names.Contains(resourceName)) names.Add(resourceName);
+		}
+		public static void RegisterScriptResource(Page page, Type type, string resourceName) { Register(page, ScriptsKey, resourceName); }
+		public static void RegisterCssResource(Page page, Type type, string resourceName) { Register(page, CssKey, resourceName); }
+		public static IList<string> GetRegisteredScripts(Page page) { return (page != null ? page.Items[ScriptsKey] as List<string> : null) ?? new List<string>(); }
+		public static string GetResourceUrl(Page page, Type type, string resourceName) {
+			return "DXR.axd?r=" + HttpUtility.UrlEncode(resourceName);
+		}
+		public static string ResolveClientUrl(Control control, string url) {
+			return control != null ? control.ResolveClientUrl(url) : url;
+		}
+	}
+
 	public static partial class RenderUtils {
 		public static WebControl CreateWebControl(HtmlTextWriterTag tag) { return new WebControl(tag); }
 		public static WebControl CreateDiv() { return CreateWebControl(HtmlTextWriterTag.Div); }
@@ -104,8 +126,10 @@ namespace DevExpress.Web.Internal {
 		// Copies the identity, classes, styles and attributes of a control onto the one that renders it.
 		public static void AssignAttributes(WebControl source, WebControl destination) {
 			if(source == null || destination == null || source == destination) return;
-			if(!string.IsNullOrEmpty(source.ID))
-				destination.ID = source.ClientID;
+			if(!string.IsNullOrEmpty(source.ID)) {
+				destination.ID = null;
+				destination.Attributes["id"] = source.ClientID;
+			}
 			destination.CssClass = CombineCssClasses(destination.CssClass, source.CssClass);
 			foreach(string key in source.Style.Keys)
 				destination.Style[key] = source.Style[key];
@@ -129,6 +153,13 @@ namespace DevExpress.Web.Internal {
 		}
 		public static string CheckEmptyRenderText(string text) {
 			return string.IsNullOrEmpty(text) ? "&nbsp;" : text;
+		}
+	}
+
+	// The render helpers that controls call as methods of their own.
+	public static partial class WebControlExtensions {
+		public static void AppendDefaultDXClassName(this WebControl control, string className) {
+			RenderUtils.AppendDefaultDXClassName(control, className);
 		}
 	}
 
@@ -166,7 +197,7 @@ namespace DevExpress.Web.Internal {
 		public static string ToScript(object value) { return ToJSON(value); }
 		static void WriteJSON(StringBuilder sb, object value) {
 			if(value == null || value is DBNull) { sb.Append("null"); return; }
-			if(value is JSONScriptValue) { sb.Append(((JSONScriptValue)value).Script); return; }
+			if(value is JSONScriptValue) { sb.Append(((JSONScriptValue)value).JSScript); return; }
 			if(value is bool) { sb.Append((bool)value ? "true" : "false"); return; }
 			if(value is string || value is char || value is Guid) { WriteString(sb, value.ToString()); return; }
 			if(value is Enum) { WriteString(sb, value.ToString()); return; }
@@ -177,6 +208,18 @@ namespace DevExpress.Web.Internal {
 			}
 			if(value is IConvertible && IsNumber(value)) { sb.Append(Convert.ToString(value, CultureInfo.InvariantCulture)); return; }
 			if(value is Unit) { WriteString(sb, value.ToString()); return; }
+			IJSONCustomObject customObject = value as IJSONCustomObject;
+			if(customObject != null) {
+				sb.Append('{');
+				for(int i = 0; i < customObject.PropertiesCount; i++) {
+					if(i > 0) sb.Append(',');
+					WriteString(sb, customObject.GetPropertyName(i));
+					sb.Append(':');
+					WriteJSON(sb, customObject.GetPropertyValue(i));
+				}
+				sb.Append('}');
+				return;
+			}
 			IDictionary dictionary = value as IDictionary;
 			if(dictionary != null) {
 				sb.Append('{');

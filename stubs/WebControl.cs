@@ -34,6 +34,17 @@ namespace DevExpress.Web {
 	}
 	public class ToolboxBitmapAccess { }
 	public enum CheckState { Checked, Unchecked, Indeterminate }
+	// The framework's own web.config section (devExpress/settings).
+	public partial class SettingsConfigurationSection : System.Configuration.ConfigurationSection {
+		[System.Configuration.ConfigurationProperty("bootstrapMode", DefaultValue = "")]
+		public string BootstrapMode {
+			get { return (string)this["bootstrapMode"]; }
+			set { this["bootstrapMode"] = value; }
+		}
+		public static SettingsConfigurationSection Get() {
+			return System.Configuration.ConfigurationManager.GetSection("devExpress/settings") as SettingsConfigurationSection;
+		}
+	}
 	// Names of the design-time assemblies that attributes point at.
 	public static class AssemblyInfo {
 		public const string SRAssemblyWebDesign = "Web.Design";
@@ -45,16 +56,15 @@ namespace DevExpress.Web {
 	// The shared life cycle: EnsureChildControls builds the hierarchy (CreateControlHierarchy),
 	// rendering prepares it (PrepareControlHierarchy) and writes the root tag, when there is one,
 	// around the children.
-	public abstract partial class HierarchyWebControl : WebControl {
-		protected HierarchyWebControl() { }
-		protected HierarchyWebControl(HtmlTextWriterTag tag) : base(tag) { }
+	public abstract partial class ASPxWebControlBase : WebControl {
+		protected ASPxWebControlBase() { }
+		protected ASPxWebControlBase(HtmlTextWriterTag tag) : base(tag) { }
 		public new bool DesignMode { get { return Site != null && Site.DesignMode; } }
 		protected virtual bool HasRootTag() { return false; }
 		protected virtual void ClearControlFields() { }
 		protected virtual void CreateControlHierarchy() { }
 		protected virtual void PrepareControlHierarchy() { }
 		protected override void CreateChildControls() {
-			Controls.Clear();
 			ClearControlFields();
 			CreateControlHierarchy();
 		}
@@ -76,8 +86,9 @@ namespace DevExpress.Web {
 	}
 
 	// A web control of the framework: settings in view state, a client object created by script,
-	// callbacks and posted data routed to overridable methods.
-	public partial class ASPxWebControl : HierarchyWebControl, IPropertiesOwner, IWebControlObject, ICallbackEventHandler, IPostBackDataHandler {
+	// callbacks and posted data routed to overridable methods. It names its render controls, whose
+	// ids start with its own.
+	public partial class ASPxWebControl : ASPxWebControlBase, INamingContainer, IPropertiesOwner, IWebControlObject, ICallbackEventHandler, IPostBackDataHandler {
 		protected internal static readonly object EventCustomJsProperties = new object();
 		protected internal static readonly object EventBeforeGetCallbackResult = new object();
 		readonly List<string> includeScripts = new List<string>();
@@ -101,15 +112,20 @@ namespace DevExpress.Web {
 			set { SetBoolProperty("ClientEnabled", true, value); }
 		}
 		public virtual bool IsEnabled() { return Enabled && ClientEnabled; }
-		public bool EncodeHtml {
+		public virtual bool EncodeHtml {
 			get { return GetBoolProperty("EncodeHtml", true); }
 			set { SetBoolProperty("EncodeHtml", true, value); }
 		}
-		public bool RightToLeft {
-			get { return GetBoolProperty("RightToLeft", false); }
-			set { SetBoolProperty("RightToLeft", false, value); }
+		public DevExpress.Utils.DefaultBoolean RightToLeft {
+			get { return RightToLeftInternal; }
+			set { RightToLeftInternal = value; }
 		}
-		public bool IsRightToLeft() { return RightToLeft; }
+		// Right to left as a three-state setting: only True turns it on.
+		protected internal DevExpress.Utils.DefaultBoolean RightToLeftInternal {
+			get { return (DevExpress.Utils.DefaultBoolean)GetObjectProperty("RightToLeft", DevExpress.Utils.DefaultBoolean.Default); }
+			set { SetObjectProperty("RightToLeft", DevExpress.Utils.DefaultBoolean.Default, value); }
+		}
+		public bool IsRightToLeft() { return RightToLeftInternal == DevExpress.Utils.DefaultBoolean.True; }
 		public bool AccessibilityCompliant {
 			get { return GetBoolProperty("AccessibilityCompliant", false); }
 			set { SetBoolProperty("AccessibilityCompliant", false, value); }
@@ -186,6 +202,37 @@ namespace DevExpress.Web {
 		protected internal decimal GetDecimalProperty(string key, decimal defaultValue) { return (decimal)GetObjectProperty(key, defaultValue); }
 		protected internal void SetDecimalProperty(string key, decimal defaultValue, decimal value) { SetObjectProperty(key, defaultValue, value); }
 
+		// Settings objects of the control whose state is kept with the control's view state.
+		protected virtual IStateManager[] GetStateManagedObjects() { return new IStateManager[0]; }
+		protected override void TrackViewState() {
+			base.TrackViewState();
+			foreach(IStateManager child in GetStateManagedObjects() ?? new IStateManager[0])
+				if(child != null) child.TrackViewState();
+		}
+		protected override object SaveViewState() {
+			IStateManager[] children = GetStateManagedObjects() ?? new IStateManager[0];
+			object[] childStates = new object[children.Length];
+			bool hasChildState = false;
+			for(int i = 0; i < children.Length; i++) {
+				childStates[i] = children[i] != null ? children[i].SaveViewState() : null;
+				hasChildState |= childStates[i] != null;
+			}
+			object baseState = base.SaveViewState();
+			return baseState == null && !hasChildState ? null : new Pair(baseState, childStates);
+		}
+		protected override void LoadViewState(object savedState) {
+			Pair pair = savedState as Pair;
+			if(pair == null) {
+				base.LoadViewState(savedState);
+				return;
+			}
+			base.LoadViewState(pair.First);
+			IStateManager[] children = GetStateManagedObjects() ?? new IStateManager[0];
+			object[] childStates = (object[])pair.Second;
+			for(int i = 0; i < children.Length && i < childStates.Length; i++)
+				if(children[i] != null && childStates[i] != null) children[i].LoadViewState(childStates[i]);
+		}
+
 		void IPropertiesOwner.Changed(PropertiesBase properties) { LayoutChanged(); }
 		public virtual void LayoutChanged() { ResetControlHierarchy(); }
 		public virtual void TemplatesChanged() { LayoutChanged(); }
@@ -196,9 +243,12 @@ namespace DevExpress.Web {
 		protected virtual string GetClientObjectClassName() { return string.Empty; }
 		protected virtual bool HasClientInitialization() { return !string.IsNullOrEmpty(GetClientObjectClassName()); }
 		protected virtual void GetCreateClientObjectProperties(IDictionary properties) { }
+		// Properties of the client object that carry the bound data.
+		protected virtual void GetCreateClientObjectData(IDictionary properties) { }
 		protected virtual void GetCreateClientObjectPropertiesScript(StringBuilder stb, string localVarName, string clientName) {
 			Hashtable properties = new Hashtable();
 			GetCreateClientObjectProperties(properties);
+			GetCreateClientObjectData(properties);
 			List<string> keys = new List<string>();
 			foreach(object key in properties.Keys) keys.Add((string)key);
 			keys.Sort(StringComparer.Ordinal);
@@ -231,7 +281,7 @@ namespace DevExpress.Web {
 	}
 
 	// A render control of the framework: part of a control's hierarchy, no client object of its own.
-	public partial class ASPxInternalWebControl : HierarchyWebControl {
+	public partial class ASPxInternalWebControl : ASPxWebControlBase {
 		public ASPxInternalWebControl() { }
 		public ASPxInternalWebControl(HtmlTextWriterTag tag) : base(tag) { }
 	}
@@ -247,12 +297,18 @@ namespace DevExpress.Web {
 			get { return GetStringProperty("DataMember", string.Empty); }
 			set { SetStringProperty("DataMember", string.Empty, value); }
 		}
+		bool bound;
+		// True once DataBind has handed the data source to PerformDataBinding.
+		protected internal bool Bound { get { return bound; } }
+		// Raises DataBinding (the page's handlers run first), then hands the items of the data
+		// source to PerformDataBinding.
 		public override void DataBind() {
 			OnDataBinding(EventArgs.Empty);
-			PerformDataBinding(DataUtils.GetDataSourceItems(this));
+			PerformDataBinding(string.Empty, DataUtils.GetDataSourceItems(this));
+			bound = true;
 			ResetControlHierarchy();
 		}
-		protected virtual void PerformDataBinding(IEnumerable data) { }
+		protected internal virtual void PerformDataBinding(string dataHelperName, IEnumerable data) { }
 	}
 }
 

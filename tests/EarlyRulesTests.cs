@@ -37,7 +37,7 @@ namespace Tests {
 			table.Rows.Add("<b>", new DateTime(1970, 1, 1, 0, 0, 1, DateTimeKind.Utc));
 			var helper = new BootstrapWidgetDataHelper(new ASPxDataWebControl());
 			helper.PerformDataBinding(table.DefaultView);
-			string json = helper.JsonData.Script;
+			string json = helper.JsonData.JSScript;
 			Assert.Contains("\"name\":\"&lt;b&gt;\"", json);
 			Assert.Contains("\"day\":\"(new Date(1000)).toJSON()\"", json);
 		}

@@ -67,7 +67,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
             base.PrepareControlHierarchy();
             // The badge render element is applied only when the Bootstrap mode is later than
             // V4alpha.
-            if(BadgeControl != null && BootstrapRenderUtils.BootstrapMode > BootstrapMode.V4alpha)
+            if(BadgeControl != null && BootstrapRenderUtils.BootstrapMode > BootstrapMode.Bootstrap3)
                 BootstrapRenderUtils.SetRenderElement(BadgeControl, BootstrapRenderElement.Badge, BootstrapRenderOption.Default, true);
             if(SelectAllCheckbox != null)
                 RenderUtils.AppendDefaultDXClassName(SelectAllCheckbox, "dxbs-cmd-cb");

@@ -259,7 +259,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 
 			if(CheckBox != null) {
 				RenderUtils.AppendDefaultDXClassName(CheckBox, "dxbs-cmd-cb");
-				CheckBox.Attributes["data-toggle"] = BootstrapGridViewRenderHelper.CommandToggles[GridCommandButtonType.SelectCheckbox];
+				CheckBox.Attributes["data-toggle"] = BootstrapGridViewRenderHelper.CommandToggles[GridCommandButtonType.DataRowSelectEditorButton];
 			}
 		}
 		protected virtual void CreateInlineEditUpdateCancelButtons() {

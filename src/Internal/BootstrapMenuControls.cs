@@ -95,8 +95,8 @@ namespace DevExpress.Web.Bootstrap.Internal {
 			}
 		}
 		protected virtual bool IsDropDownMenuItem {
-			// Only in a Bootstrap mode above Basic are non-root items rendered as dropdown items.
-			get { return BootstrapRenderUtils.BootstrapMode > BootstrapMode.Basic && !ParentItem.IsRootItem; }
+			// Only in a Bootstrap mode above Bootstrap3 are non-root items rendered as dropdown items.
+			get { return BootstrapRenderUtils.BootstrapMode > BootstrapMode.Bootstrap3 && !ParentItem.IsRootItem; }
 		}
 	}
 	public class BootstrapMainMenuListControl : BootstrapMenuListControl {

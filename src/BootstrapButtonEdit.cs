@@ -1,0 +1,121 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Web.UI;
+using DevExpress.Utils;
+using DevExpress.Web.Bootstrap.Internal;
+using DevExpress.Web.Internal;
+
+namespace DevExpress.Web.Bootstrap {
+	/// <summary>
+	/// A Bootstrap button editor: a form-control input in an input group with its custom buttons
+	/// on the left and right, an optional clear button, caption and error frame.
+	/// </summary>
+	[
+	DXWebToolboxItem(true),
+	LicenseProvider(typeof(BootstrapLicenseProvider)),
+	ToolboxTabName("DX.17.2: Bootstrap Controls")
+	]
+	public class BootstrapButtonEdit : ASPxButtonEdit, ISimpleRenderControl, IBootstrapEditorCssClassesOwner {
+		protected internal const string BSButtonEditScriptResourceName = "DevExpress.Web.Bootstrap.Scripts.ButtonEdit.js";
+		BootstrapButtonEditCssClasses cssClasses;
+		public BootstrapButtonEdit() {
+			LicenseUtils.ValidateLicense(typeof(BootstrapButtonEdit));
+		}
+		protected override Type GetLicenseType() {
+			return typeof(BootstrapButtonEdit);
+		}
+		[Category("Appearance"), PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), AutoFormatEnable]
+		public virtual BootstrapButtonEditCssClasses CssClasses {
+			get {
+				if(cssClasses == null)
+					cssClasses = new BootstrapButtonEditCssClasses(this);
+				return cssClasses;
+			}
+		}
+		protected internal new BootstrapButtonEditProperties Properties {
+			get { return (BootstrapButtonEditProperties)base.Properties; }
+		}
+		protected override EditPropertiesBase CreateProperties() {
+			return new BootstrapButtonEditProperties(this);
+		}
+		[Category("Settings"), PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), AutoFormatEnable]
+		public new BootstrapEditorCaptionSettings CaptionSettings {
+			get { return Properties.CaptionSettings; }
+		}
+		[Category("Validation"), PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), AutoFormatEnable]
+		public new BootstrapEditorValidationSettings ValidationSettings {
+			get { return (BootstrapEditorValidationSettings)base.ValidationSettings; }
+		}
+		[Category("Settings"), PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), AutoFormatEnable]
+		public new BootstrapTextEditHelpSettings HelpTextSettings {
+			get { return Properties.HelpTextSettings; }
+		}
+		[Category("Buttons"), PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), AutoFormatDisable, MergableProperty(false)]
+		public new BootstrapEditButtonCollection Buttons {
+			get { return Properties.Buttons; }
+		}
+		[Category("Buttons"), PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), AutoFormatDisable]
+		public BootstrapClearButton ClearButton {
+			get { return Properties.ClearButton; }
+		}
+
+		#region Captions
+		protected internal new string GetActualCaption() {
+			return base.GetActualCaption();
+		}
+		/// <summary>
+		/// The marks are empty strings when the base decides not to show them.
+		/// </summary>
+		protected internal string GetRequiredMark() {
+			if(!base.ShowRequiredMark()) return "";
+			return CaptionSettings.RequiredMark;
+		}
+		protected internal string GetOptionalMark() {
+			if(!base.ShowOptionalMark()) return "";
+			return CaptionSettings.OptionalMark;
+		}
+		#endregion
+
+		public override void RegisterStyleSheets() {
+			BootstrapRenderUtils.RegisterSystemCss(Page, DesignMode);
+		}
+		protected override bool IsStateIncludeScriptEnabled() {
+			return IsScriptEnabled();
+		}
+		/// <summary>
+		/// The base scripts go first, then the shared Bootstrap scripts, then the editor's own.
+		/// </summary>
+		public override void RegisterEditorIncludeScripts() {
+			base.RegisterEditorIncludeScripts();
+			BootstrapRenderUtils.RegisterBaseScripts(Page);
+			RegisterIncludeScript(typeof(BootstrapButtonEdit), BSButtonEditScriptResourceName);
+		}
+		/// <summary>
+		/// All markup comes from one BootstrapButtonEditControl: the caption, the input group with the buttons and the feedback.
+		/// </summary>
+		protected override void CreateControlHierarchy() {
+			Controls.Add(new BootstrapButtonEditControl(this));
+		}
+		/// <summary>
+		/// Left empty so the base styles are not applied over the Bootstrap rendering.
+		/// </summary>
+		protected override void PrepareControlHierarchy() {
+		}
+		protected override string GetClientObjectClassName() {
+			return "dx.BootstrapClientButtonEdit";
+		}
+		protected override void GetCreateClientObjectProperties(IDictionary properties) {
+			base.GetCreateClientObjectProperties(properties);
+			properties.Add("cssClasses", CssClasses.GetClientCssClasses());
+		}
+		protected override void GetCreateClientObjectStateStyleProperties(IDictionary properties) {
+		}
+		protected override IStateManager[] GetStateManagedObjects() {
+			return ViewStateUtils.GetMergedStateManagedObjects(base.GetStateManagedObjects(), new IStateManager[] { CssClasses });
+		}
+		BootstrapEditorCssClassesBase IBootstrapEditorCssClassesOwner.CssClasses {
+			get { return CssClasses; }
+		}
+	}
+}

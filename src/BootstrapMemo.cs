@@ -1,0 +1,113 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Web.UI;
+using DevExpress.Utils;
+using DevExpress.Web.Bootstrap.Internal;
+using DevExpress.Web.Internal;
+
+namespace DevExpress.Web.Bootstrap {
+	/// <summary>
+	/// A Bootstrap memo: a form-control text area with an optional caption and error frame; a
+	/// posted text changes its value.
+	/// </summary>
+	[
+	DXWebToolboxItem(true),
+	LicenseProvider(typeof(BootstrapLicenseProvider)),
+	ToolboxTabName("DX.17.2: Bootstrap Controls")
+	]
+	public class BootstrapMemo : ASPxMemo, ISimpleRenderControl, IBootstrapEditorCssClassesOwner {
+		protected internal const string BSMemoScriptResourceName = "DevExpress.Web.Bootstrap.Scripts.Memo.js";
+		BootstrapEditorCssClasses cssClasses;
+		public BootstrapMemo() {
+			LicenseUtils.ValidateLicense(typeof(BootstrapMemo));
+		}
+		protected override Type GetLicenseType() {
+			return typeof(BootstrapMemo);
+		}
+		[Category("Appearance"), PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), AutoFormatEnable]
+		public virtual BootstrapEditorCssClasses CssClasses {
+			get {
+				if(cssClasses == null)
+					cssClasses = new BootstrapEditorCssClasses(this);
+				return cssClasses;
+			}
+		}
+		protected internal new BootstrapMemoProperties Properties {
+			get { return (BootstrapMemoProperties)base.Properties; }
+		}
+		protected override EditPropertiesBase CreateProperties() {
+			return new BootstrapMemoProperties(this);
+		}
+		[Category("Settings"), PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), AutoFormatEnable]
+		public new BootstrapEditorCaptionSettings CaptionSettings {
+			get { return Properties.CaptionSettings; }
+		}
+		[Category("Validation"), PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), AutoFormatEnable]
+		public new BootstrapEditorValidationSettings ValidationSettings {
+			get { return (BootstrapEditorValidationSettings)base.ValidationSettings; }
+		}
+		[Category("Settings"), PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), AutoFormatEnable]
+		public new BootstrapTextEditHelpSettings HelpTextSettings {
+			get { return Properties.HelpTextSettings; }
+		}
+
+		#region Captions
+		protected internal new string GetActualCaption() {
+			return base.GetActualCaption();
+		}
+		/// <summary>
+		/// The marks are empty strings when the base decides not to show them.
+		/// </summary>
+		protected internal string GetRequiredMark() {
+			if(!base.ShowRequiredMark()) return "";
+			return CaptionSettings.RequiredMark;
+		}
+		protected internal string GetOptionalMark() {
+			if(!base.ShowOptionalMark()) return "";
+			return CaptionSettings.OptionalMark;
+		}
+		#endregion
+
+		public override void RegisterStyleSheets() {
+			BootstrapRenderUtils.RegisterSystemCss(Page, DesignMode);
+		}
+		protected override bool IsStateIncludeScriptEnabled() {
+			return IsScriptEnabled();
+		}
+		/// <summary>
+		/// The base scripts go first, then the shared Bootstrap scripts, then the editor's own.
+		/// </summary>
+		public override void RegisterEditorIncludeScripts() {
+			base.RegisterEditorIncludeScripts();
+			BootstrapRenderUtils.RegisterBaseScripts(Page);
+			RegisterIncludeScript(typeof(BootstrapMemo), BSMemoScriptResourceName);
+		}
+		/// <summary>
+		/// All markup comes from one BootstrapMemoControl: the caption, the text area and the feedback.
+		/// </summary>
+		protected override void CreateControlHierarchy() {
+			Controls.Add(new BootstrapMemoControl(this));
+		}
+		/// <summary>
+		/// Left empty so the base styles are not applied over the Bootstrap rendering.
+		/// </summary>
+		protected override void PrepareControlHierarchy() {
+		}
+		protected override string GetClientObjectClassName() {
+			return "dx.BootstrapClientMemo";
+		}
+		protected override void GetCreateClientObjectProperties(IDictionary properties) {
+			base.GetCreateClientObjectProperties(properties);
+			properties.Add("cssClasses", CssClasses.GetClientCssClasses());
+		}
+		protected override void GetCreateClientObjectStateStyleProperties(IDictionary properties) {
+		}
+		protected override IStateManager[] GetStateManagedObjects() {
+			return ViewStateUtils.GetMergedStateManagedObjects(base.GetStateManagedObjects(), new IStateManager[] { CssClasses });
+		}
+		BootstrapEditorCssClassesBase IBootstrapEditorCssClassesOwner.CssClasses {
+			get { return CssClasses; }
+		}
+	}
+}
