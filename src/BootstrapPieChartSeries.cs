@@ -40,7 +40,7 @@ namespace DevExpress.Web.Bootstrap {
 			set {
 				// Negative sizes are rejected here, before storing, so the stored value is never
 				// below zero.
-				Internal.CommonUtils.CheckNegativeValue((double)value, "MinSegmentSize");
+				Web.Internal.CommonUtils.CheckNegativeValue((double)value, "MinSegmentSize");
 				SetDecimalProperty("MinSegmentSize", 0M, value);
 			}
 		}
@@ -93,7 +93,7 @@ namespace DevExpress.Web.Bootstrap {
 		protected override IStateManager[] GetStateManagedObjects() {
 			// Adds the grouping settings to the view-state managed objects so their changes
 			// persist across postbacks; reading the property here creates them if needed.
-			return Internal.ViewStateUtils.GetMergedStateManagedObjects(base.GetStateManagedObjects(), SmallValuesGrouping);
+			return Web.Internal.ViewStateUtils.GetMergedStateManagedObjects(base.GetStateManagedObjects(), SmallValuesGrouping);
 		}
 	}
 	/// <summary>

@@ -457,7 +457,7 @@ namespace DevExpress.Web.Bootstrap {
 					// Numeric scales compare the span as decimal: with start 10 and end 25 the
 					// span is 15, so MinRange 20 rejects it and MaxRange 15 accepts it. A MinRange
 					// or MaxRange of zero or less turns that limit off.
-					var range = (decimal)selectionEnd - (decimal)selectionStart;
+					var range = Convert.ToDecimal(selectionEnd) - Convert.ToDecimal(selectionStart);
 					if(SettingsScale.MinRange > 0) isSecure &= SettingsScale.MinRange <= range;
 					if(SettingsScale.MaxRange > 0) isSecure &= range <= SettingsScale.MaxRange;
 				} else if(type == RangeSelectorDataType.DateTime) {

@@ -11,6 +11,7 @@ using DevExpress.Web.Internal;
 
 namespace DevExpress.Utils {
 	public enum DefaultBoolean { True, False, Default }
+	public delegate TResult Function<T, TResult>(T arg);
 	[AttributeUsage(AttributeTargets.Class)]
 	public class ToolboxTabNameAttribute : Attribute {
 		public ToolboxTabNameAttribute(string tabName) { TabName = tabName; }
@@ -40,6 +41,11 @@ namespace DevExpress.Web {
 		public string BootstrapMode {
 			get { return (string)this["bootstrapMode"]; }
 			set { this["bootstrapMode"] = value; }
+		}
+		[System.Configuration.ConfigurationProperty("checkReferencesToExternalScripts", DefaultValue = false)]
+		public bool CheckReferencesToExternalScripts {
+			get { return (bool)this["checkReferencesToExternalScripts"]; }
+			set { this["checkReferencesToExternalScripts"] = value; }
 		}
 		public static SettingsConfigurationSection Get() {
 			return System.Configuration.ConfigurationManager.GetSection("devExpress/settings") as SettingsConfigurationSection;
@@ -92,6 +98,7 @@ namespace DevExpress.Web {
 		protected internal static readonly object EventCustomJsProperties = new object();
 		protected internal static readonly object EventBeforeGetCallbackResult = new object();
 		readonly List<string> includeScripts = new List<string>();
+		public static bool GlobalCheckReferencesToExternalScripts { get; set; }
 		readonly Dictionary<string, string> scriptBlocks = new Dictionary<string, string>();
 		ClientSideEventsBase clientSideEvents;
 		Dictionary<string, object> jsProperties;
@@ -313,6 +320,20 @@ namespace DevExpress.Web {
 }
 
 namespace DevExpress.Web.Internal {
+	// The settings of the devExpress/settings section, with their defaults when it is absent.
+	public static partial class ConfigurationSettings {
+		public static bool CheckReferencesToExternalScripts {
+			get {
+				SettingsConfigurationSection section = SettingsConfigurationSection.Get();
+				return section != null && section.CheckReferencesToExternalScripts;
+			}
+		}
+	}
+	// Named handlers that answer a client script's request for a setting.
+	public interface ICustomWebResourceHandlerProvider {
+		void RegisterCustomWebResourceHandlers(Dictionary<string, DevExpress.Utils.Function<string, string>> handlers);
+	}
+
 	// A control whose markup is written by its render controls alone, with no extra wrappers.
 	public interface ISimpleRenderControl { }
 
