@@ -118,7 +118,7 @@ namespace DevExpress.Web.Bootstrap {
 	public enum ChartValueErrorBarType { Auto, Percent, StdError, StdDeviation, Variance, Fixed }
 	public enum DiscreteAxisDivisionMode { BetweenLabels, CrossLabels }
 	public enum FinancialChartReductionLevel { Open, Close, High, Low }
-	public enum FormLayoutType { Horizontal, Vertical }
+	public enum FormLayoutType { Horizontal, Vertical, Flow }
 	public enum FormatType {
 		None, Currency, FixedPoint, Percent, Decimal, Exponential, LargeNumber, Thousands, Millions, Billions, Trillions, LongDate, LongTime, LongDateLongTime,
 		MonthAndDay, MonthAndYear, QuarterAndYear, ShortDate, ShortTime, ShortDateShortTime, Second, Millisecond, Day, Month, Quarter, Year, DayOfWeek, Hour, Minute

@@ -47,7 +47,7 @@ namespace DevExpress.Web.Bootstrap {
 			// follows the right-to-left setting.
 			if(Layout.ContainsGroupsWithoutDefaultPaddings())
 				RenderUtils.AppendDefaultDXClassName(MainElement, Layout.IsRightToLeft() ? "dxflRTL" : "dxflLTR");
-			if(Layout.LayoutType == BootstrapFormLayoutType.Horizontal)
+			if(Layout.LayoutType == FormLayoutType.Horizontal)
 				BootstrapRenderUtils.SetRenderElement(MainElement, BootstrapRenderElement.FormHorizontal);
 			// User CSS classes are appended last, after the built-in dxbs-fl and direction
 			// classes.

@@ -1,7 +1,7 @@
 // Stand-in for the outside web-control framework: the form layout (area grid1): its items, groups
-// and their collections, the caption, help text and item settings, the layout properties that the
-// form layout control and the grids' edit forms share, and the grids' column and command layout
-// items.
+// and their collections, the content controls that hold an item's controls, the caption, help
+// text and item settings, the layout properties that the form layout control and the grids' edit
+// forms share, and the grids' column and command layout items.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -255,6 +255,13 @@ namespace DevExpress.Web {
 			return !string.IsNullOrEmpty(GetItemCaption());
 		}
 		public virtual string GetItemCaption() { return Caption; }
+		// The item's alignment, else the nearest group's item alignment.
+		public FormLayoutHorizontalAlign GetHorizontalAlign() {
+			if(HorizontalAlign != FormLayoutHorizontalAlign.NotSet) return HorizontalAlign;
+			for(LayoutGroupBase group = ParentGroup; group != null; group = group.ParentGroup)
+				if(group.SettingsItems.HorizontalAlign != FormLayoutHorizontalAlign.NotSet) return group.SettingsItems.HorizontalAlign;
+			return FormLayoutHorizontalAlign.NotSet;
+		}
 		protected internal override void LayoutChanged() {
 			base.LayoutChanged();
 			FormLayoutProperties owner = OwnerProperties;
@@ -284,7 +291,6 @@ namespace DevExpress.Web {
 		LayoutItemCellStyle captionCellStyle;
 		LayoutItemCellStyle nestedControlCellStyle;
 		HelpTextStyle helpTextStyle;
-		LayoutItemNestedControlContainer nestedControlContainer;
 		public LayoutItem() { }
 		public LayoutItem(string caption) : base(caption) { }
 		public virtual string FieldName {
@@ -304,18 +310,30 @@ namespace DevExpress.Web {
 			set { SetBoolProperty("AllowEllipsisInText", false, value); LayoutChanged(); }
 		}
 		public bool AssignCaptionForAttributeOnClient { get; set; }
-		// The container of the item's nested controls.
-		public LayoutItemNestedControlContainer NestedControlContainer {
+		// The item's content: the content controls that hold its nested controls (markup fills it);
+		// the first one is the nested control container, made when the item has none.
+		ContentControlCollection contentCollection;
+		public ContentControlCollection LayoutItemNestedControlCollection {
+			get { return contentCollection ?? (contentCollection = CreateContentControlCollection(new Control())); }
+		}
+		protected internal virtual ContentControlCollection CreateContentControlCollection(Control ownerControl) { return new ContentControlCollection(ownerControl); }
+		protected internal virtual ContentControl CreateContentControl() { return new LayoutItemNestedControlContainer(this); }
+		public ContentControl NestedControlContainer {
 			get {
-				if(nestedControlContainer == null) {
-					nestedControlContainer = new LayoutItemNestedControlContainer(this);
-					Control nested = CreateNestedControl();
-					if(nested != null) nestedControlContainer.Controls.Add(nested);
-				}
-				return nestedControlContainer;
+				if(LayoutItemNestedControlCollection.Count == 0) LayoutItemNestedControlCollection.Add(CreateContentControl());
+				return LayoutItemNestedControlCollection[0];
 			}
 		}
-		public ControlCollection LayoutItemNestedControlCollection { get { return NestedControlContainer.Controls; } }
+		// The type of the bound field, known once the item is made from a data item's field.
+		public Type DataType { get; protected internal set; }
+		// Puts the editor for the bound field in place when the item holds no control yet.
+		protected internal Control EnsureNestedControl() {
+			Control nested = GetNestedControl();
+			if(nested != null) return nested;
+			nested = CreateNestedControl();
+			if(nested != null) NestedControlContainer.Controls.Add(nested);
+			return nested;
+		}
 		protected virtual Control CreateNestedControl() { return null; }
 		// The first control among the nested ones (a replaced one inside templates with mode All).
 		public Control GetNestedControl() { return GetNestedControl(NestedControlSearchMode.Direct); }
@@ -337,10 +355,9 @@ namespace DevExpress.Web {
 		}
 	}
 	// The container that hosts a layout item's nested controls.
-	public partial class LayoutItemNestedControlContainer : WebControl, INamingContainer {
-		public LayoutItemNestedControlContainer(LayoutItem item) : base(HtmlTextWriterTag.Div) { LayoutItem = item; }
+	public partial class LayoutItemNestedControlContainer : ContentControl {
+		public LayoutItemNestedControlContainer(LayoutItem item) { LayoutItem = item; }
 		public LayoutItem LayoutItem { get; private set; }
-		public bool IsEnabled() { return Enabled; }
 	}
 
 	// The items of a group, and the group that owns them.
@@ -357,6 +374,8 @@ namespace DevExpress.Web {
 			}
 			return null;
 		}
+		// The visible item or group at a place among the visible ones.
+		public LayoutItemBase GetVisibleItemOrGroup(int index) { return this.Where(i => i.Visible).ElementAtOrDefault(index); }
 		public int GetVisibleItemCount() { return this.Count(i => i.Visible); }
 		public bool IsEmpty { get { return Count == 0; } }
 		public LayoutItemBase FindByName(string name) { return Find(i => i.Name == name); }
@@ -522,6 +541,8 @@ namespace DevExpress.Web {
 			set { SetStringProperty("OptionalMark", "(optional)", value); Changed(); }
 		}
 		public StylesBase ParentStyles { get; set; }
+		// True while a designer edits the layout.
+		public bool DesignTimeEditingMode { get; set; }
 		public virtual FormLayoutAdaptivitySettings SettingsAdaptivity { get { return settingsAdaptivity ?? (settingsAdaptivity = new FormLayoutAdaptivitySettings(this)); } }
 		public Paddings Paddings { get { return paddings ?? (paddings = new Paddings()); } }
 		public FormLayoutStyles Styles { get { return styles ?? (styles = new FormLayoutStyles(this)); } }
@@ -727,32 +748,50 @@ namespace DevExpress.Web {
 		public void ForEach(Action<LayoutItemBase> action) {
 			foreach(LayoutItemBase item in Root.GetAllItems().ToList()) action(item);
 		}
-		// Whether an item's caption shows the required or the optional mark.
+		// Whether an item's caption shows the required or the optional mark: the item's mode, else
+		// the layout's, says which marks show (Auto: the required one), and an item is required
+		// when its editor requires a value.
 		public bool ShowItemRequiredMark(LayoutItem item) {
 			FormLayoutRequiredMarkMode mode = GetRequiredMarkMode(item);
-			return mode == FormLayoutRequiredMarkMode.RequiredOnly || mode == FormLayoutRequiredMarkMode.All && IsItemRequired(item);
+			return (mode == FormLayoutRequiredMarkMode.Auto || mode == FormLayoutRequiredMarkMode.RequiredOnly || mode == FormLayoutRequiredMarkMode.All) && IsItemRequired(item);
 		}
 		public bool ShowItemOptionalMark(LayoutItem item) {
 			FormLayoutRequiredMarkMode mode = GetRequiredMarkMode(item);
-			return mode == FormLayoutRequiredMarkMode.OptionalOnly || mode == FormLayoutRequiredMarkMode.All && !IsItemRequired(item);
+			return (mode == FormLayoutRequiredMarkMode.OptionalOnly || mode == FormLayoutRequiredMarkMode.All) && !IsItemRequired(item);
 		}
 		FormLayoutRequiredMarkMode GetRequiredMarkMode(LayoutItem item) {
 			return item.RequiredMarkDisplayMode != FormLayoutRequiredMarkMode.Auto ? item.RequiredMarkDisplayMode : RequiredMarkDisplayMode;
 		}
-		protected virtual bool IsItemRequired(LayoutItem item) { return item.RequiredMarkDisplayMode == FormLayoutRequiredMarkMode.RequiredOnly; }
+		protected virtual bool IsItemRequired(LayoutItem item) {
+			ASPxEdit editor = item.GetNestedControl() as ASPxEdit;
+			return editor != null && editor.ValidationSettings.RequiredField.IsRequired;
+		}
 		public virtual Unit GetNestedControlDefaultWidth(LayoutItem item) { return NestedControlWidth; }
+		// The layout renders in flow (one column of blocks) when it adapts to the window width.
+		public bool IsFlowRender { get { return SettingsAdaptivity.SwitchToSingleColumnAtWindowInnerWidth > 0; } }
+		// Whether some group is drawn with no box, and so without the group paddings.
+		public bool ContainsGroupsWithoutDefaultPaddings() {
+			return Root.GetAllItems().OfType<LayoutGroupBase>().Any(g => g.GroupBoxDecoration == GroupBoxDecoration.None);
+		}
 
-		// Data binding: with no items, one item per field of the data item is created; each item
-		// raises LayoutItemDataBinding and LayoutItemDataBound.
+		// Data binding to one data item (the data source itself, or its first row): with no items,
+		// one item per field of the data item is created; each item bound to a field raises
+		// LayoutItemDataBinding, gets the editor for the field's type unless it holds a control,
+		// hands the field's value to its editor and raises LayoutItemDataBound.
 		protected internal override void PerformDataBinding(string dataHelperName, IEnumerable data) {
-			object dataItem = null;
+			object dataItem = data == null ? DataSource : null;
 			if(data != null) foreach(object item in data) { dataItem = item; break; }
 			if(dataItem == null) return;
 			if(Items.Count == 0) CreatePlainLayoutByData(dataItem);
+			PropertyDescriptorCollection descriptors = TypeDescriptor.GetProperties(dataItem);
 			foreach(LayoutItem item in Root.GetAllItems().OfType<LayoutItem>().ToList()) {
+				PropertyDescriptor descriptor = string.IsNullOrEmpty(item.FieldName) ? null : descriptors.Find(item.FieldName, false);
+				if(descriptor == null) continue;
 				OnLayoutItemDataBinding(new LayoutItemDataBindingEventArgs(item));
-				object value = null;
-				if(!string.IsNullOrEmpty(item.FieldName)) ReflectionUtils.TryToGetPropertyValue(dataItem, item.FieldName, out value);
+				if(item.DataType == null) item.DataType = descriptor.PropertyType;
+				object value = descriptor.GetValue(dataItem);
+				ASPxEdit editor = item.EnsureNestedControl() as ASPxEdit;
+				if(editor != null) editor.Value = value;
 				OnLayoutItemDataBound(new LayoutItemDataBoundEventArgs(item, value));
 			}
 		}
@@ -763,6 +802,7 @@ namespace DevExpress.Web {
 		protected LayoutItem AddNewLayoutItem(PropertyDescriptor descriptor) {
 			LayoutItem item = CreateNewLayoutItem();
 			item.FieldName = descriptor.Name;
+			item.DataType = descriptor.PropertyType;
 			Items.Add(item);
 			return item;
 		}
@@ -777,5 +817,48 @@ namespace DevExpress.Web {
 		public event LayoutItemDataBindingEventHandler LayoutItemDataBinding { add { Events.AddHandler(EventLayoutItemDataBinding, value); } remove { Events.RemoveHandler(EventLayoutItemDataBinding, value); } }
 		public event LayoutItemDataBoundEventHandler LayoutItemDataBound { add { Events.AddHandler(EventLayoutItemDataBound, value); } remove { Events.RemoveHandler(EventLayoutItemDataBound, value); } }
 		protected override IStateManager[] GetStateManagedObjects() { return new IStateManager[] { Properties }; }
+	}
+}
+
+// Namespaces the form layout's files import although nothing they use lives there.
+namespace DevExpress.Utils.Base { internal static class FormLayoutNamespaceMarker { } }
+namespace DevExpress.Utils.Internal { internal static class FormLayoutNamespaceMarker { } }
+namespace DevExpress.Data.Helpers.DataBinding { internal static class FormLayoutNamespaceMarker { } }
+
+namespace DevExpress.Web {
+	// A container of content controls (a panel's or a layout item's content), parented to its owner.
+	public partial class ContentControlCollection : ControlCollection {
+		public ContentControlCollection(Control owner) : base(owner) { }
+		public new ContentControl this[int index] { get { return (ContentControl)base[index]; } }
+	}
+	// A check box told that a label outside it names it, so it writes no caption label of its own.
+	public partial class ASPxCheckBox {
+		public bool HasExternalLabel { get; set; }
+	}
+	// Holds content: renders its child controls and no tag of its own.
+	public partial class ContentControl : Control {
+		public ContentControl() { }
+		// Enabled unless a web control it sits in is disabled.
+		public bool IsEnabled() {
+			for(Control control = Parent; control != null; control = control.Parent) {
+				WebControl webControl = control as WebControl;
+				if(webControl != null && !webControl.Enabled) return false;
+			}
+			return true;
+		}
+	}
+}
+
+namespace DevExpress.Web.Internal {
+	public static partial class WebControlExtensions {
+		public static void SetStringAttribute(this WebControl control, string name, string value) {
+			RenderUtils.SetStringAttribute(control, name, value);
+		}
+		public static void SetStyleAttribute(this WebControl control, string name, object value, object defaultValue) {
+			RenderUtils.SetStyleAttribute(control, name, value, defaultValue);
+		}
+		public static void AllowEllipsisInText(this WebControl control, bool allow) {
+			RenderUtils.AllowEllipsisInText(control, allow);
+		}
 	}
 }

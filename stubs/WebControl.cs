@@ -182,6 +182,8 @@ namespace DevExpress.Web {
 		protected virtual object GetCallbackResult() { return null; }
 		void ICallbackEventHandler.RaiseCallbackEvent(string eventArgument) { RaiseCallbackEvent(eventArgument); }
 		string ICallbackEventHandler.GetCallbackResult() {
+			EventHandler handler = Events[EventBeforeGetCallbackResult] as EventHandler;
+			if(handler != null) handler(this, EventArgs.Empty);
 			object result = GetCallbackResult();
 			return result as string ?? (result == null ? string.Empty : HtmlConvertor.ToJSON(result));
 		}
