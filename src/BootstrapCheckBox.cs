@@ -23,6 +23,13 @@ namespace DevExpress.Web.Bootstrap {
 		public BootstrapCheckBox() {
 			LicenseUtils.ValidateLicense(typeof(BootstrapCheckBox));
 		}
+		/// <summary>
+		/// Used when another control (a grid's edit form, a card view, a form layout) makes this editor
+		/// for itself, with the given settings or, when null, its own: the owner checks the licence.
+		/// </summary>
+		public BootstrapCheckBox(ASPxWebControl ownerControl, BootstrapCheckBoxProperties properties)
+			: base(ownerControl, properties) {
+		}
 		protected override Type GetLicenseType() {
 			return typeof(BootstrapCheckBox);
 		}
@@ -83,7 +90,8 @@ namespace DevExpress.Web.Bootstrap {
 		string IBSInternalCheckBoxOwner.LabelText { get { return HtmlEncode(Text); } }
 		CheckState IBSInternalCheckBoxOwner.CheckState { get { return CheckState; } }
 		string IBSInternalCheckBoxOwner.InputID { get { return GetAssociatedControlID(); } }
-		string IBSInternalCheckBoxOwner.InputType { get { return "checkbox"; } }
+		string IBSInternalCheckBoxOwner.InputType { get { return InputType; } }
+		protected virtual string InputType { get { return "checkbox"; } }
 		bool IBSInternalCheckBoxOwner.Enabled { get { return IsEnabled(); } }
 		bool IBSInternalCheckBoxOwner.InlineMode { get { return SettingsBootstrap.InlineMode; } }
 		bool IBSInternalCheckBoxOwner.HideText { get { return HideTextOnEmptyLabel && string.IsNullOrEmpty(Text); } }

@@ -23,6 +23,13 @@ namespace DevExpress.Web.Bootstrap {
 		public BootstrapCheckBoxList() {
 			LicenseUtils.ValidateLicense(typeof(BootstrapCheckBoxList));
 		}
+		/// <summary>
+		/// Used when another control (a grid's edit form, a card view, a form layout) makes this editor
+		/// for itself, with the given settings or, when null, its own: the owner checks the licence.
+		/// </summary>
+		public BootstrapCheckBoxList(ASPxWebControl ownerControl, BootstrapCheckBoxListProperties properties)
+			: base(ownerControl, properties) {
+		}
 		protected override Type GetLicenseType() {
 			return typeof(BootstrapCheckBoxList);
 		}

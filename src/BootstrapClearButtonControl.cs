@@ -23,7 +23,8 @@ namespace DevExpress.Web.Bootstrap {
 		protected string IconCssClass {
 			get {
 				string iconCssClass = Button.Image.SpriteProperties.CssClass;
-				return !string.IsNullOrEmpty(iconCssClass) ? iconCssClass : CssClasses.GetIconCssClassForRender("IconClearButton");
+				if(string.IsNullOrEmpty(iconCssClass)) iconCssClass = CssClasses.GetIconCssClassForRender("IconClearButton");
+				return !string.IsNullOrEmpty(iconCssClass) ? iconCssClass : BootstrapIconCssClasses.GetCssClass(BootstrapIcon.Remove);
 			}
 		}
 		protected override bool HasRootTag() {

@@ -22,6 +22,13 @@ namespace DevExpress.Web.Bootstrap {
 		public BootstrapComboBox() {
 			LicenseUtils.ValidateLicense(typeof(BootstrapComboBox));
 		}
+		/// <summary>
+		/// Used when another control (a grid's edit form, a card view, a form layout) makes this editor
+		/// for itself, with the given settings or, when null, its own: the owner checks the licence.
+		/// </summary>
+		public BootstrapComboBox(ASPxWebControl ownerControl, BootstrapComboBoxProperties properties)
+			: base(ownerControl, properties) {
+		}
 		protected override Type GetLicenseType() {
 			return typeof(BootstrapComboBox);
 		}

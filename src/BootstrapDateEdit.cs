@@ -24,6 +24,13 @@ namespace DevExpress.Web.Bootstrap {
 		public BootstrapDateEdit() : base() {
 			LicenseUtils.ValidateLicense(typeof(BootstrapDateEdit));
 		}
+		/// <summary>
+		/// Used when another control (a grid's edit form, a card view, a form layout) makes this editor
+		/// for itself, with the given settings or, when null, its own: the owner checks the licence.
+		/// </summary>
+		public BootstrapDateEdit(ASPxWebControl ownerControl, BootstrapDateEditProperties properties)
+			: base(ownerControl, properties) {
+		}
 		protected override Type GetLicenseType() {
 			return typeof(BootstrapDateEdit);
 		}

@@ -10,6 +10,7 @@ namespace DevExpress.Web.Bootstrap {
 			: base(button, cssClasses, encodeHtml, buttonTemplate) {
 		}
 		protected override string DefaultIconCssClassKey { get { return "IconDropDownButton"; } }
+		protected override Internal.BootstrapIcon DefaultIcon { get { return Internal.BootstrapIcon.AngleDown; } }
 		protected override void PrepareControlHierarchy() {
 			base.PrepareControlHierarchy();
 			Internal.BootstrapRenderUtils.SetRenderElement(this, Internal.BootstrapRenderElement.DropDownToggle);

@@ -23,13 +23,18 @@ namespace DevExpress.Web.Bootstrap {
 		protected internal bool IsDisabled { get; set; }
 		protected WebControl IconControl { get; private set; }
 		protected virtual string ButtonCssClassKey { get { return "ButtonEditButton"; } }
+		// The button's own icon; else, when the button has a default icon, the editor's icon class
+		// for it or the icon set's default.
 		protected virtual string IconCssClass {
 			get {
 				string iconCssClass = Button.Image.SpriteProperties.CssClass;
-				return !string.IsNullOrEmpty(iconCssClass) || string.IsNullOrEmpty(DefaultIconCssClassKey) ? iconCssClass : CssClasses.GetIconCssClassForRender(DefaultIconCssClassKey);
+				if(!string.IsNullOrEmpty(iconCssClass) || string.IsNullOrEmpty(DefaultIconCssClassKey)) return iconCssClass;
+				iconCssClass = CssClasses.GetIconCssClassForRender(DefaultIconCssClassKey);
+				return !string.IsNullOrEmpty(iconCssClass) ? iconCssClass : BootstrapIconCssClasses.GetCssClass(DefaultIcon);
 			}
 		}
 		protected virtual string DefaultIconCssClassKey { get { return Button.Text.Length == 0 ? "IconEllipsis" : string.Empty; } }
+		protected virtual BootstrapIcon DefaultIcon { get { return BootstrapIcon.Ellipsis; } }
 		protected override bool HasRootTag() {
 			return true;
 		}

@@ -22,6 +22,13 @@ namespace DevExpress.Web.Bootstrap {
 		public BootstrapHyperLink() {
 			LicenseUtils.ValidateLicense(typeof(BootstrapHyperLink));
 		}
+		/// <summary>
+		/// Used when another control (a grid's edit form, a card view, a form layout) makes this editor
+		/// for itself, with the given settings or, when null, its own: the owner checks the licence.
+		/// </summary>
+		public BootstrapHyperLink(ASPxWebControl ownerControl, BootstrapHyperLinkProperties properties)
+			: base(ownerControl, properties) {
+		}
 		protected override Type GetLicenseType() {
 			return typeof(BootstrapHyperLink);
 		}

@@ -24,6 +24,13 @@ namespace DevExpress.Web.Bootstrap {
 		public BootstrapSpinEdit() : base() {
 			LicenseUtils.ValidateLicense(typeof(BootstrapSpinEdit));
 		}
+		/// <summary>
+		/// Used when another control (a grid's edit form, a card view, a form layout) makes this editor
+		/// for itself, with the given settings or, when null, its own: the owner checks the licence.
+		/// </summary>
+		public BootstrapSpinEdit(ASPxWebControl ownerControl, BootstrapSpinEditProperties properties)
+			: base(ownerControl, properties) {
+		}
 		protected override Type GetLicenseType() {
 			return typeof(BootstrapSpinEdit);
 		}
@@ -37,6 +44,37 @@ namespace DevExpress.Web.Bootstrap {
 					cssClasses = new BootstrapSpinEditCssClasses(this);
 				return cssClasses;
 			}
+		}
+		/// <summary>
+		/// The cast holds because CreateProperties always returns BootstrapSpinEditProperties.
+		/// </summary>
+		protected internal new BootstrapSpinEditProperties Properties { get { return (BootstrapSpinEditProperties)base.Properties; } }
+		protected override EditPropertiesBase CreateProperties() {
+			return new BootstrapSpinEditProperties(this);
+		}
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		[AutoFormatEnable]
+		[Category("Settings")]
+		public new BootstrapSpinButtons SpinButtons { get { return Properties.SpinButtons; } }
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		[AutoFormatEnable]
+		[Category("Settings")]
+		public new BootstrapEditorCaptionSettings CaptionSettings { get { return Properties.CaptionSettings; } }
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		[AutoFormatEnable]
+		[Category("Validation")]
+		public new BootstrapEditorValidationSettings ValidationSettings { get { return Properties.ValidationSettings; } }
+		protected internal new string GetActualCaption() {
+			return base.GetActualCaption();
+		}
+		protected internal string GetRequiredMark() {
+			return base.ShowRequiredMark() ? CaptionSettings.RequiredMark : "";
+		}
+		protected internal string GetOptionalMark() {
+			return base.ShowOptionalMark() ? CaptionSettings.OptionalMark : "";
 		}
 		public override void RegisterStyleSheets() {
 			BootstrapRenderUtils.RegisterSystemCss(Page, DesignMode);

@@ -39,8 +39,10 @@ namespace DevExpress.Web.Bootstrap {
 		}
 		protected override void CreateControlHierarchy() {
 			if(!string.IsNullOrEmpty(SpinEdit.Caption))
-				CaptionControl = new BootstrapEditCaptionControl(SpinEdit.HtmlEncode(SpinEdit.GetActualCaption()), SpinEdit.GetAssociatedControlID(), false, "", "");
-			if(CaptionControl != null)
+				CaptionControl = new BootstrapEditCaptionControl(SpinEdit.HtmlEncode(SpinEdit.GetActualCaption()), SpinEdit.GetAssociatedControlID(),
+					SpinEdit.CaptionSettings.Hidden, SpinEdit.HtmlEncode(SpinEdit.GetRequiredMark()), SpinEdit.HtmlEncode(SpinEdit.GetOptionalMark()));
+			bool isCaptionBefore = SpinEdit.CaptionSettings.Position == BootstrapCaptionPosition.Before;
+			if(CaptionControl != null && isCaptionBefore)
 				Controls.Add(CaptionControl);
 			InputContainerControl = RenderUtils.CreateDiv();
 			InputControl = RenderUtils.CreateWebControl(HtmlTextWriterTag.Input);
@@ -64,6 +66,8 @@ namespace DevExpress.Web.Bootstrap {
 				FeedbackControl.Controls.Add(new BootstrapEditErrorImageControl(SpinEdit));
 				InputContainerControl.Controls.Add(FeedbackControl);
 			}
+			if(CaptionControl != null && !isCaptionBefore)
+				Controls.Add(CaptionControl);
 		}
 		protected WebControl CreateSpinButton(string id) {
 			WebControl button = BootstrapRenderUtils.CreateDefaultButtonControl();

@@ -22,6 +22,13 @@ namespace DevExpress.Web.Bootstrap {
 		public BootstrapTagBox() {
 			LicenseUtils.ValidateLicense(typeof(BootstrapTagBox));
 		}
+		/// <summary>
+		/// Used when another control (a grid's edit form, a card view, a form layout) makes this editor
+		/// for itself, with the given settings or, when null, its own: the owner checks the licence.
+		/// </summary>
+		public BootstrapTagBox(ASPxWebControl ownerControl, BootstrapTagBoxProperties properties)
+			: base(ownerControl, properties) {
+		}
 		protected override Type GetLicenseType() {
 			return typeof(BootstrapTagBox);
 		}
@@ -55,7 +62,7 @@ namespace DevExpress.Web.Bootstrap {
 		public new BootstrapListEditItemCollection Items {
 			get { return Properties.Items; }
 		}
-		[Category("Data"), AutoFormatDisable]
+		[Category("Data"), AutoFormatDisable, TypeConverter(typeof(BootstrapTagCollectionConverter))]
 		public BootstrapTagCollection Tags {
 			get { return Properties.Tags; }
 			set { Properties.Tags = value; }

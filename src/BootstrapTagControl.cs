@@ -49,7 +49,8 @@ namespace DevExpress.Web.Bootstrap {
 			RenderUtils.AppendDefaultDXClassName(this, BootstrapRenderUtils.RenderElementCssClasses[BootstrapRenderElement.Label] + optionSuffix);
 			RenderUtils.AppendDefaultDXClassName(RemoveButtonControl, CssClasses.GetTagRemoveButtonCssClass());
 			RenderUtils.SetStringAttribute(RemoveButtonControl, "href", "javascript:;");
-			BootstrapRenderUtils.PrepareIconControl(RemoveButtonIconControl, CssClasses.GetIconTagRemoveButtonCssClass(), true, DesignMode);
+			string iconCssClass = CssClasses.GetIconTagRemoveButtonCssClass();
+			BootstrapRenderUtils.PrepareIconControl(RemoveButtonIconControl, !string.IsNullOrEmpty(iconCssClass) ? iconCssClass : BootstrapIconCssClasses.GetCssClass(BootstrapIcon.Remove), true, DesignMode);
 		}
 	}
 }

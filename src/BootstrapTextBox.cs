@@ -22,6 +22,13 @@ namespace DevExpress.Web.Bootstrap {
 		public BootstrapTextBox() {
 			LicenseUtils.ValidateLicense(typeof(BootstrapTextBox));
 		}
+		/// <summary>
+		/// Used when another control (a grid's edit form, a card view, a form layout) makes this editor
+		/// for itself, with the given settings or, when null, its own: the owner checks the licence.
+		/// </summary>
+		public BootstrapTextBox(ASPxWebControl ownerControl, BootstrapTextBoxProperties properties)
+			: base(ownerControl, properties) {
+		}
 		protected override Type GetLicenseType() {
 			return typeof(BootstrapTextBox);
 		}

@@ -188,6 +188,7 @@ namespace DevExpress.Web {
 	// The binary image editor: its value is the image's bytes.
 	public partial class ASPxBinaryImage : ASPxEdit {
 		public ASPxBinaryImage() { }
+		public ASPxBinaryImage(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new BinaryImageEditProperties Properties { get { return (BinaryImageEditProperties)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new BinaryImageEditProperties(this); }
 		public new BinaryImageValidationSettings ValidationSettings { get { return Properties.ValidationSettings; } }

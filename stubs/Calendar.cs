@@ -562,6 +562,7 @@ namespace DevExpress.Web {
 		protected internal const string DateEditScriptResourceName = "DevExpress.Web.Scripts.Editors.DateEdit.js";
 		public ASPxDateEdit() { }
 		public ASPxDateEdit(ASPxWebControl ownerControl) : base(ownerControl) { }
+		public ASPxDateEdit(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new DateEditProperties Properties { get { return (DateEditProperties)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new DateEditProperties(this); }
 

@@ -516,7 +516,7 @@ namespace DevExpress.Web {
 		}
 		public int MaxLength {
 			get { return GetIntProperty("MaxLength", 0); }
-			set { CommonUtils.CheckNegativeValue(value, "MaxLength"); SetIntProperty("MaxLength", 0, value); Changed(); }
+			set { SetIntProperty("MaxLength", 0, value); Changed(); }
 		}
 		public bool Password {
 			get { return GetBoolProperty("Password", false); }
@@ -611,8 +611,8 @@ namespace DevExpress.Web {
 			get { return GetBoolProperty("ForceShowClearButtonAlways", false); }
 			set { SetBoolProperty("ForceShowClearButtonAlways", false, value); Changed(); }
 		}
-		// The clear button shows when it is asked for always, or, in Auto mode, when the editor
-		// is not stand-alone (a grid's filter row) or its value may be cleared.
+		// The clear button shows when it is forced, or when its display mode (Always or OnHover)
+		// asks for it and it is visible; Auto and Never show none.
 		protected internal virtual bool IsClearButtonVisible() {
 			if(ForceShowClearButtonAlways) return true;
 			switch(ClearButton.DisplayMode) {
@@ -935,9 +935,12 @@ namespace DevExpress.Web {
 		public string DisplayText { get; set; }
 	}
 
-	// Makes the editors that properties describe and the controls that show their values.
+	// Makes the editors that properties describe and the controls that show their values; a
+	// factory of a control (a grid) makes them for that owner.
 	public partial class EditorsFactory {
 		public EditorsFactory() { }
+		public EditorsFactory(ASPxWebControl owner) { Owner = owner; }
+		public ASPxWebControl Owner { get; private set; }
 		public virtual ASPxEditBase CreateTextBox() { return new ASPxTextBox(); }
 		public virtual ASPxEditBase CreateMemo() { return new ASPxMemo(); }
 		public virtual ASPxEditBase CreateButtonEdit() { return new ASPxButtonEdit(); }
@@ -947,6 +950,8 @@ namespace DevExpress.Web {
 		public virtual ASPxEditBase CreateCheckBox() { return new ASPxCheckBox(); }
 		public virtual ASPxEditBase CreateHyperLink() { return new ASPxHyperLink(); }
 		public virtual ASPxEditBase CreateBinaryImage() { return new ASPxBinaryImage(); }
+		public virtual ASPxEditBase CreateTokenBox() { return new ASPxTokenBox(); }
+		public virtual ASPxEditBase CreateCheckBoxList() { return new ASPxCheckBoxList(); }
 		public virtual Control CreateCheckEditDisplayControl(CheckBoxProperties properties, CreateDisplayControlArgs args) {
 			return new CheckEditDisplayControl(properties, args);
 		}
@@ -1405,6 +1410,7 @@ namespace DevExpress.Web {
 	public abstract partial class ASPxTextBoxBase : ASPxTextEdit {
 		protected ASPxTextBoxBase() { }
 		protected ASPxTextBoxBase(ASPxWebControl ownerControl) : base(ownerControl) { }
+		protected ASPxTextBoxBase(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new TextBoxPropertiesBase Properties { get { return (TextBoxPropertiesBase)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new TextBoxPropertiesBase(this); }
 		public int Size { get { return Properties.Size; } set { Properties.Size = value; } }
@@ -1412,11 +1418,14 @@ namespace DevExpress.Web {
 	}
 	public partial class ASPxTextBox : ASPxTextBoxBase {
 		public ASPxTextBox() { }
+		// An editor that an owner control makes for itself, with the given settings (or its own).
+		public ASPxTextBox(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new TextBoxProperties Properties { get { return (TextBoxProperties)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new TextBoxProperties(this); }
 	}
 	public partial class ASPxMemo : ASPxTextEdit {
 		public ASPxMemo() { }
+		public ASPxMemo(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new MemoProperties Properties { get { return (MemoProperties)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new MemoProperties(this); }
 		public int Rows { get { return Properties.Rows; } set { Properties.Rows = value; } }
@@ -1429,6 +1438,7 @@ namespace DevExpress.Web {
 	public abstract partial class ASPxButtonEditBase : ASPxTextBoxBase {
 		protected ASPxButtonEditBase() { }
 		protected ASPxButtonEditBase(ASPxWebControl ownerControl) : base(ownerControl) { }
+		protected ASPxButtonEditBase(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new ButtonEditPropertiesBase Properties { get { return (ButtonEditPropertiesBase)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new ButtonEditPropertiesBase(this); }
 		public EditButtonCollection Buttons { get { return Properties.Buttons; } }
@@ -1447,6 +1457,7 @@ namespace DevExpress.Web {
 	}
 	public partial class ASPxButtonEdit : ASPxButtonEditBase {
 		public ASPxButtonEdit() { }
+		public ASPxButtonEdit(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new ButtonEditProperties Properties { get { return (ButtonEditProperties)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new ButtonEditProperties(this); }
 	}
@@ -1454,6 +1465,7 @@ namespace DevExpress.Web {
 	public abstract partial class ASPxDropDownEditBase : ASPxButtonEditBase {
 		protected ASPxDropDownEditBase() { }
 		protected ASPxDropDownEditBase(ASPxWebControl ownerControl) : base(ownerControl) { }
+		protected ASPxDropDownEditBase(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new DropDownEditPropertiesBase Properties { get { return (DropDownEditPropertiesBase)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new DropDownEditPropertiesBase(this); }
 		public DropDownButton DropDownButton { get { return Properties.DropDownButton; } }
@@ -1463,6 +1475,7 @@ namespace DevExpress.Web {
 	}
 	public partial class ASPxDropDownEdit : ASPxDropDownEditBase {
 		public ASPxDropDownEdit() { }
+		public ASPxDropDownEdit(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new DropDownEditProperties Properties { get { return (DropDownEditProperties)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new DropDownEditProperties(this); }
 		[PersistenceMode(PersistenceMode.InnerProperty)]
@@ -1474,6 +1487,7 @@ namespace DevExpress.Web {
 	public partial class ASPxCheckBox : ASPxEdit {
 		static readonly object EventCheckedChanged = new object();
 		public ASPxCheckBox() { }
+		public ASPxCheckBox(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new CheckBoxProperties Properties { get { return (CheckBoxProperties)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new CheckBoxProperties(this); }
 		public string Text {
@@ -1532,10 +1546,12 @@ namespace DevExpress.Web {
 	// An editor that only shows its value.
 	public abstract partial class ASPxStaticEdit : ASPxEditBase {
 		protected ASPxStaticEdit() { }
+		protected ASPxStaticEdit(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 	}
 	// A hyperlink: its value is the URL.
 	public partial class ASPxHyperLink : ASPxStaticEdit {
 		public ASPxHyperLink() { }
+		public ASPxHyperLink(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new HyperLinkProperties Properties { get { return (HyperLinkProperties)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new HyperLinkProperties(this); }
 		[Bindable(true)]

@@ -765,6 +765,7 @@ namespace DevExpress.Web {
 	// A combo box: a text input that picks an item from its drop-down list.
 	public abstract partial class ASPxAutoCompleteBoxBase : ASPxDropDownEditBase {
 		protected ASPxAutoCompleteBoxBase() { }
+		protected ASPxAutoCompleteBoxBase(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new AutoCompleteBoxPropertiesBase Properties { get { return (AutoCompleteBoxPropertiesBase)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new AutoCompleteBoxPropertiesBase(this); }
 		public ListEditItemCollection Items { get { return Properties.Items; } }
@@ -854,6 +855,7 @@ namespace DevExpress.Web {
 	}
 	public partial class ASPxComboBox : ASPxAutoCompleteBoxBase {
 		public ASPxComboBox() { }
+		public ASPxComboBox(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new ComboBoxProperties Properties { get { return (ComboBoxProperties)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new ComboBoxProperties(this); }
 		public ListBoxItemStyle ItemStyle { get { return Properties.ItemStyle; } }
@@ -907,6 +909,7 @@ namespace DevExpress.Web {
 			}
 		}
 		protected virtual TokenCollection CreateTokens() { return new TokenCollection(this); }
+		protected internal override ASPxEditBase CreateEditInstance(EditorsFactory factory) { return factory.CreateTokenBox(); }
 		public bool AllowCustomTokens {
 			get { return GetBoolProperty("AllowCustomTokens", true); }
 			set { SetBoolProperty("AllowCustomTokens", true, value); Changed(); }
@@ -936,6 +939,7 @@ namespace DevExpress.Web {
 	// replaces them (tokens outside the items only when custom tokens are allowed).
 	public partial class ASPxTokenBox : ASPxAutoCompleteBoxBase {
 		public ASPxTokenBox() { }
+		public ASPxTokenBox(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new TokenBoxProperties Properties { get { return (TokenBoxProperties)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new TokenBoxProperties(this); }
 		public TokenCollection Tokens { get { return Properties.Tokens; } set { Properties.Tokens = value; } }
@@ -1029,6 +1033,7 @@ namespace DevExpress.Web {
 	// A list of check boxes or radio buttons laid out in columns.
 	public abstract partial class ASPxCheckListBase : ASPxListEdit {
 		protected ASPxCheckListBase() { }
+		protected ASPxCheckListBase(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new CheckListPropertiesBase Properties { get { return (CheckListPropertiesBase)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new CheckListPropertiesBase(this); }
 		public int RepeatColumns { get { return Properties.RepeatColumns; } set { Properties.RepeatColumns = value; } }
@@ -1055,10 +1060,12 @@ namespace DevExpress.Web {
 		public CheckBoxListProperties() { }
 		public CheckBoxListProperties(IPropertiesOwner owner) : base(owner) { }
 		protected internal override bool IsSingleSelection() { return false; }
+		protected internal override ASPxEditBase CreateEditInstance(EditorsFactory factory) { return factory.CreateCheckBoxList(); }
 	}
 	// A list of check boxes: any number of items may be selected.
 	public partial class ASPxCheckBoxList : ASPxCheckListBase {
 		public ASPxCheckBoxList() { }
+		public ASPxCheckBoxList(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new CheckBoxListProperties Properties { get { return (CheckBoxListProperties)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new CheckBoxListProperties(this); }
 		public IList<int> SelectedIndices {

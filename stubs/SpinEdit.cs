@@ -183,6 +183,7 @@ namespace DevExpress.Web {
 	public abstract partial class ASPxSpinEditBase : ASPxButtonEditBase {
 		protected ASPxSpinEditBase() { }
 		protected ASPxSpinEditBase(ASPxWebControl ownerControl) : base(ownerControl) { }
+		protected ASPxSpinEditBase(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new SpinEditPropertiesBase Properties { get { return (SpinEditPropertiesBase)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new SpinEditPropertiesBase(this); }
 		public SpinButtons SpinButtons { get { return Properties.SpinButtons; } }
@@ -204,6 +205,7 @@ namespace DevExpress.Web {
 		protected internal const string SpinEditScriptResourceName = "DevExpress.Web.Scripts.Editors.SpinEdit.js";
 		public ASPxSpinEdit() { }
 		public ASPxSpinEdit(ASPxWebControl ownerControl) : base(ownerControl) { }
+		public ASPxSpinEdit(ASPxWebControl ownerControl, EditPropertiesBase properties) : base(ownerControl, properties) { }
 		protected internal new SpinEditProperties Properties { get { return (SpinEditProperties)base.Properties; } }
 		protected override EditPropertiesBase CreateProperties() { return new SpinEditProperties(this); }
 		// The number; 0 when the editor is empty.

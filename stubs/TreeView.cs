@@ -469,6 +469,12 @@ namespace DevExpress.Web {
 			return node;
 		}
 
+		// The client object's API (its methods for scripts of the page) is there only when asked for.
+		public bool EnableClientSideAPI {
+			get { return GetBoolProperty("EnableClientSideAPI", false); }
+			set { SetBoolProperty("EnableClientSideAPI", false, value); }
+		}
+		public override bool IsClientSideAPIEnabled() { return EnableClientSideAPI; }
 		public bool AllowSelectNode {
 			get { return GetBoolProperty("AllowSelectNode", false); }
 			set { SetBoolProperty("AllowSelectNode", false, value); }

@@ -101,8 +101,8 @@ namespace DevExpress.Web.Bootstrap.Internal {
 				RenderUtils.AppendDefaultDXClassName(EmptyValueTextControl, CssClasses.GetCssClassForRender("BinaryImageEmptyValueText"));
 			if(ButtonPanel != null)
 				RenderUtils.AppendDefaultDXClassName(ButtonPanel, CssClasses.GetCssClassForRender("BinaryImageButtonPanel"));
-			PrepareButton(OpenDialogButton, OpenDialogButtonIcon, "BinaryImageOpenDialogButton", "IconBinaryImageOpenDialogButton");
-			PrepareButton(DeleteButton, DeleteButtonIcon, "BinaryImageDeleteButton", "IconBinaryImageDeleteButton");
+			PrepareButton(OpenDialogButton, OpenDialogButtonIcon, "BinaryImageOpenDialogButton", "IconBinaryImageOpenDialogButton", BootstrapIcon.FolderOpen);
+			PrepareButton(DeleteButton, DeleteButtonIcon, "BinaryImageDeleteButton", "IconBinaryImageDeleteButton", BootstrapIcon.Remove);
 			if(UploadControl != null) {
 				UploadControl.ValidationSettings.AllowedFileExtensions = EditingSettings.UploadSettings.UploadValidationSettings.AllowedFileExtensions;
 				UploadControl.ValidationSettings.MaxFileSize = EditingSettings.UploadSettings.UploadValidationSettings.MaxFileSize;
@@ -117,13 +117,16 @@ namespace DevExpress.Web.Bootstrap.Internal {
 				ValueInput.Attributes["value"] = bytes != null ? Convert.ToBase64String(bytes) : string.Empty;
 			}
 		}
-		void PrepareButton(WebControl button, WebControl icon, string buttonKey, string iconKey) {
+		void PrepareButton(WebControl button, WebControl icon, string buttonKey, string iconKey, BootstrapIcon defaultIcon) {
 			if(button == null) return;
 			RenderUtils.AppendDefaultDXClassName(button, CssClasses.GetCssClassForRender("BinaryImageButton"));
 			RenderUtils.AppendDefaultDXClassName(button, CssClasses.GetCssClassForRender(buttonKey));
 			if(!BinaryImage.IsEnabled())
 				RenderUtils.SetStringAttribute(button, "disabled", "disabled");
-			BootstrapRenderUtils.PrepareIconControl(icon, CssClasses.GetIconCssClassForRender(iconKey), BinaryImage.IsAccessibilityCompliantRender(), DesignMode);
+			string iconCssClass = CssClasses.GetIconCssClassForRender(iconKey);
+			if(string.IsNullOrEmpty(iconCssClass))
+				iconCssClass = BootstrapIconCssClasses.GetCssClass(defaultIcon);
+			BootstrapRenderUtils.PrepareIconControl(icon, iconCssClass, BinaryImage.IsAccessibilityCompliantRender(), DesignMode);
 		}
 	}
 }

@@ -6,7 +6,8 @@ namespace DevExpress.Web.Bootstrap.Internal {
 	/// made for the grid that owns them.
 	/// </summary>
 	public class BootstrapGridViewEditorsFactory : BootstrapEditorsFactory {
-		public BootstrapGridViewEditorsFactory(BootstrapGridView grid) {
+		public BootstrapGridViewEditorsFactory(BootstrapGridView grid)
+			: base(grid) {
 			Grid = grid;
 		}
 		protected BootstrapGridView Grid { get; private set; }
