@@ -43,6 +43,7 @@ namespace DevExpress.Web {
 	public enum GridViewAdaptivityMode { Off, HideDataCells, HideDataCellsWindowLimit }
 	public enum AutoBoolean { Auto, True, False }
 	public enum GridBatchEditMode { Cell, Row }
+	public enum GridBatchEditErrorImagePosition { Left, Right }
 	public enum GridBatchEditStartEditAction { Click, DblClick, FocusedCellClick }
 	public enum ColumnSortOrderChangeReason { Sorting, Grouping }
 
@@ -56,7 +57,8 @@ namespace DevExpress.Web {
 	//   GOTOPAGE|<n>
 	//   SORT|<column key>|<ASC, DSC, NONE or nothing to toggle>|<reset other sorts: true (default) or false>
 	//   CLEARSORT
-	//   STARTEDIT|<visible index>, ADDNEWROW, CANCELEDIT, UPDATEEDIT, DELETEROW|<visible index>
+	//   STARTEDIT|<visible index>, ADDNEWROW, CANCELEDIT, DELETEROW|<visible index>
+	//   UPDATEEDIT|<field name>=<editor value>|... (the edited values as text, numbers invariant)
 	//   SELECTROWS|<visible index>|<true or false>, FOCUSEDROW|<visible index>
 	//   TOOLBAR|<toolbar index>|<item index path, e.g. 0 or 1.2, or the item name>
 	//   CUSTOMBUTTON|<button id>|<visible index>
@@ -64,8 +66,8 @@ namespace DevExpress.Web {
 	//   APPLYFILTER|<filter expression>, APPLYHEADERFILTER|<column key>|<value>|<value>..., CLEARFILTER
 	//   REFRESH
 	// A column key is the column's index among all columns, its name, field name or caption.
-	// A FILTERPOPUP callback answers with the JSON of FBFilterPopup; the others answer with the
-	// re-rendered grid (GetContainerRenderResult).
+	// A FILTERPOPUP callback answers with the JSON of FBFilterPopup (nothing when it gives null);
+	// the others answer with the re-rendered grid (GetContainerRenderResult).
 	public abstract partial class ASPxGridBase : ASPxDataWebControl {
 		protected internal static readonly object EventBeforeColumnSortingGrouping = new object();
 		protected internal static readonly object EventBeforeHeaderFilterFillItems = new object();
@@ -139,6 +141,7 @@ namespace DevExpress.Web {
 		BorderWrapper border;
 		Border borderLeft, borderTop, borderRight, borderBottom;
 		object callbackResult;
+		bool hasCallbackResult;
 		readonly Dictionary<string, List<object>> headerFilterValues = new Dictionary<string, List<object>>();
 
 		protected ASPxGridBase() { }
@@ -362,6 +365,7 @@ namespace DevExpress.Web {
 				if(sorted[i].Adapter.SortIndex != i) sorted[i].Adapter.SortIndex = i;
 		}
 		public int SortCount { get { return ColumnHelper.SortedColumns.Count; } }
+		public List<IWebGridDataColumn> SortedColumns { get { return ColumnHelper.SortedColumns; } }
 
 		// Filtering by header filter values: a column keeps the values it shows.
 		protected internal bool IsColumnFiltered(IWebGridDataColumn column) {
@@ -402,8 +406,10 @@ namespace DevExpress.Web {
 			return result;
 		}
 
-		// Editing: starts, cancels, updates, inserts and deletes rows through the editing events.
+		// Editing: starts, cancels, updates, inserts and deletes rows through the editing events,
+		// as far as the data security settings allow each.
 		public virtual void StartEdit(int visibleIndex) {
+			CheckDataSecurity(SettingsDataSecurity.AllowEdit, "Edit");
 			ASPxStartRowEditingEventArgs e = new ASPxStartRowEditingEventArgs(DataProxy.GetRowKeyValue(visibleIndex));
 			RaiseStartRowEditing(e);
 			if(e.Cancel) return;
@@ -411,6 +417,7 @@ namespace DevExpress.Web {
 			ResetControlHierarchy();
 		}
 		public virtual void AddNewRow() {
+			CheckDataSecurity(SettingsDataSecurity.AllowInsert, "Insert");
 			DataProxy.AddNewRow();
 			RaiseInitNewRow(new ASPxDataInitNewRowEventArgs(DataProxy.NewRowValues));
 			ResetControlHierarchy();
@@ -431,6 +438,8 @@ namespace DevExpress.Web {
 		// when no handler cancels it, the values are written into the row object itself.
 		public virtual void UpdateEdit() {
 			if(!DataProxy.IsEditing) return;
+			if(DataProxy.IsNewRowEditing) CheckDataSecurity(SettingsDataSecurity.AllowInsert, "Insert");
+			else CheckDataSecurity(SettingsDataSecurity.AllowEdit, "Edit");
 			try {
 				if(DataProxy.IsNewRowEditing) {
 					ASPxDataInsertingEventArgs e = new ASPxDataInsertingEventArgs();
@@ -464,6 +473,9 @@ namespace DevExpress.Web {
 			}
 			ResetData();
 		}
+		static void CheckDataSecurity(bool allowed, string operation) {
+			if(!allowed) throw new InvalidOperationException("The " + operation + " operation is not allowed by the grid's SettingsDataSecurity.");
+		}
 		static void SetRowValue(object row, string fieldName, object value) {
 			if(row == null) return;
 			PropertyDescriptor descriptor = TypeDescriptor.GetProperties(row).Find(fieldName, true);
@@ -475,6 +487,7 @@ namespace DevExpress.Web {
 			descriptor.SetValue(row, value ?? (descriptor.PropertyType == typeof(string) || !descriptor.PropertyType.IsValueType ? null : DBNull.Value));
 		}
 		public virtual void DeleteRow(int visibleIndex) {
+			CheckDataSecurity(SettingsDataSecurity.AllowDelete, "Delete");
 			ASPxDataDeletingEventArgs e = new ASPxDataDeletingEventArgs();
 			if(DataProxy.HasCorrectKeyFieldName) e.Keys[KeyFieldName] = DataProxy.GetRowKeyValue(visibleIndex);
 			foreach(IWebGridDataColumn column in ColumnHelper.AllDataColumns)
@@ -514,9 +527,15 @@ namespace DevExpress.Web {
 		}
 
 		// Raises any event kept under key with the handlers' own delegate type.
+		// A handler's exception reaches the caller as the handler threw it.
 		protected void RaiseEvent(object key, EventArgs e) {
 			Delegate handler = Events[key];
-			if(handler != null) handler.DynamicInvoke(this, e);
+			if(handler == null) return;
+			try {
+				handler.DynamicInvoke(this, e);
+			} catch(System.Reflection.TargetInvocationException ex) {
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException ?? ex).Throw();
+			}
 		}
 
 		// The overridable events: each Create method builds the arguments, each Raise method calls
@@ -634,6 +653,7 @@ namespace DevExpress.Web {
 		protected internal ASPxGridPagerSettings SettingsPagerInternal { get { return settingsPager ?? (settingsPager = CreateSettingsPager()); } }
 		protected abstract ASPxGridPagerSettings CreateSettingsPager();
 		protected internal ASPxGridEditingSettings SettingsEditingInternal { get { return settingsEditing ?? (settingsEditing = CreateSettingsEditing()); } }
+		public ASPxGridEditingSettings SettingsEditing { get { return SettingsEditingInternal; } }
 		protected abstract ASPxGridEditingSettings CreateSettingsEditing();
 		protected internal ASPxGridTextSettings SettingsTextInternal { get { return settingsText ?? (settingsText = CreateSettingsText()); } }
 		protected abstract ASPxGridTextSettings CreateSettingsText();
@@ -734,11 +754,12 @@ namespace DevExpress.Web {
 		protected internal override bool IsCallBacksEnabled() { return EnableCallBacks; }
 		protected override void RaiseCallbackEvent(string eventArgument) {
 			callbackResult = null;
+			hasCallbackResult = false;
 			EnsureDataBound();
 			ProcessCallbackCommand(eventArgument ?? string.Empty);
 		}
 		protected override object GetCallbackResult() {
-			if(callbackResult != null) return callbackResult;
+			if(hasCallbackResult) return callbackResult;
 			ResetControlHierarchy();
 			EnsureChildControls();
 			return GetContainerRenderResult();
@@ -764,7 +785,7 @@ namespace DevExpress.Web {
 				case "CUSTOMBUTTON":
 					if(args.Length > 0) RaiseEvent(EventCustomButtonCallback, new ASPxGridCustomButtonCallbackEventArgs(args[0], args.Length > 1 ? ParseInt(args[1], -1) : -1));
 					break;
-				case "FILTERPOPUP": callbackResult = FBFilterPopup(args); break;
+				case "FILTERPOPUP": callbackResult = FBFilterPopup(args); hasCallbackResult = true; break;
 				case "APPLYFILTER": FilterExpression = args.Length > 0 ? args[0] : string.Empty; break;
 				case "APPLYHEADERFILTER":
 					if(args.Length > 0) ApplyHeaderFilter(ColumnHelper.FindColumnByKey(args[0]) as IWebGridDataColumn, args.Skip(1).Cast<object>());
@@ -775,11 +796,25 @@ namespace DevExpress.Web {
 				case "REFRESH": ResetData(); DataBoundInternal = false; EnsureDataBound(); break;
 			}
 		}
-		// Editor values of an UPDATEEDIT callback: field=value pairs.
+		// Editor values of an UPDATEEDIT callback: field=value pairs. An editor posts its value as
+		// text (numbers and dates invariant); it is read as a value of the field's type when it
+		// converts, an empty text as no value.
 		void ReadEditorValues(string[] args) {
 			foreach(string pair in args) {
 				int index = pair.IndexOf('=');
-				if(index > 0) EditorValues[pair.Substring(0, index)] = pair.Substring(index + 1);
+				if(index > 0) {
+					string fieldName = pair.Substring(0, index);
+					EditorValues[fieldName] = ConvertEditorValue(DataProxy.GetFieldType(fieldName), pair.Substring(index + 1));
+				}
+			}
+		}
+		static object ConvertEditorValue(Type fieldType, string text) {
+			if(text.Length == 0) return null;
+			if(fieldType == null) return text;
+			try {
+				return Convert.ChangeType(text, ReflectionUtils.StripNullableType(fieldType), CultureInfo.InvariantCulture);
+			} catch(Exception) {
+				return text;
 			}
 		}
 		static int ParseInt(string text, int defaultValue) {
@@ -890,7 +925,7 @@ namespace DevExpress.Web {
 			if(DesignMode) return;
 			if(Container == null) throw new InvalidOperationException(OutOfTemplateExceptionMessage);
 			switch(ReplacementType) {
-				case GridViewTemplateReplacementType.EditFormEditors: CreateEditorsTable(true); break;
+				case GridViewTemplateReplacementType.EditFormEditors: CreateEditorsTable(false); break;
 				case GridViewTemplateReplacementType.EditFormUpdateButton: CreateUpdateButton(); break;
 				case GridViewTemplateReplacementType.EditFormCancelButton: CreateCancelButton(); break;
 				default: throw new InvalidOperationException(InvalidReplacementTypeExceptionMessage);
@@ -942,7 +977,7 @@ namespace DevExpress.Web {
 		protected override ASPxGridBehaviorSettings CreateBehaviorSettings() { return new ASPxGridViewBehaviorSettings(this); }
 		public ASPxGridViewPagerSettings SettingsPager { get { return (ASPxGridViewPagerSettings)SettingsPagerInternal; } }
 		protected override ASPxGridPagerSettings CreateSettingsPager() { return new ASPxGridViewPagerSettings(this); }
-		public ASPxGridViewEditingSettings SettingsEditing { get { return (ASPxGridViewEditingSettings)SettingsEditingInternal; } }
+		public new ASPxGridViewEditingSettings SettingsEditing { get { return (ASPxGridViewEditingSettings)SettingsEditingInternal; } }
 		protected override ASPxGridEditingSettings CreateSettingsEditing() { return new ASPxGridViewEditingSettings(this); }
 		public ASPxGridViewTextSettings SettingsText { get { return (ASPxGridViewTextSettings)SettingsTextInternal; } }
 		protected override ASPxGridTextSettings CreateSettingsText() { return new ASPxGridViewTextSettings(this); }
@@ -1086,7 +1121,7 @@ namespace DevExpress.Web {
 		protected override ASPxGridBehaviorSettings CreateBehaviorSettings() { return new ASPxCardViewBehaviorSettings(this); }
 		public ASPxCardViewPagerSettings SettingsPager { get { return (ASPxCardViewPagerSettings)SettingsPagerInternal; } }
 		protected override ASPxGridPagerSettings CreateSettingsPager() { return new ASPxCardViewPagerSettings(this); }
-		public ASPxCardViewEditingSettings SettingsEditing { get { return (ASPxCardViewEditingSettings)SettingsEditingInternal; } }
+		public new ASPxCardViewEditingSettings SettingsEditing { get { return (ASPxCardViewEditingSettings)SettingsEditingInternal; } }
 		protected override ASPxGridEditingSettings CreateSettingsEditing() { return new ASPxCardViewEditingSettings(this); }
 		public ASPxCardViewTextSettings SettingsText { get { return (ASPxCardViewTextSettings)SettingsTextInternal; } }
 		protected override ASPxGridTextSettings CreateSettingsText() { return new ASPxCardViewTextSettings(this); }
@@ -1285,6 +1320,11 @@ namespace DevExpress.Web {
 			get { return GetBoolProperty("HighlightDeletedItems", false); }
 			set { SetBoolProperty("HighlightDeletedItems", false, value); Changed(); }
 		}
+		// Which side of a batch editor its error image shows on.
+		public GridBatchEditErrorImagePosition ErrorImagePosition {
+			get { return (GridBatchEditErrorImagePosition)GetEnumProperty("ErrorImagePosition", GridBatchEditErrorImagePosition.Right); }
+			set { SetEnumProperty("ErrorImagePosition", GridBatchEditErrorImagePosition.Right, value); Changed(); }
+		}
 	}
 	public partial class GridViewBatchEditSettings : GridBatchEditSettings {
 		public GridViewBatchEditSettings(ASPxGridView grid) : base(grid) { }
@@ -1386,7 +1426,7 @@ namespace DevExpress.Web {
 		public virtual string GetCommandButtonText(GridCommandButtonType buttonType, bool isBatchEditMode) {
 			switch(buttonType) {
 				case GridCommandButtonType.Edit: case GridCommandButtonType.DataRowEditButton: return Or(CommandEdit, "Edit");
-				case GridCommandButtonType.New: case GridCommandButtonType.NewRowButton: return Or(CommandNew, "New");
+				case GridCommandButtonType.New: case GridCommandButtonType.NewRowButton: case GridCommandButtonType.Link: return Or(CommandNew, "New");
 				case GridCommandButtonType.Delete: case GridCommandButtonType.DataRowDeleteButton: return Or(CommandDelete, "Delete");
 				case GridCommandButtonType.Select: case GridCommandButtonType.DataRowSelectButton: return Or(CommandSelect, "Select");
 				case GridCommandButtonType.Recover: case GridCommandButtonType.DataRowRecoverButton: return Or(CommandRecover, "Recover");
@@ -1838,7 +1878,7 @@ namespace DevExpress.Web {
 		public Unit Spacing { get; set; }
 	}
 	public partial class GridViewStyles : StylesBase {
-		public const string MSTouchDraggableMarkerCssClassName = "dxMSTouchDraggable";
+		public string MSTouchDraggableMarkerCssClassName { get { return "dxMSTouchDraggable"; } }
 		GridViewCommandColumnStyle commandColumn;
 		AppearanceStyle filterRowMenu;
 		AppearanceItemStyle filterRowMenuItem;
@@ -1917,6 +1957,10 @@ namespace DevExpress.Web {
 		public GridBatchEditHelper(ASPxGridBase grid) { Grid = grid; }
 		public ASPxGridBase Grid { get; private set; }
 		public virtual object GetRecoverButtonsInfo() { return new Hashtable(); }
+		// The editor a column's cells are edited with on the client, in the container.
+		public virtual ASPxEditBase CreateEditor(IWebGridDataColumn column, WebControl container) {
+			return Grid.RenderHelper.CreateEditor(-1, column, container, EditorInplaceMode.Inplace, 1);
+		}
 	}
 
 	// Whether rows may be edited, inserted and deleted; the defaults come from overridable methods.
@@ -2156,12 +2200,12 @@ namespace DevExpress.Web {
 		protected GridViewDataColumn Column { get; private set; }
 	}
 
-	public partial class GridViewColumn : CollectionItem, IPropertiesOwner {
+	public partial class GridViewColumn : WebColumnBase, IPropertiesOwner {
 		void IPropertiesOwner.Changed(PropertiesBase properties) { Changed(); }
 	}
 	public partial class GridViewDataColumn : GridViewColumn { }
 	public partial class GridViewCommandColumn : GridViewColumn { }
-	public partial class CardViewColumn : CollectionItem, IPropertiesOwner {
+	public partial class CardViewColumn : WebColumnBase, IPropertiesOwner {
 		void IPropertiesOwner.Changed(PropertiesBase properties) { Changed(); }
 		public ASPxCardView CardView { get { return Owner as ASPxCardView; } }
 	}
@@ -2262,12 +2306,15 @@ namespace DevExpress.Web.Rendering {
 
 namespace DevExpress.Web.Internal {
 	public static partial class RenderUtils {
-		// The markup of a control's children, without the control's own tag.
+		// The markup of a control's children, without the control's own tag: a framework control
+		// builds and prepares its hierarchy first, as its own render would.
 		public static string GetControlChildrenRenderResult(Control control) {
 			if(control == null) return string.Empty;
 			using(System.IO.StringWriter writer = new System.IO.StringWriter(CultureInfo.InvariantCulture)) {
 				HtmlTextWriter htmlWriter = new HtmlTextWriter(writer);
-				foreach(Control child in control.Controls) child.RenderControl(htmlWriter);
+				ASPxWebControlBase webControl = control as ASPxWebControlBase;
+				if(webControl != null) webControl.RenderPreparedChildren(htmlWriter);
+				else foreach(Control child in control.Controls) child.RenderControl(htmlWriter);
 				return writer.ToString();
 			}
 		}

@@ -66,6 +66,12 @@ namespace DevExpress.Web {
 	// controls may be created from outside (header filter popups build it apart from the grid).
 	public partial class ASPxWebControlBase {
 		public new void EnsureChildControls() { base.EnsureChildControls(); }
+		// Builds and prepares the hierarchy, then writes the children without the root tag.
+		internal void RenderPreparedChildren(HtmlTextWriter writer) {
+			base.EnsureChildControls();
+			PrepareControlHierarchy();
+			RenderChildren(writer);
+		}
 	}
 
 	// Whether a data row shows its detail row button; a handler may change ButtonState.
@@ -444,7 +450,7 @@ namespace DevExpress.Web {
 		public GridTextBuilder TextBuilder { get { return textBuilder ?? (textBuilder = CreateTextBuilder()); } }
 		protected virtual GridTextBuilder CreateTextBuilder() { return new GridTextBuilder(Grid); }
 		public EditorsFactory EditorsFactory { get { return editorsFactory ?? (editorsFactory = CreateEditorsFactory()); } }
-		protected virtual EditorsFactory CreateEditorsFactory() { return new EditorsFactory(); }
+		protected virtual EditorsFactory CreateEditorsFactory() { return new EditorsFactory(Grid); }
 		// Forgets values computed for one render.
 		protected internal virtual void Invalidate() { }
 
@@ -587,6 +593,11 @@ namespace DevExpress.Web {
 			editor.ID = GetEditorId(column);
 			container.Controls.Add(editor);
 			ApplyEditorSettings(editor, column);
+			// The grid's CellEditorInitialize handlers get the editor with its row's key and value.
+			bool isRow = visibleIndex >= 0 || visibleIndex == WebDataProxy.NewRowVisibleIndex;
+			object keyValue = visibleIndex >= 0 ? DataProxy.GetRowKeyValue(visibleIndex) : null;
+			ASPxGridEditorEventArgs e = Grid.CreateCellEditorInitializeEventArgs(column, visibleIndex, editor, keyValue, isRow ? DataProxy.GetRowValue(visibleIndex, column.FieldName) : null);
+			if(e != null) Grid.RaiseEditorInitialize(e);
 			return editor;
 		}
 		protected virtual ASPxEditBase CreateEditorInstance(EditPropertiesBase properties, IWebGridDataColumn column, int visibleIndex, EditorInplaceMode mode) {
@@ -743,6 +754,7 @@ namespace DevExpress.Web.Rendering {
 		public bool RequireRenderTitlePanel { get { return Grid.Settings.ShowTitlePanel; } }
 		public string TitleText { get { return Grid.SettingsText.Title; } }
 		public bool RequireRenderSearchPanel { get { return Grid.SettingsSearchPanel.Visible; } }
+		public bool RequireRenderGroupPanel { get { return Grid.Settings.ShowGroupPanel; } }
 		public bool RequireRenderStatusBar {
 			get {
 				GridViewStatusBarMode mode = Grid.Settings.ShowStatusBar;
@@ -914,8 +926,16 @@ namespace DevExpress.Web.Rendering {
 		public bool AddHeaderCaptionTemplateControl(GridViewColumn column, Control container, GridHeaderLocation location) {
 			return AddTemplateControl(column != null && column.HeaderCaptionTemplate != null ? column.HeaderCaptionTemplate : Grid.Templates.HeaderCaption, container, "HeaderCaptionTemplate", null, -1);
 		}
+		// The edit form template is instantiated in an edit form container, where template
+		// replacements find the grid and the edited row.
 		public bool AddEditFormTemplateControl(Control container, int visibleIndex) {
-			return AddTemplateControl(Grid.Templates.EditForm, container, "EditFormTemplate", DataProxy.GetRow(visibleIndex), visibleIndex);
+			ITemplate template = Grid.Templates.EditForm;
+			if(template == null || container == null) return false;
+			GridViewEditFormTemplateContainer templateContainer = new GridViewEditFormTemplateContainer(Grid, visibleIndex, DataProxy.GetRow(visibleIndex));
+			templateContainer.ID = "EditFormTemplate";
+			template.InstantiateIn(templateContainer);
+			container.Controls.Add(templateContainer);
+			return true;
 		}
 		public bool AddEditItemTemplateControl(int visibleIndex, GridViewDataColumn column, Control container, GridViewEditFormLayoutItem layoutItem) {
 			return AddTemplateControl(column != null && column.EditItemTemplate != null ? column.EditItemTemplate : Grid.Templates.EditItem, container, "EditItemTemplate", DataProxy.GetRow(visibleIndex), visibleIndex);
@@ -1364,12 +1384,28 @@ namespace DevExpress.Web.Internal.InternalCheckBox {
 }
 
 namespace DevExpress.Web.Localization {
-	public enum ASPxGridViewStringId { AriaHeaderSelectAllCheckBoxTitle, AriaHeaderPageSelectAllCheckBoxTitle }
+	public enum ASPxGridViewStringId {
+		AriaHeaderSelectAllCheckBoxTitle, AriaHeaderPageSelectAllCheckBoxTitle, AutoFilterContains, AutoFilterBeginsWith, AutoFilterEndsWith,
+		AutoFilterDoesNotContain, AutoFilterEquals, AutoFilterNotEqual, AutoFilterGreater, AutoFilterGreaterOrEqual, AutoFilterLess,
+		AutoFilterLessOrEqual, AutoFilterLike, AutoFilterLikeToolTip
+	}
 	// The grid view's texts by their id.
 	public static partial class ASPxGridViewLocalizer {
 		static readonly Dictionary<ASPxGridViewStringId, string> texts = new Dictionary<ASPxGridViewStringId, string> {
 			{ ASPxGridViewStringId.AriaHeaderSelectAllCheckBoxTitle, "Select all rows" },
-			{ ASPxGridViewStringId.AriaHeaderPageSelectAllCheckBoxTitle, "Select all rows on the page" }
+			{ ASPxGridViewStringId.AriaHeaderPageSelectAllCheckBoxTitle, "Select all rows on the page" },
+			{ ASPxGridViewStringId.AutoFilterContains, "Contains" },
+			{ ASPxGridViewStringId.AutoFilterBeginsWith, "Begins with" },
+			{ ASPxGridViewStringId.AutoFilterEndsWith, "Ends with" },
+			{ ASPxGridViewStringId.AutoFilterDoesNotContain, "Doesn't contain" },
+			{ ASPxGridViewStringId.AutoFilterEquals, "Equals" },
+			{ ASPxGridViewStringId.AutoFilterNotEqual, "Doesn't equal" },
+			{ ASPxGridViewStringId.AutoFilterGreater, "Is greater than" },
+			{ ASPxGridViewStringId.AutoFilterGreaterOrEqual, "Is greater than or equal to" },
+			{ ASPxGridViewStringId.AutoFilterLess, "Is less than" },
+			{ ASPxGridViewStringId.AutoFilterLessOrEqual, "Is less than or equal to" },
+			{ ASPxGridViewStringId.AutoFilterLike, "Like ('%', '_')" },
+			{ ASPxGridViewStringId.AutoFilterLikeToolTip, "'%' matches any text, '_' any single character" }
 		};
 		public static string GetString(ASPxGridViewStringId id) {
 			string text;
@@ -1378,7 +1414,54 @@ namespace DevExpress.Web.Localization {
 	}
 }
 
+namespace DevExpress.Web.Internal {
+	// The kinds of values a filter row cell filters, and which conditions of its menu fit each:
+	// text conditions fit text, comparisons fit numbers and dates, equality fits every kind. The
+	// menu tells the client the kinds by one symbol each.
+	public enum FilterRowTypeKind { Text, Number, DateTime, Boolean }
+	public static partial class GridFilterUtils {
+		public const string LikeConditionSymbol = "L";
+		public static bool IsValidCondition(FilterRowTypeKind kind, AutoFilterCondition condition) {
+			switch(condition) {
+				case AutoFilterCondition.Equals: case AutoFilterCondition.NotEqual: return true;
+				case AutoFilterCondition.Contains: case AutoFilterCondition.BeginsWith: case AutoFilterCondition.EndsWith:
+				case AutoFilterCondition.DoesNotContain: case AutoFilterCondition.Like: return kind == FilterRowTypeKind.Text;
+				case AutoFilterCondition.Greater: case AutoFilterCondition.GreaterOrEqual: case AutoFilterCondition.Less:
+				case AutoFilterCondition.LessOrEqual: return kind == FilterRowTypeKind.Number || kind == FilterRowTypeKind.DateTime;
+			}
+			return false;
+		}
+		public static string GetFilterRowTypeKindSymbol(FilterRowTypeKind kind) { return kind.ToString().Substring(0, 1); }
+	}
+}
+
+namespace DevExpress.Web.Rendering {
+	// A panel of the grid view's total summaries: one item per visible column that has summary
+	// text, the panel and the items in their styles.
+	public partial class GridHtmlSummaryPanel : ASPxInternalWebControl {
+		public GridHtmlSummaryPanel(GridViewRenderHelper renderHelper) { RenderHelper = renderHelper; }
+		public GridViewRenderHelper RenderHelper { get; private set; }
+		public ASPxGridView Grid { get { return RenderHelper.Grid; } }
+		protected virtual AppearanceStyle PanelStyle { get { return new AppearanceStyle(); } }
+		protected virtual AppearanceStyle ItemStyle { get { return new AppearanceStyle(); } }
+		protected override bool HasRootTag() { return true; }
+		protected override HtmlTextWriterTag TagKey { get { return HtmlTextWriterTag.Div; } }
+		protected override void CreateControlHierarchy() {
+			foreach(GridViewColumn column in RenderHelper.ColumnHelper.AllVisibleColumns) {
+				string text = RenderHelper.TextBuilder.GetFooterCaption(column, "<br />");
+				if(string.IsNullOrEmpty(text)) continue;
+				WebControl item = RenderUtils.CreateDiv();
+				item.Controls.Add(RenderUtils.CreateLiteralControl(text));
+				ItemStyle.AssignToControl(item);
+				Controls.Add(item);
+			}
+		}
+		protected override void PrepareControlHierarchy() { PanelStyle.AssignToControl(this); }
+	}
+}
+
 namespace DevExpress.Web {
+	public partial class GridViewStyleBase : AppearanceStyle { }
 	// What the grid's cells and rows need of styles: whether one holds anything, and putting it
 	// on a control (its classes added to the control's own).
 	public partial class AppearanceStyleBase {

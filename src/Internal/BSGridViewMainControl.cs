@@ -1,4 +1,3 @@
-using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using DevExpress.Web.Internal;
@@ -6,9 +5,10 @@ using DevExpress.Web.Rendering;
 
 namespace DevExpress.Web.Bootstrap.Internal {
 	/// <summary>
-	/// Root of the grid view's markup: a Bootstrap panel that holds, in order, the title, the
-	/// search panel, the top pager, the data table, the bottom pager and the status bar. It carries
-	/// the grid's ID, attributes and classes.
+	/// Root of the grid view's markup: a Bootstrap panel that holds, in order, the title, the top
+	/// toolbars, the group panel, the search panel, the top pager, the data table, the bottom
+	/// pager, the bottom toolbars, the status bar and the batch editors container. It carries the
+	/// grid's ID, attributes and classes.
 	/// </summary>
 	public class BSGridViewMainControl : ASPxInternalWebControl {
 		public BSGridViewMainControl(BootstrapGridViewRenderHelper renderHelper) {
@@ -33,6 +33,10 @@ namespace DevExpress.Web.Bootstrap.Internal {
 		protected override void CreateControlHierarchy() {
 			if(RenderHelper.RequireRenderTitlePanel)
 				CreateTitlePanel();
+			if(Grid.ToolbarHelper.HasVisibleToolbars(GridToolbarPosition.Top))
+				Controls.Add(new BSGridViewToolbarPanel((BootstrapGridViewToolbarHelper)Grid.ToolbarHelper, GridToolbarPosition.Top));
+			if(RenderHelper.RequireRenderGroupPanel)
+				Controls.Add(new BSGridViewGroupPanel(RenderHelper));
 			if(RenderHelper.RequireRenderSearchPanel)
 				Controls.Add(new BSGridViewSearchPanel(RenderHelper));
 			if(RenderHelper.RequireRenderTopPagerControl)
@@ -40,8 +44,12 @@ namespace DevExpress.Web.Bootstrap.Internal {
 			CreateTable();
 			if(RenderHelper.RequireRenderBottomPagerControl)
 				Controls.Add(new BSGridPagerPanel(RenderHelper, GridViewPagerBarPosition.Bottom));
+			if(Grid.ToolbarHelper.HasVisibleToolbars(GridToolbarPosition.Bottom))
+				Controls.Add(new BSGridViewToolbarPanel((BootstrapGridViewToolbarHelper)Grid.ToolbarHelper, GridToolbarPosition.Bottom));
 			if(RenderHelper.RequireRenderStatusBar)
 				Controls.Add(new BSGridStatusBar(RenderHelper));
+			if(RenderHelper.AllowBatchEditing)
+				Controls.Add(new BSGridBatchEditorsContainer(RenderHelper));
 		}
 		protected virtual void CreateTitlePanel() {
 			TitlePanel = RenderUtils.CreateDiv();
@@ -56,19 +64,10 @@ namespace DevExpress.Web.Bootstrap.Internal {
 			TableContainer = RenderUtils.CreateDiv();
 			Controls.Add(TableContainer);
 			Table = CreateDataTable();
-			if(Table != null)
-				TableContainer.Controls.Add(Table);
+			TableContainer.Controls.Add(Table);
 		}
-		/// <summary>
-		/// The data table is a BSGridViewTable. It is found by name because its file joins the
-		/// assembly only together with the form layout that its adaptive detail row uses; until
-		/// then the panel has no table.
-		/// </summary>
 		protected virtual Table CreateDataTable() {
-			Type tableType = typeof(BSGridViewMainControl).Assembly.GetType("DevExpress.Web.Bootstrap.Internal.BSGridViewTable");
-			if(tableType == null)
-				return null;
-			return (Table)Activator.CreateInstance(tableType, RenderHelper);
+			return new BSGridViewTable(RenderHelper);
 		}
 		protected override void PrepareControlHierarchy() {
 			RenderUtils.AssignAttributes(Grid, this);

@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Web.UI;
+using DevExpress.Web;
+using DevExpress.Web.Bootstrap;
+using Xunit;
+
+namespace Tests {
+	public class GridViewEditingTests {
+		// The grid of the data issue with a text box for Name, a spin edit for Price and an Edit
+		// button, editing allowed.
+		static BootstrapGridView CreateEditable() {
+			var grid = GridFixture.Create();
+			((BootstrapGridViewDataColumn)grid.Columns[1]).PropertiesEdit = new BootstrapTextBoxProperties();
+			((BootstrapGridViewDataColumn)grid.Columns[2]).PropertiesEdit = new BootstrapSpinEditProperties();
+			grid.Columns.Add(new BootstrapGridViewCommandColumn { ShowEditButton = true });
+			grid.SettingsDataSecurity.AllowEdit = true;
+			return grid;
+		}
+		class EditFormTemplate : ITemplate {
+			public void InstantiateIn(Control container) {
+				container.Controls.Add(new LiteralControl("<h4>Product</h4>"));
+				container.Controls.Add(new BootstrapGridViewTemplateReplacement { ReplacementType = GridViewTemplateReplacementType.EditFormEditors });
+				container.Controls.Add(new BootstrapGridViewTemplateReplacement { ReplacementType = GridViewTemplateReplacementType.EditFormUpdateButton });
+			}
+		}
+
+		[Fact]
+		public void EditCallbackRendersTheEditFormAndUpdatePostsTheChangedNameToRowUpdating() {
+			var grid = CreateEditable();
+			var initialized = new List<string>();
+			grid.CellEditorInitialize += (sender, e) => initialized.Add(e.Column.FieldName + ":" + e.Editor.GetType().Name + ":" + e.KeyValue);
+			string html = GridFixture.Callback(grid, "STARTEDIT|1");
+			Assert.Matches("<tr id=\"grid1_DXEditingRow\">\\s*<td class=\"dxbs-editform\" colspan=\"4\"><div class=\"dxbs-editform-layout\">\\s*<div class=\"row\">\\s*<div class=\"col-md-6 form-group\">", html);
+			Assert.Matches("<label class=\"control-label\" for=\"grid1_DXEditor1_I\">Name</label><div id=\"grid1_DXEditor1\">\\s*<div>\\s*<input id=\"grid1_DXEditor1_I\" class=\"form-control\" type=\"text\" name=\"grid1\\$DXEditor1\" value=\"Pear\" />", html);
+			Assert.Contains("new dx.BootstrapClientSpinEdit('grid1_DXEditor2');", html);
+			Assert.Matches("<input id=\"grid1_DXEditor2_I\" [^>]*value=\"2\" />", html);
+			Assert.Matches("<div id=\"grid1_DXEFB\" class=\"dxbs-uc-buttons text-right\">\\s*<button [^>]*>Update</button><button [^>]*>Cancel</button>", html);
+			Assert.Equal(new[] { "ID:BootstrapTextBox:2", "Name:BootstrapTextBox:2", "Price:BootstrapSpinEdit:2" }, initialized);
+
+			System.Collections.Specialized.OrderedDictionary newValues = null, keys = null;
+			grid.RowUpdating += (sender, e) => { newValues = e.NewValues; keys = e.Keys; };
+			html = GridFixture.Callback(grid, "UPDATEEDIT|Name=Peach|Price=2.75");
+			Assert.Equal("Peach", newValues["Name"]);
+			Assert.Equal(2.75m, newValues["Price"]);
+			Assert.Equal(2, keys["ID"]);
+			Assert.DoesNotContain("DXEditingRow", html);
+			Assert.Equal("Apple,Peach,Quince", GridFixture.RowNames(html));
+		}
+
+		[Fact]
+		public void CustomButtonsFollowCustomButtonInitializeAndTheirCallbackReachesTheHandler() {
+			var grid = GridFixture.Create();
+			var column = new BootstrapGridViewCommandColumn();
+			column.CustomButtons.Add(new BootstrapGridViewCommandColumnCustomButton { ID = "copy", Text = "Copy", CssClass = "copy-btn" });
+			grid.Columns.Add(column);
+			grid.CustomButtonInitialize += (sender, e) => {
+				Assert.Same(column, e.Column);
+				if(e.VisibleIndex == 1)
+					e.Visible = DevExpress.Utils.DefaultBoolean.False;
+				if(e.VisibleIndex == 2)
+					e.Text = "Duplicate";
+			};
+			string html = GridFixture.Render(grid);
+			Assert.Contains("<td class=\"dxbs-cmd-cell\"><button class=\"copy-btn btn btn-link dxbs-button\" data-toggle=\"gridview-datarow-custom\" data-args=\"copy\" data-visibleindex=\"0\" type=\"button\">Copy</button></td>", html);
+			Assert.Matches("<td class=\"dxbs-cmd-cell\">&nbsp;</td>\\s*</tr><tr id=\"grid1_DXDataRow2\">", html);
+			Assert.Contains("data-visibleindex=\"2\" type=\"button\">Duplicate</button>", html);
+
+			string clicked = null;
+			grid.CustomButtonCallback += (sender, e) => clicked = e.ButtonID + "@" + e.VisibleIndex;
+			GridFixture.Callback(grid, "CUSTOMBUTTON|copy|2");
+			Assert.Equal("copy@2", clicked);
+		}
+
+		[Fact]
+		public void EditingIsRefusedUntilTheDataSecuritySettingsAllowIt() {
+			var grid = GridFixture.Create();
+			Assert.False(grid.SettingsDataSecurity.AllowEdit || grid.SettingsDataSecurity.AllowInsert || grid.SettingsDataSecurity.AllowDelete);
+			Assert.Throws<InvalidOperationException>(() => GridFixture.Callback(grid, "STARTEDIT|0"));
+			Assert.Throws<InvalidOperationException>(() => GridFixture.Callback(grid, "ADDNEWROW"));
+			Assert.Throws<InvalidOperationException>(() => GridFixture.Callback(grid, "DELETEROW|0"));
+			Assert.False(grid.IsEditing);
+		}
+
+		[Fact]
+		public void InlineEditingPutsTheEditorsAndUpdateCancelButtonsInTheRowAndCancelLeavesIt() {
+			var grid = CreateEditable();
+			grid.SettingsEditing.Mode = GridViewEditingMode.Inline;
+			string html = GridFixture.Callback(grid, "STARTEDIT|0");
+			Assert.Matches("<tr id=\"grid1_DXEditingRow\" class=\"dxbs-edit-row\">\\s*<td class=\"text-right\"><div id=\"grid1_DXEditor0\">", html);
+			Assert.Matches("<td><div id=\"grid1_DXEditor1\">\\s*<div>\\s*<input [^>]*value=\"Apple\" />", html);
+			Assert.Matches("<td class=\"dxbs-cmd-cell\"><button [^>]*data-visibleindex=\"0\" type=\"button\">Update</button><button [^>]*data-visibleindex=\"0\" type=\"button\">Cancel</button></td>", html);
+			Assert.Equal("Pear,Quince", GridFixture.RowNames(html));
+
+			html = GridFixture.Callback(grid, "CANCELEDIT");
+			Assert.DoesNotContain("DXEditingRow", html);
+			Assert.Equal("Apple,Pear,Quince", GridFixture.RowNames(html));
+		}
+
+		[Fact]
+		public void NewRowIsEditedAboveTheRowsAndInsertedThroughRowInsertingAndDeleteReachesRowDeleting() {
+			var grid = CreateEditable();
+			grid.SettingsDataSecurity.AllowInsert = true;
+			grid.SettingsDataSecurity.AllowDelete = true;
+			grid.InitNewRow += (sender, e) => e.NewValues["Name"] = "Fig";
+			string html = GridFixture.Callback(grid, "ADDNEWROW");
+			Assert.Matches("<tbody>\\s*<tr id=\"grid1_DXEditingRow\">\\s*<td class=\"dxbs-editform\"", html);
+			Assert.Matches("<input id=\"grid1_DXEditor1_I\" [^>]*value=\"Fig\" />", html);
+
+			System.Collections.Specialized.OrderedDictionary inserted = null, deleted = null;
+			grid.RowInserting += (sender, e) => { inserted = e.NewValues; e.Cancel = true; };
+			GridFixture.Callback(grid, "UPDATEEDIT|Price=4");
+			Assert.Equal("Fig", inserted["Name"]);
+			Assert.Equal(4m, inserted["Price"]);
+
+			grid.RowDeleting += (sender, e) => deleted = e.Keys;
+			GridFixture.Callback(grid, "DELETEROW|2");
+			Assert.Equal(3, deleted["ID"]);
+		}
+
+		[Fact]
+		public void AnUpdateHandlersErrorShowsInTheErrorRowAndTheRowStaysInEditing() {
+			var grid = CreateEditable();
+			grid.RowUpdating += (sender, e) => { throw new InvalidOperationException("Name <taken>"); };
+			GridFixture.Callback(grid, "STARTEDIT|0");
+			string html = GridFixture.Callback(grid, "UPDATEEDIT|Name=Pear");
+			Assert.Matches("<tr id=\"grid1_DXEditingErrorItem\" class=\"danger\">\\s*<td colspan=\"4\">Name &lt;taken&gt;</td>", html);
+			Assert.Contains("id=\"grid1_DXEditingRow\"", html);
+			Assert.Equal("Pear,Quince", GridFixture.RowNames(html));
+		}
+
+		[Fact]
+		public void EditFormItemsTakeTheColumnSpanThenTheGridSpanCappedAtTwelve() {
+			var grid = CreateEditable();
+			((BootstrapGridViewDataColumn)grid.Columns[1]).SettingsEditForm.ColumnSpan = 12;
+			grid.SettingsEditing.EditFormColumnSpan = 4;
+			string html = GridFixture.Callback(grid, "STARTEDIT|0");
+			Assert.Matches("<div class=\"col-md-4 form-group\">\\s*<label [^>]*>ID</label>", html);
+			Assert.Matches("<div class=\"col-md-12 form-group\">\\s*<label [^>]*>Name</label>", html);
+			Assert.Matches("<div class=\"col-md-4 form-group\">\\s*<label [^>]*>Price</label>", html);
+		}
+
+		[Fact]
+		public void TemplateReplacementRendersTheEditorsAndTheUpdateButtonInsideTheEditFormTemplate() {
+			var grid = CreateEditable();
+			grid.Templates.EditForm = new EditFormTemplate();
+			string html = GridFixture.Callback(grid, "STARTEDIT|2");
+			Assert.Matches("<h4>Product</h4><div class=\"dxbs-editform-layout\">", html);
+			Assert.Contains("name=\"grid1$EditFormTemplate$ctl00$DXEditor1\" value=\"Quince\" />", html);
+			Assert.Contains("new dx.BootstrapClientSpinEdit(", html);
+			Assert.Matches("</div>\\s*</div><button class=\"btn btn-link dxbs-button\" data-toggle=\"gridview-savechanges\" type=\"button\">Update</button></td>", html);
+			Assert.Equal(1, Regex.Matches(html, ">Update</button>").Count);
+			Assert.DoesNotContain(">Cancel</button>", html);
+			var outside = new BootstrapGridViewTemplateReplacement { ID = "r" };
+			var error = Assert.Throws<InvalidOperationException>(() => GridFixture.Render(outside));
+			Assert.StartsWith("A control of type 'BootstrapGridViewTemplateReplacement' can only be placed inside a BootstrapGridView template.", error.Message);
+		}
+
+		[Fact]
+		public void HeaderFilterRequestNeedsThreeArgumentsAndAKnownColumnAndItsListBoxIsRefusedByTheLicence() {
+			var grid = GridFixture.Create();
+			Assert.Equal(string.Empty, GridFixture.Callback(grid, "FILTERPOPUP|7|Name"));
+			Assert.Equal(string.Empty, GridFixture.Callback(grid, "FILTERPOPUP|7|Name|F|x"));
+			Assert.Equal(string.Empty, GridFixture.Callback(grid, "FILTERPOPUP|7|Colour|F"));
+			// Three arguments build the select-all check box and the list box with their checked constructors.
+			Assert.Throws<LicenseException>(() => GridFixture.Callback(grid, "FILTERPOPUP|7|Name|F"));
+		}
+
+		[Fact]
+		public void HeaderFilterValuesComeFromTheDataThroughTheBootstrapFillItemsEvents() {
+			var grid = GridFixture.Create();
+			var column = (BootstrapGridViewDataColumn)grid.Columns[1];
+			BootstrapGridViewDataColumn before = null;
+			grid.BeforeHeaderFilterFillItems += (sender, e) => before = e.Column;
+			grid.HeaderFilterFillItems += (sender, e) => e.AddValue("(Blanks)", string.Empty);
+			var values = grid.GetHeaderFilterItems(column);
+			Assert.Same(column, before);
+			Assert.Equal(new[] { "Apple", "Pear", "Quince", "(Blanks)" }, values.Select(v => v.DisplayText));
+		}
+
+		[Fact]
+		public void ApplyingAHeaderFilterValueLeavesOnlyItsRow() {
+			var grid = GridFixture.Create();
+			string html = GridFixture.Callback(grid, "APPLYHEADERFILTER|Name|Pear");
+			Assert.Equal("Pear", GridFixture.RowNames(html));
+			Assert.Equal("Apple,Pear,Quince", GridFixture.RowNames(GridFixture.Callback(grid, "CLEARFILTER")));
+		}
+	}
+}
