@@ -4,31 +4,31 @@ using DevExpress.Web.Internal;
 namespace DevExpress.Web.Bootstrap {
 	/// <summary>
 	/// The event arguments of BootstrapCardView: each wraps the framework grid's arguments and
-	/// gives the column, summary item or toolbar item of the card view.
+	/// gives the column, summary item or toolbar item typed as the Bootstrap class.
 	/// </summary>
 	public class BootstrapCardViewBeforeColumnSortingEventArgs : ASPxGridBeforeColumnGroupingSortingEventArgs {
-		public BootstrapCardViewBeforeColumnSortingEventArgs(CardViewColumn column, ColumnSortOrder oldSortOrder, int oldSortIndex)
+		public BootstrapCardViewBeforeColumnSortingEventArgs(BootstrapCardViewColumn column, ColumnSortOrder oldSortOrder, int oldSortIndex)
 			: base(column, oldSortOrder, oldSortIndex, -1) {
 		}
-		public CardViewColumn Column { get { return ColumnBase as CardViewColumn; } }
+		public BootstrapCardViewColumn Column { get { return ColumnBase as BootstrapCardViewColumn; } }
 	}
 	public class BootstrapCardViewBeforeHeaderFilterFillItemsEventArgs : ASPxGridBeforeHeaderFilterFillItemsEventArgs {
-		public BootstrapCardViewBeforeHeaderFilterFillItemsEventArgs(CardViewColumn column)
+		public BootstrapCardViewBeforeHeaderFilterFillItemsEventArgs(BootstrapCardViewColumn column)
 			: base(column) {
 		}
-		public CardViewColumn Column { get { return ColumnBase as CardViewColumn; } }
+		public BootstrapCardViewColumn Column { get { return ColumnBase as BootstrapCardViewColumn; } }
 	}
 	public class BootstrapCardViewColumnDataEventArgs : ASPxGridColumnDataEventArgs {
-		public BootstrapCardViewColumnDataEventArgs(CardViewColumn column, int listSourceRowIndex, object value, bool isGetAction)
+		public BootstrapCardViewColumnDataEventArgs(BootstrapCardViewColumn column, int listSourceRowIndex, object value, bool isGetAction)
 			: base(column, listSourceRowIndex, value, isGetAction) {
 		}
-		public CardViewColumn Column { get { return ColumnBase as CardViewColumn; } }
+		public BootstrapCardViewColumn Column { get { return ColumnBase as BootstrapCardViewColumn; } }
 	}
 	public class BootstrapCardViewColumnDisplayTextEventArgs : ASPxGridColumnDisplayTextEventArgs {
-		public BootstrapCardViewColumnDisplayTextEventArgs(CardViewColumn column, int visibleIndex, object value, IValueProvider provider)
+		public BootstrapCardViewColumnDisplayTextEventArgs(BootstrapCardViewColumn column, int visibleIndex, object value, IValueProvider provider)
 			: base(column, visibleIndex, provider, value) {
 		}
-		public CardViewColumn Column { get { return ColumnBase as CardViewColumn; } }
+		public BootstrapCardViewColumn Column { get { return ColumnBase as BootstrapCardViewColumn; } }
 	}
 	public class BootstrapCardViewCommandButtonEventArgs : ASPxGridCommandButtonEventArgs {
 		public BootstrapCardViewCommandButtonEventArgs(GridCommandButtonType buttonType, string text, ImageProperties image, ButtonControlStyles styles,
@@ -58,22 +58,22 @@ namespace DevExpress.Web.Bootstrap {
 		}
 	}
 	public class BootstrapCardViewCustomColumnSortEventArgs : GridCustomColumnSortEventArgs {
-		public BootstrapCardViewCustomColumnSortEventArgs(CardViewColumn column, object value1, object value2, ColumnSortOrder sortOrder)
+		public BootstrapCardViewCustomColumnSortEventArgs(BootstrapCardViewColumn column, object value1, object value2, ColumnSortOrder sortOrder)
 			: base(column, value1, value2, sortOrder) {
 		}
-		public CardViewColumn Column { get { return ColumnBase as CardViewColumn; } }
+		public BootstrapCardViewColumn Column { get { return ColumnBase as BootstrapCardViewColumn; } }
 	}
 	public class BootstrapCardViewEditorEventArgs : ASPxGridEditorEventArgs {
-		public BootstrapCardViewEditorEventArgs(CardViewColumn column, int visibleIndex, ASPxEditBase editor, object keyValue, object value)
+		public BootstrapCardViewEditorEventArgs(BootstrapCardViewColumn column, int visibleIndex, ASPxEditBase editor, object keyValue, object value)
 			: base(column, visibleIndex, editor, keyValue, value) {
 		}
-		public CardViewColumn Column { get { return ColumnBase as CardViewColumn; } }
+		public BootstrapCardViewColumn Column { get { return ColumnBase as BootstrapCardViewColumn; } }
 	}
 	public class BootstrapCardViewHeaderFilterEventArgs : ASPxGridHeaderFilterEventArgs {
-		public BootstrapCardViewHeaderFilterEventArgs(CardViewColumn column, GridHeaderFilterValues values)
+		public BootstrapCardViewHeaderFilterEventArgs(BootstrapCardViewColumn column, GridHeaderFilterValues values)
 			: base(column, values) {
 		}
-		public CardViewColumn Column { get { return ColumnBase as CardViewColumn; } }
+		public BootstrapCardViewColumn Column { get { return ColumnBase as BootstrapCardViewColumn; } }
 	}
 	public class BootstrapCardViewSummaryDisplayTextEventArgs : ASPxGridSummaryDisplayTextEventArgs {
 		public BootstrapCardViewSummaryDisplayTextEventArgs(ASPxCardViewSummaryItem item, object value, string text)
@@ -82,9 +82,9 @@ namespace DevExpress.Web.Bootstrap {
 		public ASPxCardViewSummaryItem Item { get { return ItemBase as ASPxCardViewSummaryItem; } }
 	}
 	public class BootstrapCardViewToolbarItemClickEventArgs : ASPxGridToolbarItemClickEventArgs {
-		public BootstrapCardViewToolbarItemClickEventArgs(CardViewToolbarItem item)
+		public BootstrapCardViewToolbarItemClickEventArgs(BootstrapCardViewToolbarItemBase item)
 			: base(item) {
 		}
-		public CardViewToolbarItem Item { get { return ItemBase as CardViewToolbarItem; } }
+		public BootstrapCardViewToolbarItemBase Item { get { return ItemBase as BootstrapCardViewToolbarItemBase; } }
 	}
 }

@@ -287,7 +287,7 @@ namespace DevExpress.Web.Bootstrap {
         int IBootstrapLayoutItem.DefaultColSpanMd { get { return 6; } }
         private BootstrapFormLayoutItemCssClasses cssClasses = null;
     }
-    [Utils.ToolboxTabName("CYLEREL.17.2: Bootstrap Controls"), DXWebToolboxItem(true)]
+    [DevExpress.Utils.ToolboxTabName("CYLEREL.17.2: Bootstrap Controls"), DXWebToolboxItem(true)]
     public class BootstrapGridViewTemplateReplacement : ASPxGridViewTemplateReplacement {
         protected override string OutOfTemplateExceptionMessage {
             get { return "A control of type 'BootstrapGridViewTemplateReplacement' can only be placed inside a BootstrapGridView template."; }

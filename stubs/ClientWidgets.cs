@@ -211,7 +211,6 @@ namespace DevExpress.Web {
 	// libraries.
 	public partial class ASPxWebControl {
 		protected void RegisterJQueryScript(Page page) { }
-
 	}
 
 	// Collection members the chart collections use: their items as a list, batched updates, copying

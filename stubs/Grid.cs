@@ -1896,8 +1896,7 @@ namespace DevExpress.Web {
 		}
 	}
 	public partial class CardViewStyles : StylesBase {
-		public const string MSTouchDraggableMarkerCssClassName = "dxMSTouchDraggable";
-		public const string FlowLayoutEmptyCardWrapperClassName = "dxcvFECW";
+		public string FlowLayoutEmptyCardWrapperClassName { get { return "dxcvFECW"; } }
 		public CardViewStyles(IPropertiesOwner owner) : base(owner) { }
 	}
 	public partial class PagerStyles : StylesBase { public PagerStyles(IPropertiesOwner owner) : base(owner) { } }

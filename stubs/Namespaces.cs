@@ -10,3 +10,4 @@ namespace DevExpress.Web.Rendering { internal static class NamespaceMarker { } }
 namespace DevExpress.Web.Data { internal static class NamespaceMarker { } }
 namespace DevExpress.Data.Utils { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Filtering { internal static class NamespaceMarker { } }
+namespace DevExpress.Web.Utils { internal static class NamespaceMarker { } }
