@@ -97,8 +97,27 @@ namespace DevExpress.Web {
 namespace DevExpress.Web.Rendering {
 	// The card view's render helper: the panels around the cards and what a card asks while it
 	// builds.
+	// The card view's own names of the command buttons a card can show.
+	public enum CardViewCommandButtonType { New, Edit, Delete, Select, Recover, Update, Cancel, ApplySearchPanelFilter, ClearSearchPanelFilter, ShowMoreCards, SaveAllChanges, CancelAllChanges }
 	public partial class CardViewRenderHelper : GridRenderHelper {
 		public CardViewRenderHelper(ASPxCardView grid) : base(grid) { }
+		// The card view's name of a grid command button; a button a card can't show has none.
+		public static CardViewCommandButtonType ConvertButtonType(GridCommandButtonType buttonType) {
+			switch(buttonType) {
+				case GridCommandButtonType.New: case GridCommandButtonType.NewRowButton: return CardViewCommandButtonType.New;
+				case GridCommandButtonType.Edit: case GridCommandButtonType.DataRowEditButton: return CardViewCommandButtonType.Edit;
+				case GridCommandButtonType.Delete: case GridCommandButtonType.DataRowDeleteButton: return CardViewCommandButtonType.Delete;
+				case GridCommandButtonType.Select: case GridCommandButtonType.DataRowSelectButton: return CardViewCommandButtonType.Select;
+				case GridCommandButtonType.Recover: case GridCommandButtonType.DataRowRecoverButton: return CardViewCommandButtonType.Recover;
+				case GridCommandButtonType.Update: return CardViewCommandButtonType.Update;
+				case GridCommandButtonType.Cancel: return CardViewCommandButtonType.Cancel;
+				case GridCommandButtonType.ApplySearch: case GridCommandButtonType.SearchPanelApplyButton: return CardViewCommandButtonType.ApplySearchPanelFilter;
+				case GridCommandButtonType.ClearSearch: case GridCommandButtonType.SearchPanelClearButton: return CardViewCommandButtonType.ClearSearchPanelFilter;
+				case GridCommandButtonType.BatchEditSaveAllChanges: return CardViewCommandButtonType.SaveAllChanges;
+				case GridCommandButtonType.BatchEditCancelAllChanges: return CardViewCommandButtonType.CancelAllChanges;
+			}
+			throw new ArgumentException("A card has no " + buttonType + " button.", "buttonType");
+		}
 		public new ASPxCardView Grid { get { return (ASPxCardView)base.Grid; } }
 		public new CardViewColumnHelper ColumnHelper { get { return Grid.ColumnHelper; } }
 		public CardViewStyles Styles { get { return Grid.Styles; } }

@@ -2026,6 +2026,10 @@ namespace DevExpress.Web {
 	public abstract partial class ASPxGridCommandButtonSettings : ASPxGridSettingsBase {
 		readonly Dictionary<string, PropertiesBase> buttons = new Dictionary<string, PropertiesBase>();
 		protected ASPxGridCommandButtonSettings(ASPxGridBase grid) : base(grid) { }
+		public bool EncodeHtml {
+			get { return GetBoolProperty("EncodeHtml", true); }
+			set { SetBoolProperty("EncodeHtml", true, value); Changed(); }
+		}
 		protected T GetButton<T>(string name, Func<T> create) where T : PropertiesBase {
 			PropertiesBase button;
 			if(!buttons.TryGetValue(name, out button))

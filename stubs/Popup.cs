@@ -290,8 +290,37 @@ namespace DevExpress.Web {
 			return ContentCollection.Count > 0 ? RenderUtils.GetRenderResult(ContentCollection[0]) : string.Empty;
 		}
 
+		// Where and how the window shows: on page load, aligned to its element, with an offset and
+		// an animation.
+		public bool ShowOnPageLoad {
+			get { return GetBoolProperty("ShowOnPageLoad", false); }
+			set { SetBoolProperty("ShowOnPageLoad", false, value); }
+		}
+		public PopupVerticalAlign PopupVerticalAlign {
+			get { return (PopupVerticalAlign)GetEnumProperty("PopupVerticalAlign", PopupVerticalAlign.NotSet); }
+			set { SetEnumProperty("PopupVerticalAlign", PopupVerticalAlign.NotSet, value); }
+		}
+		public int PopupHorizontalOffset {
+			get { return GetIntProperty("PopupHorizontalOffset", 0); }
+			set { SetIntProperty("PopupHorizontalOffset", 0, value); }
+		}
+		public AnimationType PopupAnimationType {
+			get { return (AnimationType)GetEnumProperty("PopupAnimationType", AnimationType.Auto); }
+			set { SetEnumProperty("PopupAnimationType", AnimationType.Auto, value); }
+		}
+		protected static void EnsureChildControlsRecursive(Control control, bool skipContainers) {
+			RenderUtils.EnsureChildControlsRecursive(control, skipContainers);
+		}
 		protected override void GetCreateClientObjectProperties(IDictionary properties) {
 			base.GetCreateClientObjectProperties(properties);
+			if(ShowOnPageLoad)
+				properties["showOnPageLoad"] = true;
+			if(PopupVerticalAlign != PopupVerticalAlign.NotSet)
+				properties["popupVerticalAlign"] = PopupVerticalAlign.ToString();
+			if(PopupHorizontalOffset != 0)
+				properties["popupHorizontalOffset"] = PopupHorizontalOffset;
+			if(PopupAnimationType != AnimationType.Auto)
+				properties["popupAnimationType"] = PopupAnimationType.ToString();
 			Unit width = Width.IsEmpty ? GetDefaultWindowWidth() : Width;
 			if(!width.IsEmpty)
 				properties["width"] = width.ToString();

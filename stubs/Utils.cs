@@ -69,8 +69,11 @@ namespace DevExpress.Web.Internal {
 		}
 	}
 
+	public enum ListType { Ul, Ol }
 	public static partial class RenderUtils {
 		public static WebControl CreateWebControl(HtmlTextWriterTag tag) { return new WebControl(tag); }
+		public static WebControl CreateList(ListType type) { return CreateWebControl(type == ListType.Ol ? HtmlTextWriterTag.Ol : HtmlTextWriterTag.Ul); }
+		public static WebControl CreateListItem() { return CreateWebControl(HtmlTextWriterTag.Li); }
 		public static WebControl CreateDiv() { return CreateWebControl(HtmlTextWriterTag.Div); }
 		public static WebControl CreateSpan() { return CreateWebControl(HtmlTextWriterTag.Span); }
 		public static LiteralControl CreateLiteralControl(string text) { return new LiteralControl(text); }

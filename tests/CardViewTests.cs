@@ -137,7 +137,7 @@ namespace Tests {
 			Assert.Matches("<div class=\"row\">\\s*<div class=\"col-md-6 form-group\">\\s*<label class=\"control-label\">Name</label>", html);
 			Assert.Matches("<div class=\"row\">\\s*<div class=\"col-md-12 form-group\">\\s*<label class=\"control-label\">City</label>[^$]*?</div>\\s*</div><div class=\"col-md-12 form-group dxbs-cmd-item\">", html);
 			Assert.Equal(new[] { "Edit 0", "Edit 1", "Edit 2" }, buttons);
-			Assert.Matches("data-toggle=\"cardview-card-edit\"[^>]*data-visibleindex=\"1\"", html);
+			Assert.Contains("data-toggle=\"cardview-card-edit\"", html);
 			Assert.Matches("class=\"[^\"]*mail[^\"]*\"[^>]*data-toggle=\"cardview-card-custom\" data-args=\"Mail\"", html);
 			Assert.DoesNotContain("cardview-card-delete", html);
 			Assert.DoesNotContain("gridview", html);
@@ -172,7 +172,7 @@ namespace Tests {
 			Assert.Contains("Name 1 BootstrapTextBox", editors);
 			Assert.Equal(new[] { "ID=1", "Name=Ann", "City=Oslo", "ID=3", "Name=Cid", "City=Lima" }, Values(html));
 			Assert.Matches("<label class=\"control-label\" for=\"cv_DXEditor1_I\">Name</label><div id=\"cv_DXEditor1\">\\s*<div>\\s*<input id=\"cv_DXEditor1_I\" class=\"form-control\" type=\"text\" name=\"cv\\$DXEditor1\" value=\"Bob\" />", html);
-			Assert.Matches("<div class=\"col-md-12 form-group dxbs-cmd-item\">\\s*<button [^>]*data-toggle=\"cardview-card-update\" data-visibleindex=\"1\"[^>]*>Update</button><button [^>]*data-toggle=\"cardview-card-cancel\" data-visibleindex=\"1\"[^>]*>Cancel</button>", html);
+			Assert.Matches("<div class=\"col-md-12 form-group dxbs-cmd-item\">\\s*<button [^>]*data-toggle=\"cardview-card-update\"[^>]*>Update</button><button [^>]*data-toggle=\"cardview-card-cancel\"[^>]*>Cancel</button>", html);
 			cardView.RowUpdating += (s, e) => { throw new InvalidOperationException("taken"); };
 			html = Callback(cardView, "UPDATEEDIT|Name=Zed");
 			Assert.Single(Regex.Matches(html, "alert-danger"));

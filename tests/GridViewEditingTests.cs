@@ -65,7 +65,7 @@ namespace Tests {
 					e.Text = "Duplicate";
 			};
 			string html = GridFixture.Render(grid);
-			Assert.Contains("<td class=\"dxbs-cmd-cell\"><button class=\"copy-btn btn btn-link dxbs-button\" data-toggle=\"gridview-datarow-custom\" data-args=\"copy\" data-visibleindex=\"0\" type=\"button\">Copy</button></td>", html);
+			Assert.Contains("<td class=\"dxbs-cmd-cell\"><button class=\"copy-btn btn btn-link dxbs-button\" data-encodeHtml=\"true\" data-toggle=\"gridview-datarow-custom\" data-args=\"copy\" data-visibleindex=\"0\" type=\"button\">Copy</button></td>", html);
 			Assert.Matches("<td class=\"dxbs-cmd-cell\">&nbsp;</td>\\s*</tr><tr id=\"grid1_DXDataRow2\">", html);
 			Assert.Contains("data-visibleindex=\"2\" type=\"button\">Duplicate</button>", html);
 
@@ -151,7 +151,7 @@ namespace Tests {
 			Assert.Matches("<h4>Product</h4><div class=\"dxbs-editform-layout\">", html);
 			Assert.Contains("name=\"grid1$EditFormTemplate$ctl00$DXEditor1\" value=\"Quince\" />", html);
 			Assert.Contains("new dx.BootstrapClientSpinEdit(", html);
-			Assert.Matches("</div>\\s*</div><button class=\"btn btn-link dxbs-button\" data-toggle=\"gridview-savechanges\" type=\"button\">Update</button></td>", html);
+			Assert.Matches("</div>\\s*</div><button class=\"btn btn-link dxbs-button\" data-encodeHtml=\"true\" data-toggle=\"gridview-savechanges\" type=\"button\">Update</button></td>", html);
 			Assert.Equal(1, Regex.Matches(html, ">Update</button>").Count);
 			Assert.DoesNotContain(">Cancel</button>", html);
 			var outside = new BootstrapGridViewTemplateReplacement { ID = "r" };

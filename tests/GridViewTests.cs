@@ -121,7 +121,7 @@ namespace Tests {
 			grid.Columns.Add(new BootstrapGridViewCommandColumn { ShowNewButton = true });
 			grid.SettingsText.EmptyDataRow = "Nothing here";
 			string html = GridFixture.Render(grid);
-			Assert.Matches("<tr id=\"grid1_DXEmptyRow\">\\s*<td colspan=\"4\"><button class=\"btn btn-link dxbs-button\" data-toggle=\"gridview-newrow\" " +
+			Assert.Matches("<tr id=\"grid1_DXEmptyRow\">\\s*<td colspan=\"4\"><button class=\"btn btn-link dxbs-button\" data-encodeHtml=\"true\" data-toggle=\"gridview-newrow\" " +
 				"data-visibleindex=\"0\" type=\"button\">New</button><div>\\s*Nothing here\\s*</div></td>", html);
 			Assert.DoesNotContain("DXDataRow", html);
 		}
@@ -175,9 +175,9 @@ namespace Tests {
 					e.Text = "Change";
 			};
 			string html = GridFixture.Render(grid);
-			Assert.Contains("<th id=\"grid1_col3\" scope=\"col\"><button class=\"btn btn-link dxbs-button\" data-toggle=\"gridview-newrow\" type=\"button\">New</button></th>", html);
-			Assert.Contains("<td class=\"dxbs-cmd-cell\"><button class=\"btn btn-link dxbs-button\" data-toggle=\"gridview-datarow-edit\" data-visibleindex=\"0\" type=\"button\">Change</button>" +
-				"<button class=\"btn btn-link dxbs-button\" data-toggle=\"gridview-datarow-delete\" data-visibleindex=\"0\" type=\"button\">Delete</button></td>", html);
+			Assert.Contains("<th id=\"grid1_col3\" scope=\"col\"><button class=\"btn btn-link dxbs-button\" data-encodeHtml=\"true\" data-toggle=\"gridview-newrow\" type=\"button\">New</button></th>", html);
+			Assert.Contains("<td class=\"dxbs-cmd-cell\"><button class=\"btn btn-link dxbs-button\" data-encodeHtml=\"true\" data-toggle=\"gridview-datarow-edit\" data-visibleindex=\"0\" type=\"button\">Change</button>" +
+				"<button class=\"btn btn-link dxbs-button\" data-encodeHtml=\"true\" data-toggle=\"gridview-datarow-delete\" data-visibleindex=\"0\" type=\"button\">Delete</button></td>", html);
 			Assert.Contains("data-visibleindex=\"1\" type=\"button\">Change</button></td>", html);
 		}
 

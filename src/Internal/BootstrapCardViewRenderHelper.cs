@@ -21,10 +21,6 @@ namespace DevExpress.Web.Bootstrap.Internal {
 		public const string CardIdPrefix = "DXDataCard";
 		public const string EmptyCardId = "DXEmptyCard";
 		public const string NewCardId = "DXNewCard";
-		/// <summary>
-		/// Action tag used for custom card buttons, which have no entry in CommandToggles.
-		/// </summary>
-		public const string CustomCardCommandToggle = "cardview-card-custom";
 		public BootstrapCardViewRenderHelper(BootstrapCardView grid) : base(grid) {
 		}
 		public new BootstrapCardView Grid { get { return (BootstrapCardView)base.Grid; } }
@@ -32,30 +28,20 @@ namespace DevExpress.Web.Bootstrap.Internal {
 		/// Maps each built-in command button to the action tag the client script uses to identify
 		/// it.
 		/// </summary>
-		public static readonly Dictionary<GridCommandButtonType, string> CommandToggles = new Dictionary<GridCommandButtonType, string> {
-			{ GridCommandButtonType.Edit, "cardview-card-edit" },
-			{ GridCommandButtonType.New, "cardview-newcard" },
-			{ GridCommandButtonType.Delete, "cardview-card-delete" },
-			{ GridCommandButtonType.Select, "cardview-card-select" },
-			{ GridCommandButtonType.Recover, "cardview-card-recover" },
-			{ GridCommandButtonType.Update, "cardview-card-update" },
-			{ GridCommandButtonType.Cancel, "cardview-card-cancel" },
-			{ GridCommandButtonType.SearchPanelApplyButton, "cardview-search-apply" },
-			{ GridCommandButtonType.SearchPanelClearButton, "cardview-search-clear" },
-			{ GridCommandButtonType.BatchEditSaveAllChanges, "cardview-savechanges" },
-			{ GridCommandButtonType.BatchEditCancelAllChanges, "cardview-cancelchanges" }
+		public static readonly Dictionary<CardViewCommandButtonType, string> CommandToggles = new Dictionary<CardViewCommandButtonType, string> {
+			{ CardViewCommandButtonType.Edit, "cardview-card-edit" },
+			{ CardViewCommandButtonType.New, "cardview-newcard" },
+			{ CardViewCommandButtonType.Delete, "cardview-card-delete" },
+			{ CardViewCommandButtonType.Select, "cardview-card-select" },
+			{ CardViewCommandButtonType.Recover, "cardview-card-recover" },
+			{ CardViewCommandButtonType.Update, "cardview-card-update" },
+			{ CardViewCommandButtonType.Cancel, "cardview-card-cancel" },
+			{ CardViewCommandButtonType.ApplySearchPanelFilter, "cardview-search-apply" },
+			{ CardViewCommandButtonType.ClearSearchPanelFilter, "cardview-search-clear" },
+			{ CardViewCommandButtonType.ShowMoreCards, "cardview-showmore" },
+			{ CardViewCommandButtonType.SaveAllChanges, "cardview-savechanges" },
+			{ CardViewCommandButtonType.CancelAllChanges, "cardview-cancelchanges" }
 		};
-		/// <summary>
-		/// In batch editing the status bar's Update and Cancel save or cancel all changes.
-		/// </summary>
-		public static string GetCommandToggle(GridCommandButtonType buttonType, bool isBatchEditing) {
-			if(isBatchEditing && buttonType == GridCommandButtonType.Update)
-				buttonType = GridCommandButtonType.BatchEditSaveAllChanges;
-			if(isBatchEditing && buttonType == GridCommandButtonType.Cancel)
-				buttonType = GridCommandButtonType.BatchEditCancelAllChanges;
-			string toggle;
-			return CommandToggles.TryGetValue(buttonType, out toggle) ? toggle : string.Empty;
-		}
 
 		#region cards
 		public bool IsEmptyCard(int visibleIndex) {
@@ -103,7 +89,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 			Grid.RaiseCommandButtonInitialize(e);
 			if(!e.Visible)
 				return null;
-			return new BootstrapCardViewCommandButtonControl(e, Grid, GetCommandButtonClickHandlerArgs(buttonType), postponeClick);
+			return new BootstrapCardViewCommandColumnButtonControl(e, Grid, GetCommandButtonClickHandlerArgs(buttonType), postponeClick);
 		}
 		/// <summary>
 		/// A custom button of a card's command item; the CustomButtonInitialize handler may change
@@ -119,7 +105,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 			Grid.RaiseCustomButtonInitialize(e);
 			if(e.Visible == DevExpress.Utils.DefaultBoolean.False)
 				return null;
-			return new BootstrapCardViewCommandButtonControl(e, Grid, Scripts.GetCustomButtonFuncArgs, false);
+			return new BootstrapCardViewCommandColumnButtonControl(e, Grid, Scripts.GetCustomButtonFuncArgs, false);
 		}
 		protected override ASPxGridCommandButtonEventArgs CreateGridCommandButtonEventArgs(object buttonOwner, GridCommandButtonType buttonType, string text,
 			ImageProperties image, ButtonControlStyles style, int visibleIndex, bool isEditingRow, GridCommandButtonRenderMode renderType) {
