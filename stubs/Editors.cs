@@ -40,8 +40,6 @@ namespace DevExpress.Web {
 	public partial class ReadOnlyStyle : EditorDecorationStyle { }
 	public partial class MaskHintStyle : AppearanceStyle { }
 	public partial class ErrorFrameStyle : AppearanceStyleBase {
-		Paddings errorTextPaddings;
-		public Paddings ErrorTextPaddings { get { return errorTextPaddings ?? (errorTextPaddings = new Paddings()); } }
 	}
 	public partial class ButtonStyle : AppearanceStyle { }
 	public partial class EditButtonStyle : ButtonStyle { }
@@ -174,7 +172,6 @@ namespace DevExpress.Web {
 		protected virtual string GetErrorTextContextKey(ASPxEdit owner) {
 			return owner != null ? "dxErrorText_" + owner.UniqueID : "dxErrorText";
 		}
-		protected internal string GetErrorTextKey(ASPxEdit owner) { return GetErrorTextContextKey(owner); }
 		// Whether any rule can make the value invalid.
 		public bool HasRules {
 			get { return RequiredField.IsRequired || !string.IsNullOrEmpty(RegularExpression.ValidationExpression) || EnableCustomValidation; }
@@ -350,7 +347,6 @@ namespace DevExpress.Web {
 			base.OnChanged();
 			if(PropertiesOwner != null) PropertiesOwner.Changed(null);
 		}
-		public int VisibleCount { get { int count = 0; foreach(EditButton button in this) if(button.Visible) count++; return count; } }
 	}
 	public partial class ClearButton : EditButton {
 		public ClearButton() { }
@@ -1136,7 +1132,6 @@ namespace DevExpress.Web {
 		// The control that made this editor for itself (a combo box for its list), or null.
 		protected internal ASPxWebControl OwnerControl { get; private set; }
 		protected internal EditPropertiesBase Properties { get { return properties ?? (properties = CreateProperties()); } }
-		protected internal EditPropertiesBase PropertiesInternal { get { return Properties; } }
 		protected virtual EditPropertiesBase CreateProperties() { return new EditPropertiesBase(this); }
 		// The settings are kept in view state with the control.
 		protected override IStateManager[] GetStateManagedObjects() {
@@ -1257,7 +1252,6 @@ namespace DevExpress.Web {
 		protected internal virtual bool SendValueToServer { get { return true; } }
 		protected internal virtual bool IsUserInputAllowed() { return !ReadOnly; }
 		protected internal virtual bool UseReadOnlyForDisabled() { return false; }
-		protected internal bool IsInplace { get { return InplaceMode != EditorInplaceMode.StandAlone; } }
 	}
 
 	// An editor with a value to validate: the validation settings, the valid state and error

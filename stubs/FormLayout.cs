@@ -379,8 +379,6 @@ namespace DevExpress.Web {
 		public int GetVisibleItemCount() { return this.Count(i => i.Visible); }
 		public bool IsEmpty { get { return Count == 0; } }
 		public LayoutItemBase FindByName(string name) { return Find(i => i.Name == name); }
-		public LayoutItem AddItem(string caption) { LayoutItem item = new LayoutItem(caption); Add(item); return item; }
-		public LayoutGroup AddGroup(string caption) { LayoutGroup group = new LayoutGroup(caption); Add(group); return group; }
 		public override void Insert(int index, CollectionItem item) {
 			base.Insert(index, item);
 		}
@@ -547,8 +545,6 @@ namespace DevExpress.Web {
 		public Paddings Paddings { get { return paddings ?? (paddings = new Paddings()); } }
 		public FormLayoutStyles Styles { get { return styles ?? (styles = new FormLayoutStyles(this)); } }
 		protected internal void LayoutChanged() { Changed(); }
-		public LayoutItemBase FindItemOrGroupByName(string name) { return Root.GetAllItems().FirstOrDefault(i => i.Name == name); }
-		public LayoutItem FindItemByFieldName(string fieldName) { return Root.GetAllItems().OfType<LayoutItem>().FirstOrDefault(i => i.FieldName == fieldName); }
 		public override void Assign(PropertiesBase source) {
 			base.Assign(source);
 			FormLayoutProperties properties = source as FormLayoutProperties;

@@ -45,7 +45,6 @@ namespace DevExpress.Web {
 	public enum GridBatchEditMode { Cell, Row }
 	public enum GridBatchEditErrorImagePosition { Left, Right }
 	public enum GridBatchEditStartEditAction { Click, DblClick, FocusedCellClick }
-	public enum ColumnSortOrderChangeReason { Sorting, Grouping }
 
 	// The grid base: binds its data source, pages and sorts the rows through its data proxy, and
 	// routes its callbacks (paging, sorting, editing, toolbar clicks, header filter popups) and its
@@ -97,7 +96,6 @@ namespace DevExpress.Web {
 		protected internal static readonly object EventCancelRowEditing = new object();
 		protected internal static readonly object EventInitNewRow = new object();
 		protected internal static readonly object EventPageIndexChanged = new object();
-		protected internal static readonly object EventBeforeColumnSorting = new object();
 		protected internal static readonly object EventCustomCallback = new object();
 		protected internal static readonly object EventCustomButtonCallback = new object();
 		protected internal static readonly object EventBatchUpdate = new object();
@@ -267,8 +265,6 @@ namespace DevExpress.Web {
 			return fieldNames.Select(f => DataProxy.GetRowValue(visibleIndex, f)).ToArray();
 		}
 		public object GetRow(int visibleIndex) { return DataProxy.GetRow(visibleIndex); }
-		public object GetRowKey(int visibleIndex) { return DataProxy.GetRowKeyValue(visibleIndex); }
-		public int FindVisibleIndexByKeyValue(object keyValue) { return DataProxy.FindVisibleIndexByKey(keyValue); }
 		// The text a data cell shows: the value formatted by the column's editor settings, then
 		// whatever a CustomColumnDisplayText handler sets.
 		protected internal virtual string GetColumnDisplayText(IWebGridDataColumn column, int visibleIndex, IValueProvider provider, object value) {
@@ -364,7 +360,6 @@ namespace DevExpress.Web {
 			for(int i = 0; i < sorted.Count; i++)
 				if(sorted[i].Adapter.SortIndex != i) sorted[i].Adapter.SortIndex = i;
 		}
-		public int SortCount { get { return ColumnHelper.SortedColumns.Count; } }
 		public List<IWebGridDataColumn> SortedColumns { get { return ColumnHelper.SortedColumns; } }
 
 		// Filtering by header filter values: a column keeps the values it shows.
@@ -1261,8 +1256,6 @@ namespace DevExpress.Web {
 	public partial class ASPxCardViewBehaviorSettings : ASPxGridBehaviorSettings {
 		public ASPxCardViewBehaviorSettings(ASPxCardView grid) : base(grid) { }
 		protected ASPxCardView Grid { get { return (ASPxCardView)GridBase; } }
-		public bool AllowSelectByCardClick { get { return AllowSelectByRowClick; } set { AllowSelectByRowClick = value; } }
-		public bool AllowFocusedCard { get { return AllowFocusedRow; } set { AllowFocusedRow = value; } }
 	}
 
 	// Which cookies keep the grid's state.
@@ -1328,7 +1321,6 @@ namespace DevExpress.Web {
 	}
 	public partial class GridViewBatchEditSettings : GridBatchEditSettings {
 		public GridViewBatchEditSettings(ASPxGridView grid) : base(grid) { }
-		public bool HighlightDeletedRows { get { return HighlightDeletedItems; } set { HighlightDeletedItems = value; } }
 	}
 	public partial class CardViewBatchEditSettings : GridBatchEditSettings {
 		public CardViewBatchEditSettings(ASPxCardView grid) : base(grid) { }
@@ -1417,11 +1409,7 @@ namespace DevExpress.Web {
 		public string CommandClearSearchPanelFilter { get { return Get("CommandClearSearchPanelFilter"); } set { Set("CommandClearSearchPanelFilter", value); } }
 		public string PopupEditFormCaption { get { return Get("PopupEditFormCaption"); } set { Set("PopupEditFormCaption", value); } }
 		public virtual string GetEmptyDataRow() { return Or(EmptyDataRow, "No data to display"); }
-		public string GetConfirmDelete() { return Or(ConfirmDelete, "Confirm Delete?"); }
 		public string GetHeaderFilterSelectAll() { return Or(HeaderFilterSelectAll, "(Select All)"); }
-		public string GetHeaderFilterOkButton() { return Or(HeaderFilterOkButton, "OK"); }
-		public string GetHeaderFilterCancelButton() { return Or(HeaderFilterCancelButton, "Cancel"); }
-		public string GetSearchPanelEditorNullText() { return Or(SearchPanelEditorNullText, "Enter text to search..."); }
 		// The text of a command button type; batch editing names Update and Cancel for all changes.
 		public virtual string GetCommandButtonText(GridCommandButtonType buttonType, bool isBatchEditMode) {
 			switch(buttonType) {
@@ -1601,10 +1589,7 @@ namespace DevExpress.Web {
 		public object Value1 { get; private set; }
 		public object Value2 { get; private set; }
 		public ColumnSortOrder SortOrder { get; private set; }
-		public int ListSourceRowIndex1 { get; set; }
-		public int ListSourceRowIndex2 { get; set; }
 		public bool Handled { get; set; }
-		public int Result { get; set; }
 	}
 	public partial class ASPxGridColumnDataEventArgs : ASPxGridColumnEventArgsBase {
 		public ASPxGridColumnDataEventArgs(IWebGridDataColumn column, int listSourceRowIndex, object value, bool isGetAction) : base(column) {
@@ -1615,7 +1600,6 @@ namespace DevExpress.Web {
 		public int ListSourceRowIndex { get; private set; }
 		public object Value { get; set; }
 		public bool IsGetData { get; private set; }
-		public bool IsSetData { get { return !IsGetData; } }
 		internal IValueProvider RowValueProvider { get; set; }
 		public object GetListSourceFieldValue(string fieldName) { return RowValueProvider != null ? RowValueProvider.GetValue(fieldName) : null; }
 	}
@@ -1764,7 +1748,6 @@ namespace DevExpress.Web {
 		}
 		protected ASPxGridView Grid { get; private set; }
 		protected internal GridViewDataColumn DataColumn { get; private set; }
-		public object CellValue { get { return Grid != null && DataColumn != null ? Grid.DataProxy.GetRowValue(VisibleIndex, DataColumn.FieldName) : null; } }
 		public object GetValue(string fieldName) { return Grid != null ? Grid.DataProxy.GetRowValue(VisibleIndex, fieldName) : null; }
 	}
 	public partial class ASPxGridViewTableCommandCellEventArgs : ASPxGridViewTableCellEventArgs {
@@ -1929,7 +1912,6 @@ namespace DevExpress.Web {
 		public ITemplate FooterRow { get; set; }
 		public ITemplate FilterRow { get; set; }
 		public ITemplate GroupRow { get; set; }
-		public ITemplate GroupRowContent { get; set; }
 		public ITemplate DataItem { get; set; }
 		public ITemplate FilterCell { get; set; }
 		public ITemplate FooterCell { get; set; }
@@ -2241,7 +2223,6 @@ namespace DevExpress.Web.Data {
 		}
 		public int AffectedRecords { get; private set; }
 		public Exception Exception { get; private set; }
-		public bool ExceptionHandled { get; set; }
 	}
 	public partial class ASPxDataUpdatedEventArgs : ASPxDataBaseUpdatedEventArgs {
 		public ASPxDataUpdatedEventArgs(int recordsAffected, Exception exception, OrderedDictionary keys, OrderedDictionary oldValues, OrderedDictionary newValues) : base(recordsAffected, exception) {

@@ -396,9 +396,6 @@ namespace DevExpress.Web {
 		public ColumnSortOrder SortOrder { get { return Adapter.SortOrder; } set { Adapter.SortOrder = value; } }
 		public int SortIndex { get { return Adapter.SortIndex; } set { Adapter.SortIndex = value; } }
 		public int GroupIndex { get { return Adapter.GroupIndex; } set { Adapter.GroupIndex = value; } }
-		public void SortAscending() { SortOrder = ColumnSortOrder.Ascending; }
-		public void SortDescending() { SortOrder = ColumnSortOrder.Descending; }
-		public void UnSort() { SortOrder = ColumnSortOrder.None; }
 		public int CellRowSpan {
 			get { return GetIntProperty("CellRowSpan", 1); }
 			set { CommonUtils.CheckNegativeOrZeroValue(value, "CellRowSpan"); SetIntProperty("CellRowSpan", 1, value); Changed(); }

@@ -150,7 +150,6 @@ namespace DevExpress.Web {
 		}
 		public NavBarItemCollection Items { get { return items ?? (items = CreateItemsCollection()); } }
 		protected virtual NavBarItemCollection CreateItemsCollection() { return new NavBarItemCollection(this); }
-		public bool HasVisibleItems { get { return Items.GetVisibleItemCount() > 0; } }
 
 		public override void Assign(CollectionItem source) {
 			base.Assign(source);

@@ -98,9 +98,6 @@ namespace DevExpress.Web {
 	public partial class BorderWrapper : Border { }
 	public partial class BackgroundImage {
 		public string ImageUrl { get; set; }
-		public string Repeat { get; set; }
-		public string HorizontalPosition { get; set; }
-		public string VerticalPosition { get; set; }
 	}
 	// Paddings or margins of an element, each side on its own.
 	public partial class Paddings {

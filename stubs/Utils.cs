@@ -60,7 +60,6 @@ namespace DevExpress.Web.Internal {
 		}
 		public static void RegisterScriptResource(Page page, Type type, string resourceName) { Register(page, ScriptsKey, resourceName); }
 		public static void RegisterCssResource(Page page, Type type, string resourceName) { Register(page, CssKey, resourceName); }
-		public static IList<string> GetRegisteredScripts(Page page) { return (page != null ? page.Items[ScriptsKey] as List<string> : null) ?? new List<string>(); }
 		public static string GetResourceUrl(Page page, Type type, string resourceName) {
 			return "DXR.axd?r=" + HttpUtility.UrlEncode(resourceName);
 		}
@@ -150,9 +149,6 @@ namespace DevExpress.Web.Internal {
 				control.RenderControl(new HtmlTextWriter(writer));
 				return writer.ToString();
 			}
-		}
-		public static bool IsHtml(string text) {
-			return !string.IsNullOrEmpty(text) && Regex.IsMatch(text, "<[a-zA-Z/!][^>]*>|&[a-zA-Z#0-9]+;");
 		}
 		public static string CheckEmptyRenderText(string text) {
 			return string.IsNullOrEmpty(text) ? "&nbsp;" : text;

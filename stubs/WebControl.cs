@@ -35,7 +35,7 @@ namespace DevExpress.Web {
 	}
 	public class ToolboxBitmapAccess { }
 	public enum CheckState { Checked, Unchecked, Indeterminate }
-	// The framework's own web.config section (devExpress/settings).
+	// The framework's own web.config section of settings.
 	public partial class SettingsConfigurationSection : System.Configuration.ConfigurationSection {
 		[System.Configuration.ConfigurationProperty("bootstrapMode", DefaultValue = "")]
 		public string BootstrapMode {
@@ -97,7 +97,6 @@ namespace DevExpress.Web {
 	public partial class ASPxWebControl : ASPxWebControlBase, INamingContainer, IPropertiesOwner, IWebControlObject, ICallbackEventHandler, IPostBackDataHandler {
 		protected internal static readonly object EventCustomJsProperties = new object();
 		protected internal static readonly object EventBeforeGetCallbackResult = new object();
-		readonly List<string> includeScripts = new List<string>();
 		public static bool GlobalCheckReferencesToExternalScripts { get; set; }
 		readonly Dictionary<string, string> scriptBlocks = new Dictionary<string, string>();
 		ClientSideEventsBase clientSideEvents;
@@ -140,14 +139,13 @@ namespace DevExpress.Web {
 		public bool IsAccessibilityCompliant() { return AccessibilityCompliant; }
 		public bool IsAccessibilityCompliantRender() { return AccessibilityCompliant; }
 
-		// Scripts and style sheets: their names are kept; the stand-in writes no client files.
-		protected internal IList<string> IncludeScripts { get { return includeScripts; } }
+		// Scripts and style sheets: the stand-in serves no client files, so registering one does
+		// nothing.
 		protected virtual void RegisterIncludeScripts() { }
 		public virtual void RegisterStyleSheets() { }
-		protected void RegisterIncludeScript(Type type, string resourceName) { RegisterIncludeScript(type, resourceName, true); }
-		protected void RegisterIncludeScript(Type type, string resourceName, bool needRegister) {
-			if(needRegister && !includeScripts.Contains(resourceName)) includeScripts.Add(resourceName);
-		}
+		protected void RegisterIncludeScript(Type type, string resourceName) { }
+		protected void RegisterIncludeScript(Type type, string resourceName, bool needRegister) { }
+		// A script the control's client script starts with, once per key.
 		protected void RegisterScriptBlock(string key, string script) { scriptBlocks[key] = script; }
 		protected virtual bool IsStateIncludeScriptEnabled() { return IsScriptEnabled(); }
 		protected bool IsScriptEnabled() { return !DesignMode; }
@@ -267,6 +265,8 @@ namespace DevExpress.Web {
 		protected internal virtual string GetPostponedStartupScript() { return string.Empty; }
 		protected internal string GetClientObjectScript() {
 			StringBuilder stb = new StringBuilder();
+			foreach(string block in scriptBlocks.Values)
+				stb.Append(block);
 			if(HasClientInitialization()) {
 				string clientName = string.IsNullOrEmpty(ClientInstanceNameInternal) ? ClientID : ClientInstanceNameInternal;
 				stb.AppendFormat("var dxo = new {0}('{1}');\n", GetClientObjectClassName(), ClientID);
@@ -322,7 +322,7 @@ namespace DevExpress.Web {
 }
 
 namespace DevExpress.Web.Internal {
-	// The settings of the devExpress/settings section, with their defaults when it is absent.
+	// The settings of the framework's settings section, with their defaults when it is absent.
 	public static partial class ConfigurationSettings {
 		public static bool CheckReferencesToExternalScripts {
 			get {
