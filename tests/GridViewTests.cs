@@ -182,6 +182,13 @@ namespace Tests {
 		}
 
 		[Fact]
+		public void SelectCheckBoxCarriesTheSelectEditorToggle() {
+			var grid = GridFixture.Create();
+			grid.Columns.Add(new BootstrapGridViewCommandColumn { ShowSelectCheckbox = true });
+			Assert.Matches("class=\"[^\"]*dxbs-cmd-cb[^\"]*\"[^>]*data-toggle=\"gridview-datarow-selecteditor\"", GridFixture.Render(grid));
+		}
+
+		[Fact]
 		public void DisplayTextAndDataCellHandlersGetTheBootstrapColumnAndChangeTheCells() {
 			var grid = GridFixture.Create();
 			grid.CustomColumnDisplayText += (sender, e) => {
