@@ -36,7 +36,7 @@ namespace Tests {
 				new GridProduct { ID = 3, Name = "Quince", Price = 3.25m }
 			};
 		}
-		// The grid of the issue: columns ID, Name and Price (right-aligned, with a data cell class).
+		// A grid with columns ID, Name and Price (right-aligned, with a data cell class).
 		public static BootstrapGridView Create(object dataSource) {
 			var grid = Behind.Create<BootstrapGridView>();
 			grid.ID = "grid1";
