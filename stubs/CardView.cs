@@ -1,4 +1,4 @@
-// Stand-in for the outside web-control framework: the card view's own parts (area card view):
+// Stand-in for the outside web-control framework: the card view's own parts:
 // its render helper (the panels around the cards, the cards' editing and templates), its
 // templates, the card prepared event, the default card layout and the custom buttons of a card's
 // command item.

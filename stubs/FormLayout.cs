@@ -1,4 +1,4 @@
-// Stand-in for the outside web-control framework: the form layout (area grid1): its items, groups
+// Stand-in for the outside web-control framework: the form layout: its items, groups
 // and their collections, the content controls that hold an item's controls, the caption, help
 // text and item settings, the layout properties that the form layout control and the grids' edit
 // forms share, and the grids' column and command layout items.

@@ -1,5 +1,5 @@
-// Stand-in for the outside web-control framework: the grid and card view base controls (area
-// grid1): data binding, paging, sorting, editing, callbacks and events, their settings, event
+// Stand-in for the outside web-control framework: the grid and card view base controls:
+// data binding, paging, sorting, editing, callbacks and events, their settings, event
 // arguments, styles and images.
 using System;
 using System.Collections;

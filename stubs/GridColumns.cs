@@ -1,5 +1,5 @@
 // Stand-in for the outside web-control framework: the grid and card view columns, their
-// collections, settings and data adapters, and the column helper that lists them (area grid1).
+// collections, settings and data adapters, and the column helper that lists them.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the outside web-control framework: the grid's rendering side (grid2): the render
+// Stand-in for the outside web-control framework: the grid's rendering side: the render
 // helpers of the grid and the grid view, their scripts, text builder, column helper, cell merger,
 // edit form layout, command button controls, header filter helpers, the internal table cells and
 // rows, and the grid's data access for rendering (WebDataProxy).

@@ -1,4 +1,4 @@
-// Stand-in for the outside web-control framework: the grids' toolbars (area grid1): the toolbar,
+// Stand-in for the outside web-control framework: the grids' toolbars: the toolbar,
 // its item tree (menu items of the menu stand-in), the toolbar collections and the toolbar helper.
 using System;
 using System.Collections;

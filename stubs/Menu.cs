@@ -1,4 +1,4 @@
-// Stand-in for the outside web-control framework: the menu (area: menu). The menu base control
+// Stand-in for the outside web-control framework: the menu. The menu base control
 // and the popup menu, menu items and their collection, the data fields a bound menu reads, the
 // item events raised from a postback or callback argument, menu styles and images, template
 // containers and the internal hyperlink that render controls use.

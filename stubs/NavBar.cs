@@ -1,4 +1,4 @@
-// Stand-in for the outside web-control framework: the nav bar (area: nav). The nav bar control, its
+// Stand-in for the outside web-control framework: the nav bar. The nav bar control, its
 // groups and items, their collections, data fields, styles, event arguments and the events raised
 // from a postback or callback argument.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the outside web-control framework: the pager (ASPxPagerBase), its button and
-// page-size settings, and the grid's pager settings (area grid1).
+// page-size settings, and the grid's pager settings.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the outside web-control framework: the popup control (area: popup) with its default
+// Stand-in for the outside web-control framework: the popup control with its default
 // window, windows, styles, images and events, and the panel container base of a callback panel,
 // with the callback and custom client property event arguments.
 using System;

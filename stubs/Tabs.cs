@@ -1,4 +1,4 @@
-// Stand-in for the outside web-control framework: the tab control and the page control (area: nav).
+// Stand-in for the outside web-control framework: the tab control and the page control.
 // Their common base, tabs and tab pages, their collections, data fields, styles, images, event
 // arguments and the events raised from a postback or callback argument.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the outside web-control framework: the tree view (area: nav). Its nodes (declared,
+// Stand-in for the outside web-control framework: the tree view. Its nodes (declared,
 // bound or created on demand in virtual mode), their collection, the data mediators, styles, event
 // arguments and the events raised from a postback or callback argument.
 using System;
