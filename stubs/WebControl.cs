@@ -74,6 +74,14 @@ namespace DevExpress.Web {
 			ClearControlFields();
 			CreateControlHierarchy();
 		}
+		// The hierarchy is built when anything asks for the children, so that content placed in a
+		// render control joins the page in time for its posted values and events.
+		public override ControlCollection Controls {
+			get {
+				EnsureChildControls();
+				return base.Controls;
+			}
+		}
 		protected internal void ResetControlHierarchy() {
 			ChildControlsCreated = false;
 		}
