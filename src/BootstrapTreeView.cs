@@ -417,13 +417,15 @@ namespace DevExpress.Web.Bootstrap {
 		}
 		/// <summary>
 		/// Same pattern as OnNodeClick. The handler receives a newly created cancel args object
-		/// that wraps the same node, not the incoming one.
+		/// that wraps the same node; its Cancel is copied back to the incoming args, which the
+		/// caller reads.
 		/// </summary>
 		protected internal override void OnExpandedChanging(TreeViewNodeCancelEventArgs e) {
 			var handler = (BootstrapTreeViewNodeCancelEventHandler)Events[ASPxTreeView.EventExpandedChanging];
 			if(handler != null) {
-				e = new BootstrapTreeViewNodeCancelEventArgs((BootstrapTreeViewNode)e.Node);
-				handler(this, (BootstrapTreeViewNodeCancelEventArgs)e);
+				var args = new BootstrapTreeViewNodeCancelEventArgs((BootstrapTreeViewNode)e.Node);
+				handler(this, args);
+				e.Cancel = args.Cancel;
 			}
 		}
 		protected internal override void OnExpandedChanged(TreeViewNodeEventArgs e) {

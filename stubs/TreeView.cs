@@ -189,7 +189,7 @@ namespace DevExpress.Web {
 		public override string ToString() { return string.IsNullOrEmpty(Text) ? base.ToString() : Text; }
 	}
 
-	// A node of a tree view in virtual mode: its children are asked for when it is first expanded,
+	// A node of a tree view in virtual mode: its children are asked for when it is shown expanded,
 	// unless it is a leaf.
 	public partial class TreeViewVirtualNode : TreeViewNode {
 		public TreeViewVirtualNode(string name) : this(name, string.Empty) { }
@@ -204,11 +204,8 @@ namespace DevExpress.Web {
 			get { return GetBoolProperty("IsLeaf", false); }
 			set { SetBoolProperty("IsLeaf", false, value); LayoutChanged(); }
 		}
-		// Whether the children have been asked for.
-		protected internal bool ChildrenCreated {
-			get { return GetBoolProperty("ChildrenCreated", false); }
-			set { SetBoolProperty("ChildrenCreated", false, value); }
-		}
+		// Whether the children have been asked for in this request.
+		protected internal bool ChildrenCreated { get; set; }
 	}
 
 	// The child nodes of a node.
@@ -371,8 +368,9 @@ namespace DevExpress.Web {
 		static string FieldName(string fieldName, string defaultName) { return string.IsNullOrEmpty(fieldName) ? defaultName : fieldName; }
 	}
 
-	// Virtual mode: the children of a node are asked for (VirtualModeCreateChildren) when it is first
-	// expanded; the root's children when the tree is first shown.
+	// Virtual mode: on every request the root's children are asked for (VirtualModeCreateChildren)
+	// when the tree is shown, and a node's when it is shown expanded. The nodes are not kept in view
+	// state: a node comes back expanded when its name is among those the tree view kept.
 	public partial class VirtualModeTreeViewDataMediator : TreeViewDataMediator {
 		TreeViewVirtualNode rootNode;
 		public VirtualModeTreeViewDataMediator(ASPxTreeView treeView) : base(treeView) { }
@@ -384,8 +382,12 @@ namespace DevExpress.Web {
 			virtualNode.ChildrenCreated = true;
 			TreeViewVirtualModeCreateChildrenEventArgs args = new TreeViewVirtualModeCreateChildrenEventArgs(virtualNode.IsRootNode ? string.Empty : virtualNode.Name);
 			TreeView.RaiseVirtualModeCreateChildren(ref args);
-			foreach(TreeViewVirtualNode child in args.Children)
-				if(child != null) virtualNode.Nodes.Add(child);
+			string[] expandedNames = (string[])TreeView.GetObjectProperty("ExpandedNodeNames", null);
+			foreach(TreeViewVirtualNode child in args.Children) {
+				if(child == null) continue;
+				if(expandedNames != null) child.Expanded = Array.IndexOf(expandedNames, child.Name) >= 0;
+				virtualNode.Nodes.Add(child);
+			}
 		}
 	}
 
@@ -395,7 +397,8 @@ namespace DevExpress.Web {
 	// An event argument names the action and the node's index path (indexes from the top level down,
 	// joined by '_', e.g. "0_2_1"):
 	//   CLICK:path      the node was clicked: NodeClick; with AllowSelectNode the node becomes selected
-	//   EXPAND:path     the node is to be expanded: ExpandedChanging (cancellable), then ExpandedChanged
+	//   EXPAND:path     the node is to be expanded: ExpandedChanging (cancellable), then ExpandedChanged;
+	//                   a callback answers with the markup of the node's children
 	//   COLLAPSE:path   the node is to be collapsed: the same events
 	//   CHECK:path / UNCHECK:path   the node's check box changed: CheckedChanged
 	// Commands raised inside a node bubble up as TreeViewNodeCommandEventArgs: NodeCommand.
@@ -410,6 +413,7 @@ namespace DevExpress.Web {
 		protected internal static readonly object EventVirtualModeCreateChildren = new object();
 
 		TreeViewDataMediator realModeMediator, virtualModeMediator;
+		TreeViewNode expandedNode, callbackRoot;
 		SettingsLoadingPanel settingsLoadingPanel;
 		TreeViewStyles styles;
 		TreeViewImages images;
@@ -434,10 +438,10 @@ namespace DevExpress.Web {
 		protected virtual TreeViewDataMediator CreateRealModeDataMediator() { return new RealModeTreeViewDataMediator(this); }
 		protected virtual TreeViewDataMediator CreateVirtualModeDataMediator() { return new VirtualModeTreeViewDataMediator(this); }
 		// The hidden root whose children are the top-level nodes; in virtual mode they are asked for
-		// when first needed.
+		// when first needed. While an expand callback's answer is drawn, the expanded node stands in.
 		public TreeViewNode RootNode {
 			get {
-				TreeViewNode root = DataMediator.RootNodeInternal;
+				TreeViewNode root = callbackRoot ?? DataMediator.RootNodeInternal;
 				DataMediator.EnsureChildren(root);
 				return root;
 			}
@@ -459,7 +463,7 @@ namespace DevExpress.Web {
 		// The node at an index path ("0_2_1"), or null.
 		public TreeViewNode FindNodeByIndexPath(string path) {
 			if(string.IsNullOrEmpty(path)) return null;
-			TreeViewNode node = RootNode;
+			TreeViewNode node = DataMediator.RootNodeInternal;
 			foreach(string part in path.Split('_')) {
 				int index;
 				if(!int.TryParse(part, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out index)) return null;
@@ -648,6 +652,17 @@ namespace DevExpress.Web {
 			base.RaiseCallbackEvent(eventArgument);
 			ProcessEventArgument(eventArgument);
 		}
+		// An expand callback answers with the markup of the node's children: the hierarchy is built
+		// with the node in the root's place, and the answer is what its top render control holds.
+		protected override object GetCallbackResult() {
+			if(expandedNode == null) return null;
+			callbackRoot = expandedNode;
+			ResetControlHierarchy();
+			string result = RenderUtils.GetControlChildrenRenderResult(Controls.Count > 0 ? Controls[0] : null);
+			callbackRoot = null;
+			ResetControlHierarchy();
+			return result;
+		}
 		protected void ProcessEventArgument(string eventArgument) {
 			if(string.IsNullOrEmpty(eventArgument)) return;
 			int separator = eventArgument.IndexOf(':');
@@ -661,7 +676,7 @@ namespace DevExpress.Web {
 					OnNodeClick(new TreeViewNodeEventArgs(node));
 					break;
 				case "EXPAND":
-					ChangeNodeExpanded(node, true);
+					if(ChangeNodeExpanded(node, true)) expandedNode = node;
 					break;
 				case "COLLAPSE":
 					ChangeNodeExpanded(node, false);
@@ -689,9 +704,15 @@ namespace DevExpress.Web {
 			OnExpandedChanged(new TreeViewNodeEventArgs(node));
 			return true;
 		}
-		// The nodes (from the root down) and the settings keep their state with the control's.
+		// The nodes (from the root down, in real mode) and the settings keep their state with the
+		// control's; in virtual mode the names of the expanded nodes are kept.
 		protected override IStateManager[] GetStateManagedObjects() {
-			return NavStateHelper.Merge(base.GetStateManagedObjects(), DataMediator.RootNodeInternal, SettingsLoadingPanel, LoadingPanelImage);
+			return NavStateHelper.Merge(base.GetStateManagedObjects(), IsVirtualModeEnabled() ? null : DataMediator.RootNodeInternal, SettingsLoadingPanel, LoadingPanelImage);
+		}
+		protected override object SaveViewState() {
+			if(IsVirtualModeEnabled())
+				SetObjectProperty("ExpandedNodeNames", null, DataMediator.RootNodeInternal.Nodes.FindAllRecursiveNodes().FindAll(n => n.Expanded).ConvertAll(n => n.Name).ToArray());
+			return base.SaveViewState();
 		}
 		protected override bool OnBubbleEvent(object source, EventArgs args) {
 			TreeViewNodeCommandEventArgs commandArgs = args as TreeViewNodeCommandEventArgs;

@@ -12,9 +12,10 @@ namespace Tests {
 		static string Render(Control control) {
 			var writer = new StringWriter();
 			control.RenderControl(new HtmlTextWriter(writer));
-			// Without the line breaks and indents that the writer puts around tags.
-			return System.Text.RegularExpressions.Regex.Replace(writer.ToString(), "(?<=>)\\s+|\\s+(?=<)", "");
+			return Compact(writer.ToString());
 		}
+		// Without the line breaks and indents that the writer puts around tags.
+		static string Compact(string html) { return System.Text.RegularExpressions.Regex.Replace(html, "(?<=>)\\s+|\\s+(?=<)", ""); }
 		static void Callback(Control control, string argument) {
 			((ICallbackEventHandler)control).RaiseCallbackEvent(argument);
 		}
@@ -112,6 +113,46 @@ namespace Tests {
 			Callback(treeView, "EXPAND:0");
 			Assert.Equal(new[] { "changing Docs False", "changed Docs True" }, log);
 			Assert.Contains("<a><span>Docs</span></a><ul class=\"list-unstyled dxbs-tree-nodes\">" + string.Format(Leaf, "Letters") + "</ul>", Render(treeView));
+		}
+
+		[Fact]
+		public void ACancelInExpandedChangingKeepsTheNodeAsItWas() {
+			var treeView = CreateTreeView();
+			BootstrapTreeViewNode docs = treeView.Nodes.Add("Docs");
+			docs.Nodes.Add("Letters");
+			docs.Expanded = true;
+			treeView.ExpandedChanging += (s, e) => e.Cancel = true;
+			Callback(treeView, "COLLAPSE:0");
+			Assert.True(docs.Expanded);
+		}
+
+		[Fact]
+		public void VirtualModeAsksForTheRootsOnAPostbackAndAnExpandCallbackAnswersWithTheChildren() {
+			List<string> answers = PageSite.Chain(@"<%@ Page Language=""C#"" %>
+<%@ Import Namespace=""DevExpress.Web.Bootstrap"" %>
+<script runat=""server"">
+	protected void Page_Init(object sender, EventArgs e) {
+		var tree = Tests.Behind.Create<BootstrapTreeView>();
+		tree.ID = ""tree1"";
+		tree.VirtualModeCreateChildren += (s, a) => {
+			Response.Write(""[children of '"" + a.NodeName + ""']"");
+			if(a.NodeName == """") {
+				a.Children.Add(new BootstrapTreeViewVirtualNode(""docs"", ""Docs""));
+				a.Children.Add(new BootstrapTreeViewVirtualNode(""mail"", ""Mail""));
+			} else if(a.NodeName == ""docs"") {
+				a.Children.Add(new BootstrapTreeViewVirtualNode(""letters"", ""Letters"") { IsLeaf = true });
+				a.Children.Add(new BootstrapTreeViewVirtualNode(""bills"", ""Bills"") { IsLeaf = true });
+			}
+		};
+		form1.Controls.Add(tree);
+	}
+</script>
+<html><body><form id=""form1"" runat=""server""></form></body></html>", "__EVENTTARGET=&&__EVENTARGUMENT=", "__CALLBACKID=tree1&&__CALLBACKPARAM=EXPAND:0");
+			const string Toggle = "<span class=\"dxbs-tree-toggle dxbs-icon dxbs-icon-angle-right\"></span>";
+			Assert.StartsWith("[children of '']", answers[1]);
+			Assert.Contains("<ul class=\"list-unstyled dxbs-tree-nodes\"><li class=\"dxbs-tree-node\">" + Toggle + "<a><span>Docs</span></a></li>"
+				+ "<li class=\"dxbs-tree-node\">" + Toggle + "<a><span>Mail</span></a></li></ul>", Compact(answers[1]));
+			Assert.Equal("[children of ''][children of 'docs']0|<ul class=\"list-unstyled dxbs-tree-nodes\">" + string.Format(Leaf, "Letters") + string.Format(Leaf, "Bills") + "</ul>", Compact(answers[2]));
 		}
 
 		[Fact]
