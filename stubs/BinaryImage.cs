@@ -297,6 +297,13 @@ namespace DevExpress.Web {
 				FileInput.Attributes["accept"] = string.Join(",", extensions);
 			if(!IsEnabled()) FileInput.Attributes["disabled"] = "disabled";
 		}
+		// A file input posts its file only from a multipart form: the form becomes one, as ASP.NET's
+		// FileUpload makes it.
+		protected override void OnPreRender(EventArgs e) {
+			base.OnPreRender(e);
+			if(Page != null && Page.Form != null && Page.Form.Enctype.Length == 0)
+				Page.Form.Enctype = "multipart/form-data";
+		}
 		// The files posted by this control.
 		public HttpPostedFile[] UploadedFiles {
 			get {

@@ -227,7 +227,7 @@ namespace DevExpress.Web {
 	//   CLICK:i       the tab was clicked: TabClick (cancellable); unless cancelled, the tab is made
 	//                 active as by ACTIVATE
 	//   ACTIVATE:i    the tab is to become active: ActiveTabChanging (cancellable), then ActiveTabChanged
-	// Commands raised inside a tab bubble up as TabControlCommandEventArgs: TabCommand.
+	// Commands raised inside a tab or a page's content bubble up to TabCommand.
 	public partial class ASPxTabControlBase : ASPxDataWebControl, IPostBackEventHandler {
 		protected internal static readonly object EventActiveTabChanged = new object();
 		protected internal static readonly object EventActiveTabChanging = new object();
@@ -423,13 +423,25 @@ namespace DevExpress.Web {
 			OnActiveTabChanged(new TabControlEventArgs(tab));
 			return true;
 		}
+		// A plain command raised inside a page's content is wrapped with that page.
 		protected override bool OnBubbleEvent(object source, EventArgs args) {
 			TabControlCommandEventArgs commandArgs = args as TabControlCommandEventArgs;
+			if(commandArgs == null && args is CommandEventArgs) {
+				TabBase page = FindPageOf(source as Control);
+				if(page != null) commandArgs = new TabControlCommandEventArgs(page, source, (CommandEventArgs)args);
+			}
 			if(commandArgs != null) {
 				OnTabCommand(commandArgs);
 				return true;
 			}
 			return base.OnBubbleEvent(source, args);
+		}
+		// The page whose content holds the control, or null.
+		TabBase FindPageOf(Control control) {
+			for(; control != null && control != this; control = control.Parent)
+				foreach(TabBase tab in TabItems)
+					if(tab is TabPage && ((TabPage)tab).ContentCollection.Contains(control)) return tab;
+			return null;
 		}
 		protected override void GetCreateClientObjectProperties(IDictionary properties) {
 			base.GetCreateClientObjectProperties(properties);

@@ -73,6 +73,13 @@ namespace DevExpress.Web {
 		protected override void CreateChildControls() {
 			ClearControlFields();
 			CreateControlHierarchy();
+			EnsureRenderControls(this);
+		}
+		// The render controls build their hierarchies with this one's: ASP.NET looks for a posted
+		// field's control only among children already built.
+		static void EnsureRenderControls(Control control) {
+			foreach(Control child in control.Controls)
+				if(!(child is INamingContainer)) EnsureRenderControls(child);
 		}
 		// The hierarchy is built when anything asks for the children, so that content placed in a
 		// render control joins the page in time for its posted values and events.

@@ -173,5 +173,42 @@ namespace Tests {
 			pageRaiser.Fire(new TabControlCommandEventArgs(second, pageRaiser, new CommandEventArgs("Close", null)));
 			Assert.Equal(new[] { "tab click Mail", "page click Second", "tab command Mail Open x", "page command Second Close" }, log);
 		}
+
+		// Through the page life cycle: a text box in a page control's page and one in a form layout
+		// item read their posted values, and a button's command in the page raises TabCommand.
+		[Fact]
+		public void ContentInsideControlsGetsPostedValuesAndEvents() {
+			List<string> answers = PageSite.Chain(@"<%@ Page Language=""C#"" %>
+<%@ Import Namespace=""DevExpress.Web.Bootstrap"" %>
+<script runat=""server"">
+	protected void Page_Init(object sender, EventArgs e) {
+		var pageControl = Tests.Behind.Create<BootstrapPageControl>();
+		pageControl.ID = ""pc"";
+		var content = new DevExpress.Web.ContentControl();
+		var name = Tests.Behind.Create<BootstrapTextBox>();
+		name.ID = ""name"";
+		name.ValueChanged += (s, a) => Response.Write(""[page "" + name.Text + ""]"");
+		content.Controls.Add(name);
+		content.Controls.Add(new Button { ID = ""save"", CommandName = ""Save"", CommandArgument = ""7"" });
+		pageControl.TabPages.Add(""Person"", ""person"").ContentCollection.Add(content);
+		pageControl.TabCommand += (s, a) => Response.Write(""[command "" + a.CommandName + "" "" + a.CommandArgument + "" "" + a.Tab.Name + ""]"");
+		form1.Controls.Add(pageControl);
+		var layout = Tests.Behind.Create<BootstrapFormLayout>();
+		layout.ID = ""fl"";
+		var item = new BootstrapLayoutItem(""Name"", ""Name"");
+		var nested = Tests.Behind.Create<BootstrapTextBox>();
+		nested.ValidationSettings.RequiredField.IsRequired = true;
+		nested.ValueChanged += (s, a) => Response.Write(""[layout "" + nested.Text + "" "" + nested.IsValid + ""]"");
+		item.NestedControlContainer.Controls.Add(nested);
+		layout.Items.Add(item);
+		form1.Controls.Add(layout);
+	}
+</script>
+<html><body><form id=""form1"" runat=""server""></form></body></html>", "pc$name=Grace&&fl$LI0_E=Ann Lee&&pc$save=x");
+			Assert.Contains("name=\"fl$LI0_E\"", answers[0]);
+			Assert.StartsWith("[page Grace][layout Ann Lee True][command Save 7 person]", answers[1]);
+			Assert.Contains("name=\"pc$name\" value=\"Grace\"", answers[1]);
+			Assert.Contains("name=\"fl$LI0_E\" value=\"Ann Lee\"", answers[1]);
+		}
 	}
 }
