@@ -142,20 +142,25 @@ namespace DevExpress.Web {
 namespace DevExpress.Web.Data {
 	public enum WebRowType { Data, Group }
 
-	// Which rows are selected, by data row (list source index).
+	// Which rows are selected, by row id (WebDataProxy.GetRowId).
 	public partial class WebDataSelection {
 		readonly WebDataProxy proxy;
-		readonly HashSet<int> selected = new HashSet<int>();
+		readonly HashSet<string> selected = new HashSet<string>();
 		public WebDataSelection(WebDataProxy proxy) { this.proxy = proxy; }
 		public int Count { get { return selected.Count; } }
+		public IEnumerable<string> RowIds { get { return selected; } }
+		public void SetRowIds(IEnumerable<string> ids) {
+			selected.Clear();
+			selected.UnionWith(ids);
+		}
 		public bool IsRowSelected(int visibleIndex) {
-			int index = proxy.GetListSourceIndex(visibleIndex);
-			return index >= 0 && selected.Contains(index);
+			string id = proxy.GetRowId(visibleIndex);
+			return id != null && selected.Contains(id);
 		}
 		public void SetSelection(int visibleIndex, bool selected) {
-			int index = proxy.GetListSourceIndex(visibleIndex);
-			if(index < 0) return;
-			if(selected) this.selected.Add(index); else this.selected.Remove(index);
+			string id = proxy.GetRowId(visibleIndex);
+			if(id == null) return;
+			if(selected) this.selected.Add(id); else this.selected.Remove(id);
 		}
 		public void SelectRow(int visibleIndex) { SetSelection(visibleIndex, true); }
 		public void UnselectRow(int visibleIndex) { SetSelection(visibleIndex, false); }
@@ -335,6 +340,13 @@ namespace DevExpress.Web.Data {
 		}
 		public object GetRowKeyValue(int visibleIndex) {
 			return HasCorrectKeyFieldName ? GetRowValue(visibleIndex, KeyFieldName) : null;
+		}
+		// A row's id that outlives the request: its key's text, or its data row index when the
+		// grid has no key field; null for no row.
+		public string GetRowId(int visibleIndex) {
+			int index = GetListSourceIndex(visibleIndex);
+			if(index < 0) return null;
+			return Convert.ToString(HasCorrectKeyFieldName ? GetRowKeyValue(visibleIndex) : index, CultureInfo.InvariantCulture);
 		}
 		public int FindVisibleIndexByKey(object keyValue) {
 			if(!HasCorrectKeyFieldName) return -1;
@@ -591,13 +603,16 @@ namespace DevExpress.Web {
 			ASPxEditBase editor = CreateEditorInstance(properties, column, visibleIndex, mode);
 			if(editor == null) return null;
 			editor.ID = GetEditorId(column);
+			// A row's editor of a read-only column is read-only.
+			bool isRow = visibleIndex >= 0 || visibleIndex == WebDataProxy.NewRowVisibleIndex;
+			if(isRow && column.ReadOnly) editor.ReadOnly = true;
 			container.Controls.Add(editor);
 			ApplyEditorSettings(editor, column);
 			// The grid's CellEditorInitialize handlers get the editor with its row's key and value.
-			bool isRow = visibleIndex >= 0 || visibleIndex == WebDataProxy.NewRowVisibleIndex;
 			object keyValue = visibleIndex >= 0 ? DataProxy.GetRowKeyValue(visibleIndex) : null;
 			ASPxGridEditorEventArgs e = Grid.CreateCellEditorInitializeEventArgs(column, visibleIndex, editor, keyValue, isRow ? DataProxy.GetRowValue(visibleIndex, column.FieldName) : null);
 			if(e != null) Grid.RaiseEditorInitialize(e);
+			if(DataProxy.IsRowEditing(visibleIndex)) Grid.AttachEditingRowEditor(column, editor);
 			return editor;
 		}
 		protected virtual ASPxEditBase CreateEditorInstance(EditPropertiesBase properties, IWebGridDataColumn column, int visibleIndex, EditorInplaceMode mode) {

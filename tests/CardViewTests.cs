@@ -180,6 +180,37 @@ namespace Tests {
 		}
 
 		[Fact]
+		public void ThroughAPage_TheSortOfTheGeneratedColumnsThePageAndTheEditCardOutliveTheirRequest_AndUpdateReachesRowUpdating() {
+			const string page = @"<%@ Page Language=""C#"" %>
+<%@ Import Namespace=""DevExpress.Web.Bootstrap"" %>
+<script runat=""server"">
+	BootstrapCardView cardView;
+	protected void Page_Init(object sender, EventArgs e) {
+		cardView = Tests.Behind.Create<BootstrapCardView>();
+		cardView.ID = ""cv"";
+		cardView.KeyFieldName = ""ID"";
+		cardView.SettingsPager.ItemsPerPage = 2;
+		cardView.SettingsDataSecurity.AllowEdit = true;
+		cardView.RowUpdating += (s, a) => { Response.Write(""["" + a.Keys[""ID""] + "" "" + a.NewValues[""Name""] + ""]""); a.Cancel = true; };
+		form1.Controls.Add(cardView);
+	}
+	protected void Page_Load(object sender, EventArgs e) {
+		cardView.DataSource = new[] { new Tests.CardViewTests.Person { ID = 1, Name = ""Ann"" }, new Tests.CardViewTests.Person { ID = 2, Name = ""Bob"" },
+			new Tests.CardViewTests.Person { ID = 3, Name = ""Cid"" }, new Tests.CardViewTests.Person { ID = 4, Name = ""Dan"" }, new Tests.CardViewTests.Person { ID = 5, Name = ""Eve"" } };
+		cardView.DataBind();
+	}
+</script>
+<html><body><form id=""form1"" runat=""server""></form></body></html>";
+			const string callback = "__CALLBACKID=cv&&__CALLBACKPARAM=";
+			List<string> answers = PageSite.Chain(page, callback + "SORT|Name", callback + "SORT|Name", callback + "PAGERONCLICK|PN1",
+				callback + "STARTEDIT|2", "cv$DXEditor1=Cyd&&" + callback + "UPDATEEDIT");
+			Assert.Equal(new[] { "ID=3", "Name=Cid", "ID=2", "Name=Bob" }, Values(answers[3]));
+			Assert.Contains("name=\"cv$DXEditor1\" value=\"Cid\" />", answers[4]);
+			Assert.StartsWith("[3 Cyd]", answers[5]);
+			Assert.Equal(new[] { "ID=3", "Name=Cid", "ID=2", "Name=Bob" }, Values(answers[5]));
+		}
+
+		[Fact]
 		public void HeaderFilterRequest_AnswersNullForAWrongRequest_AndItsListIsRefusedByTheLicence() {
 			BootstrapCardView cardView = Create(People());
 			List<string> events = new List<string>();

@@ -52,6 +52,40 @@ namespace Tests {
 		}
 
 		[Fact]
+		public void EditThenUpdateInTheNextRequestPassesEachEditorsValueToRowUpdatingAndLeavesEditMode() {
+			List<string> answers = PageSite.Chain(GridFixture.Page, "__CALLBACKID=grid1&&__CALLBACKPARAM=STARTEDIT|0",
+				"grid1$DXEditor0=9&&grid1$DXEditor1=Peach&&grid1$DXEditor2=&&__CALLBACKID=grid1&&__CALLBACKPARAM=UPDATEEDIT");
+			Assert.Contains("name=\"grid1$DXEditor0\" value=\"1\" readonly=\"readonly\" />", answers[1]);
+			Assert.Contains("checked=\"checked\" name=\"grid1$DXEditor3\" value=\"C\" />", answers[1]);
+			Assert.Contains("<input type=\"hidden\" name=\"grid1\" value=\"page=0;sort=;edit=0;sel=\" />", answers[1]);
+			Assert.StartsWith("[selected ][Name=Peach][Price=null][InStock=False]0|", answers[2]);
+			Assert.DoesNotContain("DXEditingRow", answers[2]);
+		}
+
+		[Fact]
+		public void UpdateWithARequiredEditorLeftEmptyStaysInEditModeWithTheErrorAndThePostedValues() {
+			List<string> answers = PageSite.Chain(GridFixture.Page, "__CALLBACKID=grid1&&__CALLBACKPARAM=STARTEDIT|1",
+				"grid1$DXEditor1=&&grid1$DXEditor2=7&&__CALLBACKID=grid1&&__CALLBACKPARAM=UPDATEEDIT");
+			Assert.StartsWith("[selected ]0|", answers[2]);
+			Assert.Matches("<div class=\"has-error\" id=\"grid1_DXEditor1\">\\s*<div>\\s*<input [^>]*name=\"grid1\\$DXEditor1\" /><span class=\"form-control-feedback\"><span id=\"grid1_DXEditor1_EI\" title=\"The field is required.\"", answers[2]);
+			Assert.Contains("name=\"grid1$DXEditor2\" value=\"7\" />", answers[2]);
+			Assert.Contains("value=\"page=0;sort=;edit=1;sel=\"", answers[2]);
+		}
+
+		[Fact]
+		public void AnUpdateThatEmptiesANumberWritesNoDBNullIntoTheRow() {
+			var products = GridFixture.Products();
+			var grid = GridFixture.Create(products);
+			grid.Columns.Add(new BootstrapGridViewCommandColumn { ShowEditButton = true });
+			((BootstrapGridViewDataColumn)grid.Columns[2]).PropertiesEdit = new BootstrapSpinEditProperties();
+			grid.SettingsDataSecurity.AllowEdit = true;
+			GridFixture.Callback(grid, "STARTEDIT|0");
+			string html = GridFixture.Callback(grid, "UPDATEEDIT|Price=");
+			Assert.DoesNotContain("DXEditingErrorItem", html);
+			Assert.Equal(0m, products[0].Price);
+		}
+
+		[Fact]
 		public void CustomButtonsFollowCustomButtonInitializeAndTheirCallbackReachesTheHandler() {
 			var grid = GridFixture.Create();
 			var column = new BootstrapGridViewCommandColumn();

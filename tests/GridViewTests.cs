@@ -16,6 +16,7 @@ namespace Tests {
 		public int ID { get; set; }
 		public string Name { get; set; }
 		public decimal Price { get; set; }
+		public bool InStock { get; set; }
 	}
 
 	static class GridFixture {
@@ -51,6 +52,44 @@ namespace Tests {
 			return grid;
 		}
 		public static BootstrapGridView Create() { return Create(Products()); }
+		// A page with a grid of five products bound on every request, two to a page: ID read-only,
+		// Name required, Price a spin edit, InStock a check box. It writes the selected keys, and
+		// RowUpdating writes the new values and cancels.
+		public const string Page = @"<%@ Page Language=""C#"" %>
+<%@ Import Namespace=""DevExpress.Web.Bootstrap"" %>
+<script runat=""server"">
+	BootstrapGridView grid;
+	protected void Page_Init(object sender, EventArgs e) {
+		grid = Tests.Behind.Create<BootstrapGridView>();
+		grid.ID = ""grid1"";
+		grid.KeyFieldName = ""ID"";
+		grid.Columns.Add(new BootstrapGridViewDataColumn(""ID"") { ReadOnly = true });
+		var name = new BootstrapTextBoxProperties();
+		name.ValidationSettings.RequiredField.IsRequired = true;
+		grid.Columns.Add(new BootstrapGridViewDataColumn(""Name"") { PropertiesEdit = name });
+		grid.Columns.Add(new BootstrapGridViewDataColumn(""Price"") { PropertiesEdit = new BootstrapSpinEditProperties() });
+		grid.Columns.Add(new BootstrapGridViewDataColumn(""InStock"") { PropertiesEdit = new BootstrapCheckBoxProperties() });
+		grid.SettingsPager.PageSize = 2;
+		grid.SettingsDataSecurity.AllowEdit = true;
+		grid.RowUpdating += (s, a) => {
+			foreach(System.Collections.DictionaryEntry value in a.NewValues) Response.Write(""["" + value.Key + ""="" + (value.Value ?? ""null"") + ""]"");
+			a.Cancel = true;
+		};
+		form1.Controls.Add(grid);
+	}
+	protected void Page_Load(object sender, EventArgs e) {
+		grid.DataSource = new[] {
+			new Tests.GridProduct { ID = 1, Name = ""Apple"", Price = 1.5m, InStock = true }, new Tests.GridProduct { ID = 2, Name = ""Pear"", Price = 2m },
+			new Tests.GridProduct { ID = 3, Name = ""Quince"", Price = 3.25m }, new Tests.GridProduct { ID = 4, Name = ""Fig"", Price = 4m },
+			new Tests.GridProduct { ID = 5, Name = ""Lime"", Price = 0.5m } };
+		grid.DataBind();
+		var selected = new System.Collections.Generic.List<object>();
+		for(int i = 0; i < grid.VisibleRowCount; i++)
+			if(grid.IsRowSelected(i)) selected.Add(grid.GetRowValues(i, ""ID""));
+		Response.Write(""[selected "" + string.Join("","", selected) + ""]"");
+	}
+</script>
+<html><body><form id=""form1"" runat=""server""></form></body></html>";
 		// The names of the data rows in their order in the markup.
 		public static string RowNames(string html) {
 			var names = new List<string>();
@@ -113,6 +152,24 @@ namespace Tests {
 			Assert.Equal("Quince,Pear,Apple", GridFixture.RowNames(html));
 			Assert.Matches("Name</a> <div class=\"h-icons\">\\s*<button [^>]*data-toggle=\"gridview-column-sort\"><span class=\"dxbs-icon dxbs-icon-arrow-down\"></span>", html);
 			Assert.Equal("Apple,Pear,Quince", GridFixture.RowNames(GridFixture.Callback(grid, "SORT|Name")));
+		}
+
+		[Fact]
+		public void PageSortSelectionAndHeaderFilterOutliveTheirRequestInTheGridsStateInput() {
+			const string callback = "__CALLBACKID=grid1&&__CALLBACKPARAM=";
+			List<string> answers = PageSite.Chain(GridFixture.Page,
+				"grid1=page=0;sort=;sel=2,4&&" + callback + "PAGERONCLICK|PN1", callback + "PAGERONCLICK|PBN",
+				callback + "SORT|Name", callback + "SORT|Name", callback + "PAGERONCLICK|PN1",
+				callback + "APPLYHEADERFILTER|Name|Pear|Fig", callback + "PAGERONCLICK|PN0", callback + "FILTERPOPUP|7|Name|F");
+			Assert.StartsWith("[selected 2,4]", answers[1]);
+			Assert.Equal("Quince,Fig", GridFixture.RowNames(answers[1]));
+			Assert.StartsWith("[selected 2,4]", answers[2]);
+			Assert.Equal("Lime", GridFixture.RowNames(answers[2]));
+			Assert.Equal("Apple", GridFixture.RowNames(answers[4]));
+			Assert.Equal("Lime,Fig", GridFixture.RowNames(answers[5]));
+			Assert.Equal("Pear,Fig", GridFixture.RowNames(answers[7]));
+			Assert.Contains("</div><input type=\"hidden\" name=\"grid1\" value=\"page=0;sort=1D;sel=2,4;filter=Name,Pear,Fig\" /><script", answers[7]);
+			Assert.Contains("LicenseException: No licence is installed for DevExpress.Web.Bootstrap.BootstrapListBox.", answers[8]);
 		}
 
 		[Fact]
