@@ -69,7 +69,8 @@ namespace DevExpress.Web.Bootstrap {
 			RenderUtils.SetStringAttribute(InputControl, "checked", state == CheckState.Checked ? "checked" : "");
 			if(state == CheckState.Indeterminate)
 				RenderUtils.SetStringAttribute(InputControl, "data-indeterminate", "true");
-			if(!Owner.Enabled)
+			// Inside a disabled control the input writes its own disabled attribute.
+			if(!Owner.Enabled && (IsEnabled || !InputControl.SupportsDisabledAttribute))
 				RenderUtils.SetStringAttribute(InputControl, "disabled", "disabled");
 			ASPxEdit edit = Owner.CheckEdit;
 			if(edit != null && !string.IsNullOrEmpty(edit.UniqueID)) {

@@ -1342,12 +1342,15 @@ namespace DevExpress.Web {
 			return Properties.CaptionSettingsInternal.RequiredMarkDisplayModeInternal == EditorRequiredMarkMode.Optional && !ValidationSettings.RequiredField.IsRequired;
 		}
 
-		// Posted data: the value posted under the editor's name replaces the value.
+		// Posted data: the value posted under the editor's name replaces the value; an editor
+		// with rules validates its value, changed or not.
 		protected override bool LoadPostData(NameValueCollection postCollection) {
 			if(postCollection == null || !IsEnabled() || ReadOnly) return false;
-			string[] posted = postCollection.GetValues(UniqueID);
-			return LoadPostedValue(posted);
+			bool changed = LoadPostedValue(GetPostedValues(postCollection));
+			if(ValidationSettings.HasRules) Validate();
+			return changed;
 		}
+		protected virtual string[] GetPostedValues(NameValueCollection postCollection) { return postCollection.GetValues(UniqueID); }
 		protected virtual bool LoadPostedValue(string[] posted) {
 			if(posted == null) return false;
 			object newValue = ConvertPostedValue(posted.Length > 0 ? posted[posted.Length - 1] : null);
@@ -1357,7 +1360,6 @@ namespace DevExpress.Web {
 		}
 		protected virtual object ConvertPostedValue(string text) { return text; }
 		protected override void RaisePostDataChangedEvent() {
-			if(ValidationSettings.HasRules) Validate();
 			OnValueChanged(EventArgs.Empty);
 		}
 		protected override void GetCreateClientObjectProperties(IDictionary properties) {
@@ -1493,8 +1495,13 @@ namespace DevExpress.Web {
 		public object ValueChecked { get { return Properties.ValueChecked; } set { Properties.ValueChecked = value; } }
 		public object ValueUnchecked { get { return Properties.ValueUnchecked; } set { Properties.ValueUnchecked = value; } }
 		public object ValueGrayed { get { return Properties.ValueGrayed; } set { Properties.ValueGrayed = value; } }
+		// View state holds no null, so a null value (the grayed one by default) is kept as a flag.
 		protected override object GetValue() {
-			return GetObjectProperty("Value", Properties.ValueUnchecked);
+			return GetBoolProperty("ValueIsNull", false) ? null : GetObjectProperty("Value", Properties.ValueUnchecked);
+		}
+		protected override void SetValue(object value) {
+			SetBoolProperty("ValueIsNull", false, value == null);
+			base.SetValue(value);
 		}
 		public CheckState CheckState {
 			get { return Properties.GetCheckState(Value); }
@@ -1525,10 +1532,6 @@ namespace DevExpress.Web {
 			if(state == CheckState) return false;
 			CheckState = state;
 			return true;
-		}
-		protected override bool LoadPostData(NameValueCollection postCollection) {
-			if(postCollection == null || !IsEnabled() || ReadOnly) return false;
-			return LoadPostedValue(postCollection.GetValues(UniqueID));
 		}
 		protected override bool IsValueEmpty(object value) { return CheckState != CheckState.Checked; }
 	}

@@ -899,14 +899,35 @@ namespace DevExpress.Web {
 		ExtendedStyleBase tokenStyle, tokenHoverStyle, tokenTextStyle, tokenBoxInputStyle, tokenRemoveButtonStyle, tokenRemoveButtonHoverStyle;
 		public TokenBoxProperties() { }
 		public TokenBoxProperties(IPropertiesOwner owner) : base(owner) { }
+		// The tokens are kept in the settings' values, so that view state holds them: the
+		// collection handed out is made from them, and written back before a save or a load.
 		public TokenCollection Tokens {
-			get { return tokens ?? (tokens = CreateTokens()); }
+			get {
+				if(tokens == null) {
+					tokens = CreateTokens();
+					tokens.AddRange((string[])GetObjectProperty("Tokens", new string[0]));
+				}
+				return tokens;
+			}
 			set {
 				TokenCollection newTokens = CreateTokens();
 				if(value != null) newTokens.AddRange(value);
 				tokens = newTokens;
 				Changed();
 			}
+		}
+		void StoreTokens() {
+			if(tokens != null && !CommonUtils.AreEqualsArrays(tokens.ToArray(), (string[])GetObjectProperty("Tokens", new string[0])))
+				SetObjectProperty("Tokens", null, tokens.Count > 0 ? tokens.ToArray() : null);
+		}
+		protected override object SaveViewState() {
+			StoreTokens();
+			return base.SaveViewState();
+		}
+		protected override void LoadViewState(object state) {
+			StoreTokens();
+			base.LoadViewState(state);
+			tokens = null;
 		}
 		protected virtual TokenCollection CreateTokens() { return new TokenCollection(this); }
 		protected internal override ASPxEditBase CreateEditInstance(EditorsFactory factory) { return factory.CreateTokenBox(); }
@@ -978,12 +999,9 @@ namespace DevExpress.Web {
 		// The tokens are posted (as a JSON array) by the hidden input "TK" of the render; without it
 		// the text posted under the editor's name is read as separated tokens.
 		protected virtual string TokensPostKey { get { return ClientID + "_TK"; } }
-		protected override bool LoadPostData(NameValueCollection postCollection) {
-			if(postCollection == null || !IsEnabled() || ReadOnly) return false;
+		protected override string[] GetPostedValues(NameValueCollection postCollection) {
 			string serialized = postCollection[TokensPostKey];
-			if(serialized != null)
-				return LoadPostedValue(ParseTokens(serialized).ToArray());
-			return LoadPostedValue(postCollection.GetValues(UniqueID));
+			return serialized != null ? ParseTokens(serialized).ToArray() : base.GetPostedValues(postCollection);
 		}
 		// Reads a JSON array of strings.
 		protected static List<string> ParseTokens(string json) {

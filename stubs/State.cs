@@ -23,13 +23,17 @@ namespace DevExpress.Web {
 		void Changed(PropertiesBase properties);
 	}
 
-	// A bag of values kept by key; a value equal to its default is not stored.
+	// A bag of values kept by key; a value equal to its default is not stored. As ASP.NET's
+	// StateBag: only values set (or reset) once the bag tracks view state are saved, and loading
+	// puts the saved ones over those set before.
 	public abstract partial class StateManager : IStateManager {
 		readonly Dictionary<string, object> values = new Dictionary<string, object>();
+		readonly HashSet<string> dirtyKeys = new HashSet<string>();
 		bool tracking;
 
 		protected internal Dictionary<string, object> PropertyValues { get { return values; } }
 		protected virtual IStateManager[] GetStateManagedObjects() { return null; }
+		protected bool IsTrackingViewState { get { return tracking; } }
 
 		protected internal object GetObjectProperty(string key, object defaultValue) {
 			object value;
@@ -40,6 +44,20 @@ namespace DevExpress.Web {
 				values.Remove(key);
 			else
 				values[key] = value;
+			if(tracking) dirtyKeys.Add(key);
+		}
+		// Copies the values of another bag (an Assign), as if each were set.
+		protected void AssignValues(StateManager source) {
+			foreach(KeyValuePair<string, object> entry in source.values) {
+				values[entry.Key] = entry.Value;
+				if(tracking) dirtyKeys.Add(entry.Key);
+			}
+		}
+		// Marks every value, and those of the objects kept with it, to be saved.
+		protected internal void SetDirty() {
+			dirtyKeys.UnionWith(values.Keys);
+			foreach(IStateManager child in GetStateManagedObjects() ?? new IStateManager[0])
+				if(child is StateManager) ((StateManager)child).SetDirty();
 		}
 		protected internal string GetStringProperty(string key, string defaultValue) { return (string)GetObjectProperty(key, defaultValue); }
 		protected internal void SetStringProperty(string key, string defaultValue, string value) { SetObjectProperty(key, defaultValue, value); }
@@ -57,26 +75,41 @@ namespace DevExpress.Web {
 		protected internal void SetUnitProperty(string key, Unit defaultValue, Unit value) { SetObjectProperty(key, defaultValue, value); }
 
 		bool IStateManager.IsTrackingViewState { get { return tracking; } }
-		void IStateManager.TrackViewState() {
+		void IStateManager.TrackViewState() { TrackViewState(); }
+		object IStateManager.SaveViewState() { return SaveViewState(); }
+		void IStateManager.LoadViewState(object state) { LoadViewState(state); }
+		protected virtual void TrackViewState() {
 			tracking = true;
 			foreach(IStateManager child in GetStateManagedObjects() ?? new IStateManager[0])
 				if(child != null) child.TrackViewState();
 		}
-		object IStateManager.SaveViewState() {
+		// The changed values, the keys reset to their defaults and the states of the objects
+		// kept with it; null when there is nothing to keep.
+		protected virtual object SaveViewState() {
+			Dictionary<string, object> changed = new Dictionary<string, object>();
+			List<string> reset = new List<string>();
+			foreach(string key in dirtyKeys)
+				if(values.ContainsKey(key)) changed[key] = values[key]; else reset.Add(key);
 			IStateManager[] children = GetStateManagedObjects() ?? new IStateManager[0];
 			object[] childStates = new object[children.Length];
-			for(int i = 0; i < children.Length; i++)
+			bool hasChildState = false;
+			for(int i = 0; i < children.Length; i++) {
 				childStates[i] = children[i] != null ? children[i].SaveViewState() : null;
-			return new Pair(new Dictionary<string, object>(values), childStates);
+				hasChildState |= childStates[i] != null;
+			}
+			return dirtyKeys.Count == 0 && !hasChildState ? null : new Triplet(changed, reset.ToArray(), childStates);
 		}
-		void IStateManager.LoadViewState(object state) {
-			Pair pair = state as Pair;
-			if(pair == null) return;
-			values.Clear();
-			foreach(KeyValuePair<string, object> entry in (Dictionary<string, object>)pair.First)
+		protected virtual void LoadViewState(object state) {
+			Triplet triplet = state as Triplet;
+			if(triplet == null) return;
+			foreach(KeyValuePair<string, object> entry in (Dictionary<string, object>)triplet.First)
 				values[entry.Key] = entry.Value;
+			foreach(string key in (string[])triplet.Second)
+				values.Remove(key);
+			dirtyKeys.UnionWith(((Dictionary<string, object>)triplet.First).Keys);
+			dirtyKeys.UnionWith((string[])triplet.Second);
 			IStateManager[] children = GetStateManagedObjects() ?? new IStateManager[0];
-			object[] childStates = (object[])pair.Second;
+			object[] childStates = (object[])triplet.Third;
 			for(int i = 0; i < children.Length && i < childStates.Length; i++)
 				if(children[i] != null) children[i].LoadViewState(childStates[i]);
 		}
@@ -89,8 +122,7 @@ namespace DevExpress.Web {
 		public IPropertiesOwner Owner { get; private set; }
 		public virtual void Assign(PropertiesBase source) {
 			if(source == null) return;
-			foreach(KeyValuePair<string, object> entry in source.PropertyValues)
-				PropertyValues[entry.Key] = entry.Value;
+			AssignValues(source);
 		}
 		protected internal virtual void Changed() {
 			if(Owner != null) Owner.Changed(this);
@@ -109,8 +141,7 @@ namespace DevExpress.Web {
 		}
 		public virtual void Assign(CollectionItem source) {
 			if(source == null) return;
-			foreach(KeyValuePair<string, object> entry in source.PropertyValues)
-				PropertyValues[entry.Key] = entry.Value;
+			AssignValues(source);
 		}
 		protected internal virtual void Changed() {
 			if(Collection != null) Collection.Changed();
@@ -123,6 +154,7 @@ namespace DevExpress.Web {
 	// A list of items that knows its owner; items learn the collection they are in.
 	public partial class Collection : StateManager, IList {
 		readonly List<CollectionItem> items = new List<CollectionItem>();
+		bool saveAll;
 		public Collection() { }
 		public Collection(IWebControlObject owner) { Owner = owner; }
 		public IWebControlObject Owner { get; private set; }
@@ -137,26 +169,27 @@ namespace DevExpress.Web {
 			if(item == null) throw new ArgumentNullException("item");
 			item.Collection = this;
 			items.Insert(index, item);
+			if(IsTrackingViewState) ((IStateManager)item).TrackViewState();
 			OnInsertComplete(index, item);
-			OnChanged();
+			ItemsChanged();
 		}
 		public void Remove(CollectionItem item) {
 			if(items.Remove(item)) {
 				item.Collection = null;
-				OnChanged();
+				ItemsChanged();
 			}
 		}
 		public void RemoveAt(int index) { Remove(items[index]); }
 		public virtual void Clear() {
 			foreach(CollectionItem item in items) item.Collection = null;
 			items.Clear();
-			OnChanged();
+			ItemsChanged();
 		}
 		public void Move(int oldIndex, int newIndex) {
 			CollectionItem item = items[oldIndex];
 			items.RemoveAt(oldIndex);
 			items.Insert(Math.Max(0, Math.Min(newIndex, items.Count)), item);
-			OnChanged();
+			ItemsChanged();
 		}
 		public virtual void Assign(Collection source) {
 			Clear();
@@ -171,7 +204,36 @@ namespace DevExpress.Web {
 		protected virtual void OnChanged() {
 			if(Owner != null) Owner.LayoutChanged();
 		}
+		// Once view state is tracked, a change of the items makes the saved state name every
+		// item's type and keep all its values, so that a postback re-creates the items.
+		void ItemsChanged() {
+			if(IsTrackingViewState) saveAll = true;
+			OnChanged();
+		}
 		protected override IStateManager[] GetStateManagedObjects() { return items.ToArray(); }
+		protected override object SaveViewState() {
+			if(!saveAll) return base.SaveViewState();
+			Type[] types = new Type[items.Count];
+			for(int i = 0; i < items.Count; i++) {
+				types[i] = items[i].GetType();
+				items[i].SetDirty();
+			}
+			return new Pair(types, base.SaveViewState());
+		}
+		// The saved items that don't exist yet are created (of their saved types), those beyond
+		// them dropped, then each loads its state.
+		protected override void LoadViewState(object state) {
+			Pair pair = state as Pair;
+			if(pair == null) {
+				base.LoadViewState(state);
+				return;
+			}
+			Type[] types = (Type[])pair.First;
+			for(int i = items.Count; i < types.Length; i++)
+				Add((CollectionItem)Activator.CreateInstance(types[i], true));
+			while(items.Count > types.Length) RemoveAt(items.Count - 1);
+			base.LoadViewState(pair.Second);
+		}
 		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
 
 		object IList.this[int index] { get { return items[index]; } set { items[index] = (CollectionItem)value; ((CollectionItem)value).Collection = this; } }

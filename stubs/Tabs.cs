@@ -264,9 +264,13 @@ namespace DevExpress.Web {
 			get { return TabItems.FindByIndex(ActiveTabIndex); }
 			set { ActiveTabIndex = value != null ? TabItems.IndexOf(value) : -1; }
 		}
-		// The link of a tab: its NavigateUrl, or a script link that goes nowhere when it has none.
+		// The link of a tab: its NavigateUrl (resolved when it starts with "~"), or a script link
+		// that goes nowhere when it has none.
 		protected internal virtual string GetTabNavigateUrl(TabBase tabBase) {
-			return string.IsNullOrEmpty(tabBase.NavigateUrl) ? "javascript:;" : tabBase.NavigateUrl;
+			string url = tabBase.NavigateUrl;
+			if(url.StartsWith("~") && Page != null)
+				return ResolveClientUrl(url);
+			return string.IsNullOrEmpty(url) ? "javascript:;" : url;
 		}
 
 		public virtual ITemplate SpaceAfterTabsTemplate { get; set; }

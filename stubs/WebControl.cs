@@ -326,6 +326,13 @@ namespace DevExpress.Web {
 			ResetControlHierarchy();
 		}
 		protected internal virtual void PerformDataBinding(string dataHelperName, IEnumerable data) { }
+		// As ASP.NET's data-bound controls: a control given a DataSourceID binds itself before it
+		// renders, unless it is bound already or brings its bound items back in view state.
+		protected override void OnPreRender(EventArgs e) {
+			if(!bound && !string.IsNullOrEmpty(DataSourceID) && (Page == null || !Page.IsPostBack || !IsViewStateEnabled))
+				DataBind();
+			base.OnPreRender(e);
+		}
 	}
 }
 

@@ -183,6 +183,13 @@ namespace Tests {
 		}
 
 		[Fact]
+		public void DisabledCheckBoxDisplayMarksItsInputDisabledOnce() {
+			var display = (System.Web.UI.WebControls.WebControl)new BootstrapCheckBoxProperties().CreateDisplayControl(new CreateDisplayControlArgs(true, typeof(bool), null, null, null));
+			display.Enabled = false;
+			Assert.Single(Regex.Matches(Regex.Match(Render(display), "<input[^>]*>").Value, "disabled="));
+		}
+
+		[Fact]
 		public void RadioButtonRendersARadioInput() {
 			var radio = Create<BootstrapRadioButton>("rb");
 			radio.Text = "One";
