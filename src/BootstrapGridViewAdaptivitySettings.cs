@@ -36,7 +36,7 @@ namespace DevExpress.Web.Bootstrap {
 		/// AdaptiveDetailLayoutProperties depends on this type.
 		/// </summary>
 		protected override GridViewFormLayoutProperties CreateEditFormLayoutProperties() {
-			return new BootstrapGridViewFormLayoutProperties();
+			return new BootstrapGridViewFormLayoutProperties(Grid);
 		}
 	}
 }

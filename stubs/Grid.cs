@@ -64,13 +64,18 @@ namespace DevExpress.Web {
 	//   CUSTOMBUTTON|<button id>|<visible index>
 	//   FILTERPOPUP|<token>|<column key>|<T for the customization window>
 	//   APPLYFILTER|<filter expression>, APPLYHEADERFILTER|<column key>|<value>|<value>..., CLEARFILTER
+	//   APPLYCOLUMNFILTER|<column key>|<filter row text>, FILTERROWMENU|<column key>|<AutoFilterCondition number>
+	//   APPLYSEARCHPANELFILTER|<search text>
 	//   REFRESH
+	// and the grid view's: EXPANDROW|<visible index>, COLLAPSEROW|<visible index> (a group row),
+	// SHOWDETAILROW|<visible index>, HIDEDETAILROW|<visible index>.
 	// A column key is the column's index among all columns, its name, field name or caption.
 	// A FILTERPOPUP callback answers with the JSON of FBFilterPopup (nothing when it gives null);
 	// the others answer with the re-rendered grid (GetContainerRenderResult).
 	//
 	// The grid's state between requests (the page, the sort, the row under edit, the selection,
-	// the header filter values) travels in a hidden input inside the grid's markup, named by its
+	// the header filter values, the search text and the filter row; the grid view's group rows
+	// and detail rows) travels in a hidden input inside the grid's markup, named by its
 	// UniqueID and read back from the posted form before the callback or postback runs (see
 	// SaveClientState).
 	public abstract partial class ASPxGridBase : ASPxDataWebControl {
@@ -147,6 +152,8 @@ namespace DevExpress.Web {
 		object callbackResult;
 		bool hasCallbackResult;
 		readonly Dictionary<string, List<object>> headerFilterValues = new Dictionary<string, List<object>>();
+		readonly Dictionary<string, string> filterRowTexts = new Dictionary<string, string>();
+		readonly Dictionary<string, AutoFilterCondition> filterRowConditions = new Dictionary<string, AutoFilterCondition>();
 
 		protected ASPxGridBase() { }
 
@@ -184,7 +191,10 @@ namespace DevExpress.Web {
 				if(dataProxy == null) {
 					dataProxy = new WebDataProxy(this);
 					dataProxy.SortInfoProvider = GetSortInfo;
+					dataProxy.RowFilter = FitsSearchAndFilterRow;
+					dataProxy.GroupInfoProvider = () => ColumnHelper.GroupedColumns.Select(c => c.FieldName).ToList();
 				}
+				dataProxy.ExpandAllGroups = ExpandAllGroups;
 				dataProxy.KeyFieldName = KeyFieldName;
 				dataProxy.PageSize = GetDataProxyPageSize();
 				dataProxy.PageIndex = Math.Max(0, PageIndexInternal);
@@ -204,6 +214,7 @@ namespace DevExpress.Web {
 			return result;
 		}
 		protected internal int GetSortedColumnCount() { return ColumnHelper.SortedColumns.Count; }
+		protected virtual bool ExpandAllGroups { get { return false; } }
 		protected void ResetData() {
 			if(dataProxy != null) dataProxy.Invalidate();
 			ResetRenderHelpers();
@@ -254,8 +265,9 @@ namespace DevExpress.Web {
 
 		// The state the grid keeps between requests, as named fields of a GridClientState: the page,
 		// the sorted columns (global index and A or D), the row under edit (visible index, or
-		// "new"), the selected rows (their ids) and the header filter values (field name, then the
-		// values). A grid that keeps more adds its fields in both methods.
+		// "new"), the selected rows (their ids), the header filter values (field name, then the
+		// values), the search text and the filter row (field name, condition number, text). A grid
+		// that keeps more adds its fields in both methods.
 		protected internal virtual void SaveClientState(GridClientState state) {
 			state.Add("page", PageIndexInternal);
 			state.Add("sort", ColumnHelper.SortedColumns.Select(c => (object)(ColumnHelper.GetColumnGlobalIndex(c) + (c.SortOrder == ColumnSortOrder.Descending ? "D" : "A"))).ToArray());
@@ -263,6 +275,12 @@ namespace DevExpress.Web {
 			state.Add("sel", DataProxy.Selection.RowIds.ToArray());
 			foreach(KeyValuePair<string, List<object>> filter in headerFilterValues)
 				state.Add("filter", new object[] { filter.Key }.Concat(filter.Value).ToArray());
+			if(SettingsSearchPanel.Text.Length > 0) state.Add("search", SettingsSearchPanel.Text);
+			foreach(string field in filterRowTexts.Keys.Union(filterRowConditions.Keys)) {
+				AutoFilterCondition condition;
+				filterRowConditions.TryGetValue(field, out condition);
+				state.Add("frow", field, (int)condition, GetFilterRowText(field));
+			}
 		}
 		protected internal virtual void LoadClientState(GridClientState state) {
 			PageIndexInternal = ParseInt(state.Get("page").FirstOrDefault(), 0);
@@ -278,6 +296,13 @@ namespace DevExpress.Web {
 				foreach(string[] filter in state.GetAll("filter"))
 					if(filter.Length > 1) headerFilterValues[filter[0]] = filter.Skip(1).Cast<object>().ToList();
 				DataBoundInternal = false;
+			}
+			SettingsSearchPanel.Text = state.Get("search").FirstOrDefault() ?? string.Empty;
+			filterRowTexts.Clear();
+			filterRowConditions.Clear();
+			foreach(string[] filter in state.GetAll("frow").Where(f => f.Length == 3)) {
+				filterRowConditions[filter[0]] = (AutoFilterCondition)ParseInt(filter[1], 0);
+				if(filter[2].Length > 0) filterRowTexts[filter[0]] = filter[2];
 			}
 			ResetData();
 		}
@@ -440,12 +465,90 @@ namespace DevExpress.Web {
 		}
 		public void ClearFilter() {
 			headerFilterValues.Clear();
+			filterRowTexts.Clear();
 			FilterExpression = string.Empty;
 			DataBoundInternal = false;
 		}
 		public IList<object> GetHeaderFilterValues(IWebGridDataColumn column) {
 			List<object> values;
 			return column != null && headerFilterValues.TryGetValue(column.FieldName ?? string.Empty, out values) ? values : new List<object>();
+		}
+		// The search panel and the filter row: a row shows when a visible data column's text
+		// contains the search text and each filter row text fits its column's value by the column's
+		// condition (its menu's choice, else the column's setting, else BeginsWith for text and
+		// Equals for other values).
+		void ApplySearchFilter(string text) {
+			SettingsSearchPanel.Text = text ?? string.Empty;
+			PageIndexInternal = 0;
+			ResetData();
+		}
+		void ApplyFilterRowText(IWebGridDataColumn column, string text) {
+			if(column == null || string.IsNullOrEmpty(column.FieldName)) return;
+			if(string.IsNullOrEmpty(text)) filterRowTexts.Remove(column.FieldName);
+			else filterRowTexts[column.FieldName] = text;
+			PageIndexInternal = 0;
+			ResetData();
+		}
+		void SetFilterRowCondition(IWebGridDataColumn column, AutoFilterCondition condition) {
+			if(column == null || string.IsNullOrEmpty(column.FieldName)) return;
+			filterRowConditions[column.FieldName] = condition;
+			ResetData();
+		}
+		protected internal string GetFilterRowText(IWebGridDataColumn column) { return column == null ? string.Empty : GetFilterRowText(column.FieldName); }
+		string GetFilterRowText(string fieldName) {
+			string text;
+			return filterRowTexts.TryGetValue(fieldName ?? string.Empty, out text) ? text : string.Empty;
+		}
+		AutoFilterCondition GetFilterRowCondition(string fieldName) {
+			AutoFilterCondition condition;
+			if(filterRowConditions.TryGetValue(fieldName, out condition) && condition != AutoFilterCondition.Default) return condition;
+			IWebGridDataColumn column = ColumnHelper.FindColumnByFieldName(fieldName);
+			if(column != null && column.Adapter.Settings.AutoFilterCondition != AutoFilterCondition.Default) return column.Adapter.Settings.AutoFilterCondition;
+			return (DataProxy.GetFieldType(fieldName) ?? typeof(string)) == typeof(string) ? AutoFilterCondition.BeginsWith : AutoFilterCondition.Equals;
+		}
+		bool FitsSearchAndFilterRow(object row) {
+			string search = SettingsSearchPanel.Text;
+			if(search.Length > 0 && !ColumnHelper.AllVisibleColumnsBase.OfType<IWebGridDataColumn>().Any(c => FormatDisplayValue(c, GetFieldValue(row, c.FieldName)).IndexOf(search, StringComparison.CurrentCultureIgnoreCase) >= 0))
+				return false;
+			foreach(KeyValuePair<string, string> filter in filterRowTexts) {
+				IWebGridDataColumn column = ColumnHelper.FindColumnByFieldName(filter.Key);
+				if(column == null) continue;
+				object value = GetFieldValue(row, filter.Key);
+				if(!FitsCondition(GetFilterRowCondition(filter.Key), value, FormatDisplayValue(column, value), filter.Value)) return false;
+			}
+			return true;
+		}
+		static object GetFieldValue(object row, string fieldName) {
+			object value;
+			ReflectionUtils.TryToGetPropertyValue(row, fieldName, out value);
+			return value is DBNull ? null : value;
+		}
+		static bool FitsCondition(AutoFilterCondition condition, object value, string displayText, string text) {
+			StringComparison comparison = StringComparison.CurrentCultureIgnoreCase;
+			switch(condition) {
+				case AutoFilterCondition.Contains: return displayText.IndexOf(text, comparison) >= 0;
+				case AutoFilterCondition.DoesNotContain: return displayText.IndexOf(text, comparison) < 0;
+				case AutoFilterCondition.BeginsWith: return displayText.StartsWith(text, comparison);
+				case AutoFilterCondition.EndsWith: return displayText.EndsWith(text, comparison);
+				case AutoFilterCondition.Like:
+					string pattern = "^" + System.Text.RegularExpressions.Regex.Escape(text).Replace("%", ".*").Replace("_", ".") + "$";
+					return System.Text.RegularExpressions.Regex.IsMatch(displayText, pattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+			}
+			// The comparisons take the text as a value of the row value's type when it reads as one.
+			int compared;
+			try {
+				compared = value is IComparable && !(value is string) ? ((IComparable)value).CompareTo(Convert.ChangeType(text, value.GetType(), CultureInfo.CurrentCulture)) : string.Compare(displayText, text, comparison);
+			} catch(Exception ex) when(ex is FormatException || ex is InvalidCastException || ex is OverflowException) {
+				compared = string.Compare(displayText, text, comparison);
+			}
+			switch(condition) {
+				case AutoFilterCondition.NotEqual: return compared != 0;
+				case AutoFilterCondition.Greater: return compared > 0;
+				case AutoFilterCondition.GreaterOrEqual: return compared >= 0;
+				case AutoFilterCondition.Less: return compared < 0;
+				case AutoFilterCondition.LessOrEqual: return compared <= 0;
+			}
+			return compared == 0;
 		}
 		IEnumerable ApplyHeaderFilters(IEnumerable data) {
 			if(data == null || headerFilterValues.Count == 0) return data;
@@ -901,6 +1004,11 @@ namespace DevExpress.Web {
 					EnsureDataBound();
 					break;
 				case "CLEARFILTER": ClearFilter(); EnsureDataBound(); break;
+				case "APPLYCOLUMNFILTER": if(args.Length > 0) ApplyFilterRowText(ColumnHelper.FindColumnByKey(args[0]) as IWebGridDataColumn, args.Length > 1 ? args[1] : null); break;
+				case "FILTERROWMENU":
+					if(args.Length > 1) SetFilterRowCondition(ColumnHelper.FindColumnByKey(args[0]) as IWebGridDataColumn, (AutoFilterCondition)ParseInt(args[1], 0));
+					break;
+				case "APPLYSEARCHPANELFILTER": ApplySearchFilter(args.Length > 0 ? string.Join("|", args) : string.Empty); break;
 				case "CUSTOMCALLBACK": RaiseEvent(EventCustomCallback, new ASPxGridCustomCallbackEventArgs(args.Length > 0 ? string.Join("|", args) : string.Empty)); break;
 				case "REFRESH": ResetData(); DataBoundInternal = false; EnsureDataBound(); break;
 			}
@@ -913,7 +1021,7 @@ namespace DevExpress.Web {
 				if(index > 0) postedEditorTexts[pair.Substring(0, index)] = pair.Substring(index + 1);
 			}
 		}
-		static int ParseInt(string text, int defaultValue) {
+		protected static int ParseInt(string text, int defaultValue) {
 			int result;
 			return int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : defaultValue;
 		}
@@ -989,8 +1097,9 @@ namespace DevExpress.Web {
 	}
 	public enum GridViewTemplateReplacementType { EditFormEditors, EditFormCellEditor, EditFormUpdateButton, EditFormCancelButton, Pager, FooterRow }
 
-	// Placed inside a grid view's edit form template, it renders the editors, the Update or the
-	// Cancel button that ReplacementType names, as the grid would render them.
+	// Placed inside a grid view's edit form template, it renders the editors, the editor of the
+	// column ColumnID names, the Update or the Cancel button that ReplacementType names, as the
+	// grid would render them; inside the pager bar template, the pager.
 	public partial class ASPxGridViewTemplateReplacement : ASPxWebControl {
 		public ASPxGridViewTemplateReplacement() { }
 		public GridViewTemplateReplacementType ReplacementType {
@@ -1005,11 +1114,11 @@ namespace DevExpress.Web {
 			get { return GetBoolProperty("PostponeButtonClick", false); }
 			set { SetBoolProperty("PostponeButtonClick", false, value); }
 		}
-		// The edit form template container this replacement sits in.
-		protected GridViewEditFormTemplateContainer Container {
+		// The grid template container this replacement sits in.
+		protected GridTemplateContainer Container {
 			get {
 				for(Control parent = Parent; parent != null; parent = parent.Parent) {
-					GridViewEditFormTemplateContainer container = parent as GridViewEditFormTemplateContainer;
+					GridTemplateContainer container = parent as GridTemplateContainer;
 					if(container != null) return container;
 				}
 				return null;
@@ -1020,8 +1129,16 @@ namespace DevExpress.Web {
 		protected override void CreateControlHierarchy() {
 			if(DesignMode) return;
 			if(Container == null) throw new InvalidOperationException(OutOfTemplateExceptionMessage);
+			if(ReplacementType == GridViewTemplateReplacementType.Pager) {
+				Controls.Add(Container.Grid.CreatePagerControl("DXPager"));
+				return;
+			}
+			IWebGridDataColumn column = Container.Grid.ColumnHelper.FindColumnByKey(ColumnID) as IWebGridDataColumn;
+			if(ReplacementType == GridViewTemplateReplacementType.EditFormEditors && !(Container is GridViewEditFormTemplateContainer) || ReplacementType == GridViewTemplateReplacementType.EditFormCellEditor && column == null)
+				throw new InvalidOperationException(InvalidReplacementTypeExceptionMessage);
 			switch(ReplacementType) {
 				case GridViewTemplateReplacementType.EditFormEditors: CreateEditorsTable(false); break;
+				case GridViewTemplateReplacementType.EditFormCellEditor: Container.Grid.RenderHelper.CreateEditor(Container.VisibleIndex, column, this, EditorInplaceMode.EditForm, 1); break;
 				case GridViewTemplateReplacementType.EditFormUpdateButton: CreateUpdateButton(); break;
 				case GridViewTemplateReplacementType.EditFormCancelButton: CreateCancelButton(); break;
 				default: throw new InvalidOperationException(InvalidReplacementTypeExceptionMessage);
@@ -1098,7 +1215,44 @@ namespace DevExpress.Web {
 		GridViewContextMenuStyles stylesContextMenu;
 		FilterControlStyles stylesFilterControl;
 		List<List<GridViewEditFormLayoutItem>> layout;
+		readonly HashSet<string> expandedDetailRows = new HashSet<string>();
 		public ASPxGridView() { }
+		// The field whose text a row's preview row shows.
+		public string PreviewFieldName {
+			get { return GetStringProperty("PreviewFieldName", string.Empty); }
+			set { SetStringProperty("PreviewFieldName", string.Empty, value); }
+		}
+		protected override bool ExpandAllGroups { get { return SettingsBehavior.AutoExpandAllGroups; } }
+		// The detail rows expanded by their buttons, by row id.
+		protected internal bool IsDetailRowExpanded(int visibleIndex) {
+			string id = DataProxy.GetRowId(visibleIndex);
+			return id != null && expandedDetailRows.Contains(id);
+		}
+		protected override void ProcessCallbackCommand(string argument) {
+			string[] parts = argument.Split('|');
+			int visibleIndex = parts.Length > 1 ? ParseInt(parts[1], -1) : -1;
+			switch(parts[0].ToUpperInvariant()) {
+				case "EXPANDROW": DataProxy.SetRowExpanded(visibleIndex, true); break;
+				case "COLLAPSEROW": DataProxy.SetRowExpanded(visibleIndex, false); break;
+				case "SHOWDETAILROW": if(DataProxy.GetRowId(visibleIndex) != null) expandedDetailRows.Add(DataProxy.GetRowId(visibleIndex)); break;
+				case "HIDEDETAILROW": expandedDetailRows.Remove(DataProxy.GetRowId(visibleIndex) ?? string.Empty); break;
+				default: base.ProcessCallbackCommand(argument); return;
+			}
+			ResetData();
+		}
+		// Besides the base fields: the toggled group rows (their group values, outer first) and the
+		// expanded detail rows (their ids).
+		protected internal override void SaveClientState(GridClientState state) {
+			base.SaveClientState(state);
+			foreach(string group in DataProxy.ToggledGroupIds) state.Add("group", group.Split('\n'));
+			if(expandedDetailRows.Count > 0) state.Add("detail", expandedDetailRows.ToArray());
+		}
+		protected internal override void LoadClientState(GridClientState state) {
+			base.LoadClientState(state);
+			DataProxy.SetToggledGroupIds(state.GetAll("group").Select(values => string.Join("\n", values)));
+			expandedDetailRows.Clear();
+			expandedDetailRows.UnionWith(state.Get("detail"));
+		}
 		public GridViewColumnCollection Columns { get { return (GridViewColumnCollection)ColumnsInternal; } }
 		protected override GridColumnCollection CreateColumnCollection() { return new GridViewColumnCollection(this); }
 		protected override IWebGridDataColumn CreateEditColumn(Type dataType) { return new GridViewDataColumn(); }

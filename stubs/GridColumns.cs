@@ -89,9 +89,14 @@ namespace DevExpress.Web {
 				Changed();
 			}
 		}
+		// A grouped column is sorted too (ascending, unless it is sorted already).
 		public int GroupIndex {
 			get { return State.GetIntProperty("GroupIndex", -1); }
-			set { State.SetIntProperty("GroupIndex", -1, value); Changed(); }
+			set {
+				State.SetIntProperty("GroupIndex", -1, value);
+				if(value >= 0 && SortOrder == ColumnSortOrder.None) SortOrder = ColumnSortOrder.Ascending;
+				Changed();
+			}
 		}
 		public bool AllowSort {
 			get {
@@ -795,9 +800,17 @@ namespace DevExpress.Web.Internal {
 			return AllDataColumns.FirstOrDefault(c => c.FieldName == fieldName);
 		}
 		public int GetColumnGlobalIndex(IWebGridColumn column) { return AllColumns.IndexOf(column); }
-		// The data columns the data is sorted by, in sort index order.
+		// The visible data columns the rows are grouped by, in group index order.
+		public List<IWebGridDataColumn> GroupedColumns {
+			get { return AllDataColumns.Where(c => c.Visible && c.Adapter.GroupIndex >= 0).OrderBy(c => c.Adapter.GroupIndex).ToList(); }
+		}
+		// The data columns the data is sorted by: the grouped ones first, then the others in sort
+		// index order.
 		public List<IWebGridDataColumn> SortedColumns {
-			get { return AllDataColumns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex).ToList(); }
+			get {
+				List<IWebGridDataColumn> grouped = GroupedColumns;
+				return grouped.Concat(AllDataColumns.Where(c => c.SortOrder != ColumnSortOrder.None && !grouped.Contains(c)).OrderBy(c => c.SortIndex)).ToList();
+			}
 		}
 		public List<IWebGridDataColumn> EditColumns {
 			get { return AllDataColumns.Where(c => c.Visible || (c is GridViewDataColumn && ((GridViewDataColumn)c).EditFormSettings.Visible == DefaultBoolean.True)).ToList(); }
@@ -823,7 +836,8 @@ namespace DevExpress.Web.Internal {
 		public new ASPxGridView Grid { get { return (ASPxGridView)base.Grid; } }
 		public List<GridViewColumn> AllVisibleColumns { get { return AllVisibleColumnsBase.OfType<GridViewColumn>().ToList(); } }
 		public List<GridViewDataColumn> AllVisibleDataColumns { get { return AllVisibleColumns.OfType<GridViewDataColumn>().ToList(); } }
-		// The header rows: each level of bands, down to the leaf columns.
+		// The header rows: each level of bands, down to the leaf columns; a grouped column shows in
+		// the group rows instead, unless the grid shows grouped columns.
 		public List<List<GridViewColumnVisualTreeNode>> Layout {
 			get {
 				List<List<GridViewColumnVisualTreeNode>> layout = new List<List<GridViewColumnVisualTreeNode>>();
@@ -840,7 +854,7 @@ namespace DevExpress.Web.Internal {
 		List<GridViewColumnVisualTreeNode> BuildTree(GridViewColumnCollection columns, GridViewColumnVisualTreeNode parent) {
 			List<GridViewColumnVisualTreeNode> result = new List<GridViewColumnVisualTreeNode>();
 			List<GridViewColumn> visible = AllVisibleColumns;
-			IEnumerable<GridViewColumn> ordered = columns.Cast<GridViewColumn>().Where(c => c.Visible)
+			IEnumerable<GridViewColumn> ordered = columns.Cast<GridViewColumn>().Where(c => c.Visible && (!(c is GridViewDataColumn) || ((GridViewDataColumn)c).GroupIndex < 0 || Grid.Settings.ShowGroupedColumns))
 				.OrderBy(c => c is GridViewBandColumn ? FirstLeafIndex(c, visible) : visible.IndexOf(c));
 			foreach(GridViewColumn column in ordered) {
 				GridViewColumnVisualTreeNode node = new GridViewColumnVisualTreeNode(column, parent);

@@ -10,6 +10,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using DevExpress.Data;
@@ -187,13 +188,15 @@ namespace DevExpress.Web.Data {
 		}
 	}
 
-	// The grid's data as the renderer sees it: the bound rows, sorted by the sorted columns,
-	// and cut into pages; values are read by field name, rows are addressed by visible index.
+	// The grid's data as the renderer sees it: the bound rows that RowFilter keeps, sorted by the
+	// sorted columns, grouped by the grouped ones and cut into pages; values are read by field
+	// name, rows (data rows and group rows) are addressed by visible index.
 	public partial class WebDataProxy {
 		public const int NewRowVisibleIndex = int.MinValue + 1;
 		readonly ASPxGridBase grid;
 		IList rows;
-		List<int> visibleRows;
+		List<VisibleRow> visibleRows;
+		readonly HashSet<string> toggledGroups = new HashSet<string>();
 		PropertyDescriptorCollection properties;
 		readonly WebDataSelection selection;
 		readonly Dictionary<string, object> newRowValues = new Dictionary<string, object>();
@@ -220,7 +223,7 @@ namespace DevExpress.Web.Data {
 		}
 		public bool IsBound { get { return rows != null; } }
 		public int ListSourceRowCount { get { return rows == null ? 0 : rows.Count; } }
-		// Drops the computed row order, so sorting is computed again from the columns.
+		// Drops the computed rows, so filtering, sorting and grouping are computed again.
 		public void Invalidate() { visibleRows = null; }
 
 		public string KeyFieldName { get; set; }
@@ -253,14 +256,34 @@ namespace DevExpress.Web.Data {
 
 		// Sorting: the sort keys are given by the grid's render side (field name, descending).
 		public Func<IList<KeyValuePair<string, bool>>> SortInfoProvider { get; set; }
-		List<int> VisibleRows {
+		// Filtering: whether a bound row shows.
+		public Func<object, bool> RowFilter { get; set; }
+		// Grouping: the grouped field names, outer first (the sort keys begin with them). A group
+		// row stands before its rows, which show while it is expanded: groups start expanded when
+		// ExpandAllGroups is set, else collapsed; the toggled groups (by id: the group values, outer
+		// first, one a line) are the other way.
+		public Func<IList<string>> GroupInfoProvider { get; set; }
+		public bool ExpandAllGroups { get; set; }
+		public IEnumerable<string> ToggledGroupIds { get { return toggledGroups; } }
+		public void SetToggledGroupIds(IEnumerable<string> ids) {
+			toggledGroups.Clear();
+			toggledGroups.UnionWith(ids);
+			Invalidate();
+		}
+		// A visible row: a data row, or a group row (its level, its id and how many data rows it
+		// holds) that stands for its first data row.
+		class VisibleRow {
+			public int ListIndex, Level, Count;
+			public string GroupId;
+		}
+		List<VisibleRow> VisibleRows {
 			get {
 				if(visibleRows == null) visibleRows = CreateVisibleRows();
 				return visibleRows;
 			}
 		}
-		List<int> CreateVisibleRows() {
-			List<int> result = Enumerable.Range(0, ListSourceRowCount).ToList();
+		List<VisibleRow> CreateVisibleRows() {
+			List<int> result = Enumerable.Range(0, ListSourceRowCount).Where(i => RowFilter == null || RowFilter(rows[i])).ToList();
 			IList<KeyValuePair<string, bool>> sortInfo = SortInfoProvider != null ? SortInfoProvider() : null;
 			if(sortInfo != null && sortInfo.Count > 0) {
 				Comparison<int> comparison = (a, b) => {
@@ -272,8 +295,28 @@ namespace DevExpress.Web.Data {
 				};
 				result.Sort(comparison);
 			}
-			return result;
+			List<VisibleRow> visible = new List<VisibleRow>();
+			AddVisibleRows(visible, result, 0, result.Count, (GroupInfoProvider != null ? GroupInfoProvider() : null) ?? new string[0], 0, null);
+			return visible;
 		}
+		// The sorted rows from start to end at a group level: a group row for each run of equal
+		// values, followed by its rows while it is expanded; below the last level, the data rows.
+		void AddVisibleRows(List<VisibleRow> visible, List<int> sorted, int start, int end, IList<string> groups, int level, string parentId) {
+			if(level == groups.Count) {
+				for(int i = start; i < end; i++) visible.Add(new VisibleRow { ListIndex = sorted[i], Level = level });
+				return;
+			}
+			for(int first = start, next; first < end; first = next) {
+				object value = GetListSourceValue(sorted[first], groups[level]);
+				for(next = first + 1; next < end && CompareValues(GetListSourceValue(sorted[next], groups[level]), value) == 0; next++) { }
+				VisibleRow row = new VisibleRow { ListIndex = sorted[first], Level = level, Count = next - first };
+				row.GroupId = (parentId == null ? string.Empty : parentId + "\n") + Convert.ToString(value, CultureInfo.InvariantCulture);
+				visible.Add(row);
+				if(IsExpanded(row)) AddVisibleRows(visible, sorted, first, next, groups, level + 1, row.GroupId);
+			}
+		}
+		bool IsExpanded(VisibleRow row) { return row.GroupId == null || ExpandAllGroups != toggledGroups.Contains(row.GroupId); }
+		VisibleRow GetVisibleRow(int visibleIndex) { return visibleIndex >= 0 && visibleIndex < VisibleRowCount ? VisibleRows[visibleIndex] : null; }
 		static int CompareValues(object a, object b) {
 			if(a is DBNull) a = null;
 			if(b is DBNull) b = null;
@@ -287,15 +330,36 @@ namespace DevExpress.Web.Data {
 		// Rows.
 		public int GetListSourceIndex(int visibleIndex) {
 			if(visibleIndex < 0 || visibleIndex >= VisibleRowCount) return -1;
-			return VisibleRows[visibleIndex];
+			return VisibleRows[visibleIndex].ListIndex;
 		}
 		public object GetRow(int visibleIndex) {
 			int index = GetListSourceIndex(visibleIndex);
 			return index < 0 ? null : rows[index];
 		}
-		public WebRowType GetRowType(int visibleIndex) { return WebRowType.Data; }
-		public int GetRowLevel(int visibleIndex) { return 0; }
-		public bool IsRowExpanded(int visibleIndex) { return true; }
+		public WebRowType GetRowType(int visibleIndex) {
+			VisibleRow row = GetVisibleRow(visibleIndex);
+			return row != null && row.GroupId != null ? WebRowType.Group : WebRowType.Data;
+		}
+		// A group row's level, a data row's the number of group levels.
+		public int GetRowLevel(int visibleIndex) {
+			VisibleRow row = GetVisibleRow(visibleIndex);
+			return row != null ? row.Level : 0;
+		}
+		public bool IsRowExpanded(int visibleIndex) {
+			VisibleRow row = GetVisibleRow(visibleIndex);
+			return row == null || IsExpanded(row);
+		}
+		public void SetRowExpanded(int visibleIndex, bool expanded) {
+			VisibleRow row = GetVisibleRow(visibleIndex);
+			if(row == null || row.GroupId == null || IsExpanded(row) == expanded) return;
+			if(!toggledGroups.Remove(row.GroupId)) toggledGroups.Add(row.GroupId);
+			Invalidate();
+		}
+		// The number of data rows in a group row's group.
+		public int GetChildDataRowCount(int visibleIndex) {
+			VisibleRow row = GetVisibleRow(visibleIndex);
+			return row != null && row.GroupId != null ? row.Count : 0;
+		}
 		public bool IsGroupRowFitOnPage(int visibleIndex) { return true; }
 		public IEnumerable<int> GetParentRows() { return new int[0]; }
 
@@ -339,13 +403,13 @@ namespace DevExpress.Web.Data {
 			return result is DBNull ? null : result;
 		}
 		public object GetRowKeyValue(int visibleIndex) {
-			return HasCorrectKeyFieldName ? GetRowValue(visibleIndex, KeyFieldName) : null;
+			return HasCorrectKeyFieldName && GetRowType(visibleIndex) == WebRowType.Data ? GetRowValue(visibleIndex, KeyFieldName) : null;
 		}
-		// A row's id that outlives the request: its key's text, or its data row index when the
-		// grid has no key field; null for no row.
+		// A data row's id that outlives the request: its key's text, or its data row index when the
+		// grid has no key field; null for no data row.
 		public string GetRowId(int visibleIndex) {
 			int index = GetListSourceIndex(visibleIndex);
-			if(index < 0) return null;
+			if(index < 0 || GetRowType(visibleIndex) == WebRowType.Group) return null;
 			return Convert.ToString(HasCorrectKeyFieldName ? GetRowKeyValue(visibleIndex) : index, CultureInfo.InvariantCulture);
 		}
 		public int FindVisibleIndexByKey(object keyValue) {
@@ -480,7 +544,7 @@ namespace DevExpress.Web {
 		public virtual bool RequireRenderCustomizationDialog { get { return false; } }
 		public virtual bool RequireRenderContextMenu { get { return false; } }
 		public virtual bool RequireRenderEditFormPopup { get { return false; } }
-		public virtual bool HasAdaptivity { get { return false; } }
+		public virtual bool HasAdaptivity { get { return Grid.IsAdaptivityEnabled(); } }
 		protected internal virtual bool NeedWrapHiglightTextInSpan { get { return true; } }
 
 		// Editing errors: the text the grid shows for a failed update.
@@ -716,8 +780,10 @@ namespace DevExpress.Web.Rendering {
 }
 
 namespace DevExpress.Web.Rendering {
-	// A container of an instantiated template: it knows the grid and the row it was made for.
-	public partial class GridTemplateContainer : Control, INamingContainer, IDataItemContainer {
+	// A container of an instantiated template: it knows the grid and the row it was made for (its
+	// DataItem is what data binding expressions inside read). It is no data item container, so the
+	// client ids inside get no row suffix and stay as the grid's render code computes them.
+	public partial class GridTemplateContainer : Control, INamingContainer {
 		public GridTemplateContainer(ASPxGridBase grid, int visibleIndex, object dataItem) {
 			Grid = grid;
 			VisibleIndex = visibleIndex;
@@ -726,8 +792,6 @@ namespace DevExpress.Web.Rendering {
 		public ASPxGridBase Grid { get; private set; }
 		public int VisibleIndex { get; private set; }
 		public object DataItem { get; private set; }
-		int IDataItemContainer.DataItemIndex { get { return VisibleIndex; } }
-		int IDataItemContainer.DisplayIndex { get { return VisibleIndex; } }
 	}
 
 
@@ -792,9 +856,10 @@ namespace DevExpress.Web.Rendering {
 			get { return RequireRenderPagerControl && Grid.SettingsPager.Position != GridViewPagerBarPosition.Top; }
 		}
 
-		// Indents: one column per group level, one for the detail button, one for the adaptive button.
+		// Indents: one column per group level, one for the detail button (the rows have one when
+		// the grid has a detail row template), one for the adaptive button.
 		public int GroupCount { get { return ColumnHelper.AllVisibleDataColumns.Count(c => c.GroupIndex >= 0); } }
-		public bool HasDetailButton { get { return false; } }
+		public bool HasDetailButton { get { return Grid.Templates.DetailRow != null; } }
 		public bool HasAdaptiveDetailButtonOnTheLeft { get { return false; } }
 		public bool HasAdaptiveDetailButtonOnTheRight { get { return false; } }
 		public int IndentColumnCount { get { return GroupCount + (HasDetailButton ? 1 : 0) + (HasAdaptiveDetailButtonOnTheLeft ? 1 : 0); } }
@@ -810,9 +875,10 @@ namespace DevExpress.Web.Rendering {
 				cell.Width = column.Width;
 		}
 
-		// Row kinds.
-		public bool HasDetailRow(int visibleIndex) { return false; }
-		public bool HasPreviewRow(int visibleIndex) { return false; }
+		// Row kinds: a detail row under a row whose detail button expanded it, a preview row under
+		// each row while the grid shows previews.
+		public bool HasDetailRow(int visibleIndex) { return HasDetailButton && Grid.IsDetailRowExpanded(visibleIndex); }
+		public bool HasPreviewRow(int visibleIndex) { return Grid.Settings.ShowPreview; }
 		public bool HasEmptyDataRow { get { return DataProxy.VisibleRowCount == 0 && !DataProxy.IsNewRowEditing || AllowBatchEditing; } }
 		public int EmptyPagerDataRowCount {
 			get {
@@ -914,10 +980,11 @@ namespace DevExpress.Web.Rendering {
 			TableCell cell = CreateTemplateCell(row, columnCount);
 			return cell;
 		}
+		// A row's template container is named with the row's visible index.
 		protected bool AddRowTemplate(ITemplate template, TableRow row, int columnCount, int visibleIndex, string id) {
 			if(template == null) return false;
 			TableCell cell = CreateTemplateCell(row, Math.Max(1, columnCount));
-			return AddTemplateControl(template, cell, id, DataProxy.GetRow(visibleIndex), visibleIndex);
+			return AddTemplateControl(template, cell, visibleIndex >= 0 ? id + visibleIndex : id, DataProxy.GetRow(visibleIndex), visibleIndex);
 		}
 		protected virtual TableCell CreateTemplateCell(TableRow row, int spanCount) {
 			TableCell cell = RenderUtils.CreateTableCell();
@@ -955,6 +1022,9 @@ namespace DevExpress.Web.Rendering {
 		public bool AddEditItemTemplateControl(int visibleIndex, GridViewDataColumn column, Control container, GridViewEditFormLayoutItem layoutItem) {
 			return AddTemplateControl(column != null && column.EditItemTemplate != null ? column.EditItemTemplate : Grid.Templates.EditItem, container, "EditItemTemplate", DataProxy.GetRow(visibleIndex), visibleIndex);
 		}
+		public bool AddTitleTemplateControl(Control parent) {
+			return AddTemplateControl(Grid.Templates.TitlePanel, parent, "TitlePanelTemplate", null, -1);
+		}
 		public override bool AddStatusBarTemplateControl(Control parent) {
 			return AddTemplateControl(Grid.Templates.StatusBar, parent, "StatusBarTemplate", null, -1);
 		}
@@ -989,12 +1059,15 @@ namespace DevExpress.Web.Rendering {
 			return Encode(caption);
 		}
 		// The text of a row's value of a data column, as its editor settings format it; the grid's
-		// CustomColumnDisplayText handlers may change it.
+		// CustomColumnDisplayText handlers may change it. The search panel's text is highlighted in it.
 		public string GetRowDisplayText(IWebGridDataColumn column, int visibleIndex, IValueProvider provider) {
 			if(column == null) return string.Empty;
 			if(provider == null) provider = new GridRowValueProvider(DataProxy, visibleIndex);
 			object value = provider.GetValue(column.FieldName);
-			return Encode(Grid.GetColumnDisplayText(column, visibleIndex, provider, value));
+			string text = Encode(Grid.GetColumnDisplayText(column, visibleIndex, provider, value));
+			string search = Encode(Grid.SettingsSearchPanel.Text);
+			if(string.IsNullOrEmpty(search)) return text;
+			return Regex.Replace(text, Regex.Escape(search), m => string.Format(Grid.RenderHelper.HighlightHTMLFormat, m.Value), RegexOptions.IgnoreCase);
 		}
 		public string GetDisplayText(IWebGridDataColumn column, object value) {
 			EditPropertiesBase properties = column.PropertiesEdit;
@@ -1012,12 +1085,16 @@ namespace DevExpress.Web.Rendering {
 		}
 		protected virtual IEnumerable<string> GetFooterTexts(GridViewColumn column) { return new string[0]; }
 		public virtual string GetGroupRowFooterText(GridViewColumn column, int visibleIndex) { return string.Empty; }
-		public virtual string GetPreviewText(int visibleIndex, bool encode) { return string.Empty; }
-		// A group row's text: the column caption and the row's value of it.
+		// A row's preview: its value of the grid's PreviewFieldName.
+		public virtual string GetPreviewText(int visibleIndex, bool encode) {
+			string text = Convert.ToString(DataProxy.GetRowValue(visibleIndex, Grid.PreviewFieldName), CultureInfo.CurrentCulture);
+			return encode ? Encode(text) : text;
+		}
+		// A group row's text: the column caption, the group's value of it and its row count.
 		public virtual string GetGroupRowText(GridViewDataColumn column, int visibleIndex) {
 			if(column == null) return string.Empty;
 			string value = Encode(GetDisplayText(column, DataProxy.GetRowValue(visibleIndex, column.FieldName)));
-			return GetHeaderCaption(column) + ": " + value;
+			return GetHeaderCaption(column) + ": " + value + " (Count=" + DataProxy.GetChildDataRowCount(visibleIndex).ToString(CultureInfo.InvariantCulture) + ")";
 		}
 	}
 
@@ -1303,7 +1380,10 @@ namespace DevExpress.Web.Rendering {
 		public virtual ASPxEditBase CreateAutoFilterEditor(WebControl container, GridViewDataColumn column) {
 			if(column == null) return null;
 			ASPxEditBase editor = Grid.RenderHelper.CreateEditor(-1, column, container, EditorInplaceMode.Inplace, 1);
-			if(editor != null) editor.ID = "DXFREditorcol" + Grid.ColumnHelper.GetColumnGlobalIndex(column).ToString(CultureInfo.InvariantCulture);
+			if(editor == null) return null;
+			editor.ID = "DXFREditorcol" + Grid.ColumnHelper.GetColumnGlobalIndex(column).ToString(CultureInfo.InvariantCulture);
+			string text = Grid.GetFilterRowText(column);
+			if(text.Length > 0) editor.Value = text;
 			return editor;
 		}
 		public virtual bool IsFilterRowMenuIconVisible(GridViewDataColumn column) { return false; }

@@ -31,7 +31,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 		protected ASPxEditBase CreateDateEditor(string id) {
 			WebControl container = RenderUtils.CreateDiv();
 			Controls.Add(container);
-			ASPxEditBase editor = RenderHelper.EditorsFactory.CreateTextBox();
+			ASPxEditBase editor = RenderHelper.EditorsFactory.CreateDateEdit();
 			if(editor == null)
 				return null;
 			editor.ID = id;

@@ -7,8 +7,8 @@ namespace DevExpress.Web.Bootstrap.Internal {
 	/// <summary>
 	/// Root of the grid view's markup: a Bootstrap panel that holds, in order, the title, the top
 	/// toolbars, the group panel, the search panel, the top pager, the data table, the bottom
-	/// pager, the bottom toolbars, the status bar and the batch editors container. It carries the
-	/// grid's ID, attributes and classes.
+	/// pager, the bottom toolbars, the status bar, the batch editors container and the filter row
+	/// menu. It carries the grid's ID, attributes and classes.
 	/// </summary>
 	public class BSGridViewMainControl : ASPxInternalWebControl {
 		public BSGridViewMainControl(BootstrapGridViewRenderHelper renderHelper) {
@@ -50,12 +50,16 @@ namespace DevExpress.Web.Bootstrap.Internal {
 				Controls.Add(new BSGridStatusBar(RenderHelper));
 			if(RenderHelper.AllowBatchEditing)
 				Controls.Add(new BSGridBatchEditorsContainer(RenderHelper));
+			// The filter row's condition menu, when a filter cell shows its button.
+			if(Grid.Settings.ShowFilterRow && Grid.ColumnHelper.AllVisibleDataColumns.Exists(Grid.FilterHelper.IsFilterRowMenuIconVisible))
+				Controls.Add(new BSGridViewFilterRowMenu(Grid));
 		}
 		protected virtual void CreateTitlePanel() {
 			TitlePanel = RenderUtils.CreateDiv();
 			TitlePanel.ID = "DXTitle";
 			Controls.Add(TitlePanel);
-			TitlePanel.Controls.Add(RenderUtils.CreateLiteralControl(RenderHelper.TitleText));
+			if(!RenderHelper.AddTitleTemplateControl(TitlePanel))
+				TitlePanel.Controls.Add(RenderUtils.CreateLiteralControl(RenderHelper.TitleText));
 		}
 		/// <summary>
 		/// The table sits in a responsive container, so a wide table scrolls inside the panel.
