@@ -78,7 +78,7 @@ namespace DevExpress.Web.Bootstrap {
 		#region Obsolete
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
 		public new BootstrapTreeViewNode SelectedNode {
-			get { return (BootstrapTreeViewNode)base.SelectedNode; }
+			get { return base.SelectedNode as BootstrapTreeViewNode; }
 			set { base.SelectedNode = (TreeViewNode)value; }
 		}
 		#endregion
@@ -403,15 +403,14 @@ namespace DevExpress.Web.Bootstrap {
 		}
 		/// <summary>
 		/// Raises the event only when a handler is attached, reading it with the base key
-		/// EventNodeClick. The base args are swapped for Bootstrap args so handlers get a
-		/// BootstrapTreeViewNode. The cast assumes every node in this tree is a
-		/// BootstrapTreeViewNode, which the Bootstrap data mediators are there to produce. Base
+		/// EventNodeClick. The base args are swapped for Bootstrap args that carry the node as it is:
+		/// a BootstrapTreeViewNode, or a BootstrapTreeViewVirtualNode in virtual mode. Base
 		/// handlers are not invoked from this override.
 		/// </summary>
 		protected internal override void OnNodeClick(TreeViewNodeEventArgs e) {
 			var handler = (BootstrapTreeViewNodeEventHandler)Events[ASPxTreeView.EventNodeClick];
 			if(handler != null) {
-				e = new BootstrapTreeViewNodeEventArgs((BootstrapTreeViewNode)e.Node);
+				e = new BootstrapTreeViewNodeEventArgs(e.Node);
 				handler(this, (BootstrapTreeViewNodeEventArgs)e);
 			}
 		}
@@ -423,7 +422,7 @@ namespace DevExpress.Web.Bootstrap {
 		protected internal override void OnExpandedChanging(TreeViewNodeCancelEventArgs e) {
 			var handler = (BootstrapTreeViewNodeCancelEventHandler)Events[ASPxTreeView.EventExpandedChanging];
 			if(handler != null) {
-				var args = new BootstrapTreeViewNodeCancelEventArgs((BootstrapTreeViewNode)e.Node);
+				var args = new BootstrapTreeViewNodeCancelEventArgs(e.Node);
 				handler(this, args);
 				e.Cancel = args.Cancel;
 			}
@@ -431,14 +430,14 @@ namespace DevExpress.Web.Bootstrap {
 		protected internal override void OnExpandedChanged(TreeViewNodeEventArgs e) {
 			var handler = (BootstrapTreeViewNodeEventHandler)Events[ASPxTreeView.EventExpandedChanged];
 			if(handler != null) {
-				e = new BootstrapTreeViewNodeEventArgs((BootstrapTreeViewNode)e.Node);
+				e = new BootstrapTreeViewNodeEventArgs(e.Node);
 				handler(this, (BootstrapTreeViewNodeEventArgs)e);
 			}
 		}
 		protected internal override void OnNodeDataBound(TreeViewNodeEventArgs e) {
 			var handler = (BootstrapTreeViewNodeEventHandler)Events[ASPxTreeView.EventNodeDataBound];
 			if(handler != null) {
-				e = new BootstrapTreeViewNodeEventArgs((BootstrapTreeViewNode)e.Node);
+				e = new BootstrapTreeViewNodeEventArgs(e.Node);
 				handler(this, (BootstrapTreeViewNodeEventArgs)e);
 			}
 		}
@@ -461,7 +460,7 @@ namespace DevExpress.Web.Bootstrap {
 		protected override void OnNodeCommand(TreeViewNodeCommandEventArgs e) {
 			var handler = (BootstrapTreeViewNodeCommandEventHandler)Events[ASPxTreeView.EventNodeCommand];
 			if(handler != null) {
-				e = new BootstrapTreeViewNodeCommandEventArgs((BootstrapTreeViewNode)e.Node, e.CommandSource, new CommandEventArgs(e.CommandName, e.CommandArgument));
+				e = new BootstrapTreeViewNodeCommandEventArgs(e.Node, e.CommandSource, new CommandEventArgs(e.CommandName, e.CommandArgument));
 				handler(this, (BootstrapTreeViewNodeCommandEventArgs)e);
 			}
 		}

@@ -1,27 +1,18 @@
 using System.Web.UI.WebControls;
 namespace DevExpress.Web.Bootstrap {
 	/// <summary>
-	/// Tree view event arguments with the node typed as a BootstrapTreeViewNode; the constructors
-	/// accept only that type, so the casts in Node cannot fail for instances built here.
+	/// Tree view event arguments; Node is a BootstrapTreeViewNode, or a BootstrapTreeViewVirtualNode
+	/// in virtual mode.
 	/// </summary>
 	public class BootstrapTreeViewNodeEventArgs : TreeViewNodeEventArgs {
-		public BootstrapTreeViewNodeEventArgs(BootstrapTreeViewNode node) : base(node) { }
-		public new BootstrapTreeViewNode Node {
-			get { return (BootstrapTreeViewNode)base.Node; }
-		}
+		public BootstrapTreeViewNodeEventArgs(TreeViewNode node) : base(node) { }
 	}
 	public class BootstrapTreeViewNodeCancelEventArgs : TreeViewNodeCancelEventArgs {
-		public BootstrapTreeViewNodeCancelEventArgs(BootstrapTreeViewNode node) : base(node) { }
-		public new BootstrapTreeViewNode Node {
-			get { return (BootstrapTreeViewNode)base.Node; }
-		}
+		public BootstrapTreeViewNodeCancelEventArgs(TreeViewNode node) : base(node) { }
 	}
 	public class BootstrapTreeViewNodeCommandEventArgs : TreeViewNodeCommandEventArgs {
-		public BootstrapTreeViewNodeCommandEventArgs(BootstrapTreeViewNode node, object commandSource, CommandEventArgs originalArgs)
+		public BootstrapTreeViewNodeCommandEventArgs(TreeViewNode node, object commandSource, CommandEventArgs originalArgs)
 			: base(node, commandSource, originalArgs) { }
-		public new BootstrapTreeViewNode Node {
-			get { return (BootstrapTreeViewNode)base.Node; }
-		}
 	}
 	/// <summary>
 	/// Asks for the children of the named node in virtual mode; the handler adds

@@ -71,7 +71,7 @@ namespace Tests {
 		public void BoundNodesCarryTheIconClassOfTheirDefaultOrNamedField() {
 			var treeView = CreateTreeView();
 			var bound = new List<string>();
-			treeView.NodeDataBound += (s, e) => bound.Add(e.Node.Text + ": " + e.Node.IconCssClass);
+			treeView.NodeDataBound += (s, e) => bound.Add(e.Node.Text + ": " + ((BootstrapTreeViewNode)e.Node).IconCssClass);
 			treeView.DataSource = new[] { new Row { Text = "Docs", IconCssClass = "fa fa-folder", Icon = "fa fa-named" }, new Row { Text = "Mail" } };
 			treeView.DataBind();
 			Assert.Equal(new[] { "Docs: fa fa-folder", "Mail: " }, bound);
@@ -153,6 +153,38 @@ namespace Tests {
 			Assert.Contains("<ul class=\"list-unstyled dxbs-tree-nodes\"><li class=\"dxbs-tree-node\">" + Toggle + "<a><span>Docs</span></a></li>"
 				+ "<li class=\"dxbs-tree-node\">" + Toggle + "<a><span>Mail</span></a></li></ul>", Compact(answers[1]));
 			Assert.Equal("[children of ''][children of 'docs']0|<ul class=\"list-unstyled dxbs-tree-nodes\">" + string.Format(Leaf, "Letters") + string.Format(Leaf, "Bills") + "</ul>", Compact(answers[2]));
+		}
+
+		[Fact]
+		public void AVirtualTreesHandlersGetTheNodeTheyActOn() {
+			List<string> answers = PageSite.Chain(@"<%@ Page Language=""C#"" %>
+<%@ Import Namespace=""DevExpress.Web.Bootstrap"" %>
+<script runat=""server"">
+	protected void Page_Init(object sender, EventArgs e) {
+		var tree = Tests.Behind.Create<BootstrapTreeView>();
+		tree.ID = ""tree1"";
+		tree.AllowSelectNode = true;
+		tree.VirtualModeCreateChildren += (s, a) => {
+			if(a.NodeName == """") {
+				a.Children.Add(new BootstrapTreeViewVirtualNode(""docs"", ""Docs""));
+				a.Children.Add(new BootstrapTreeViewVirtualNode(""mail"", ""Mail"") { IsLeaf = true });
+			} else
+				a.Children.Add(new BootstrapTreeViewVirtualNode(""letters"", ""Letters"") { IsLeaf = true });
+		};
+		tree.NodeClick += (s, a) => Response.Write(""[click "" + a.Node.Name + "" "" + a.Node.Text + ""]"");
+		tree.ExpandedChanging += (s, a) => { Response.Write(""[changing "" + a.Node.Name + ""]""); a.Cancel = Request.Form[""cancel""] == ""1""; };
+		tree.ExpandedChanged += (s, a) => Response.Write(""[changed "" + a.Node.Text + "" "" + a.Node.Expanded + ""]"");
+		form1.Controls.Add(tree);
+	}
+</script>
+<html><body><form id=""form1"" runat=""server""></form></body></html>", "__EVENTTARGET=tree1&&__EVENTARGUMENT=CLICK:1", "__CALLBACKID=tree1&&__CALLBACKPARAM=EXPAND:0",
+				"__EVENTTARGET=tree1&&__EVENTARGUMENT=EXPAND:0", "__EVENTTARGET=tree1&&__EVENTARGUMENT=COLLAPSE:0&&cancel=1");
+			Assert.StartsWith("[click mail Mail]", answers[1]);
+			Assert.Contains("<a class=\"active\"><span>Mail</span></a>", answers[1]);
+			Assert.Equal("[changing docs][changed Docs True]0|<ul class=\"list-unstyled dxbs-tree-nodes\">" + string.Format(Leaf, "Letters") + "</ul>", Compact(answers[2]));
+			Assert.StartsWith("[changing docs][changed Docs True]", answers[3]);
+			Assert.StartsWith("[changing docs]<", Compact(answers[4]));
+			Assert.Contains("<a><span>Docs</span></a><ul class=\"list-unstyled dxbs-tree-nodes\">", Compact(answers[4]));
 		}
 
 		[Fact]

@@ -160,7 +160,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 			if(controls.ChildList != null)
 				RenderUtils.SetVisibility(controls.ChildList, node.Expanded, true);
 
-			if(TreeView.SelectedNode == node)
+			if(node.Selected)
 				BootstrapRenderUtils.SetRenderState(controls.Link, BootstrapRenderState.Active);
 			if(!node.Enabled)
 				BootstrapRenderUtils.SetRenderState(controls.Link, BootstrapRenderState.Disabled);
