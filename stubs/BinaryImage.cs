@@ -212,6 +212,11 @@ namespace DevExpress.Web {
 			get { return Value as byte[]; }
 			set { Value = value; }
 		}
+		// The image or the empty text, and the delete button, follow a changed value.
+		protected override void SetValue(object value) {
+			base.SetValue(value);
+			LayoutChanged();
+		}
 		// The image as a data URL for the img element, or empty when there is no image.
 		protected internal string GetImageSource() {
 			byte[] bytes = ContentBytes;

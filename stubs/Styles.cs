@@ -58,6 +58,8 @@ namespace DevExpress.Web {
 		}
 		public SpriteProperties SpriteProperties { get { return spriteProperties ?? (spriteProperties = new SpriteProperties(this.Owner)); } }
 		public bool IsEmpty { get { return string.IsNullOrEmpty(Url) && string.IsNullOrEmpty(SpriteProperties.CssClass); } }
+		// The sprite (an icon's CSS class) keeps its state with the image's.
+		protected override IStateManager[] GetStateManagedObjects() { return new IStateManager[] { SpriteProperties }; }
 		public override void Assign(PropertiesBase source) {
 			base.Assign(source);
 			ImagePropertiesBase image = source as ImagePropertiesBase;

@@ -62,5 +62,31 @@ namespace Tests {
 			Assert.True(handler.LoadPostData("bi", new NameValueCollection { { "bi", "" } }));
 			Assert.Null(image.ContentBytes);
 		}
+
+		// Through a page: a posted delete shows the empty text without the delete button, and an
+		// upload to the empty image shows the image and its delete button, each in that answer.
+		[Fact]
+		public void APostedChangeShowsInTheSameAnswer() {
+			string base64 = Convert.ToBase64String(Png);
+			var answers = PageSite.Chain(@"<%@ Page Language=""C#"" %>
+<%@ Import Namespace=""DevExpress.Web.Bootstrap"" %>
+<script runat=""server"">
+	BootstrapBinaryImage image;
+	protected void Page_Init(object sender, EventArgs e) {
+		image = Tests.Behind.Create<BootstrapBinaryImage>(); image.ID = ""bi1"";
+		image.EditingSettings.Enabled = true; image.EditingSettings.EmptyValueText = ""No photo"";
+		form1.Controls.Add(image);
+	}
+	protected void Page_Load(object sender, EventArgs e) {
+		if(!IsPostBack) image.ContentBytes = Convert.FromBase64String(""" + base64 + @""");
+	}
+</script>
+<html><body><form id=""form1"" runat=""server""></form></body></html>", "bi1=", "bi1=" + base64);
+			Assert.Contains("<span>No photo</span>", answers[1]);
+			Assert.DoesNotContain("<img", answers[1]);
+			Assert.DoesNotContain("dxbs-icon-remove", answers[1]);
+			Assert.Contains("<img class=\"img\" src=\"data:image/png;base64," + base64 + "\"", answers[2]);
+			Assert.Contains("dxbs-icon-remove", answers[2]);
+		}
 	}
 }

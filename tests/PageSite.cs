@@ -9,8 +9,9 @@ using System.Web.Hosting;
 namespace Tests {
 	// Runs a test's page through ASP.NET's own page life cycle under Mono, hosted as example/Program.cs
 	// hosts the example (ApplicationHost, the library in the site's bin/), and drives it as a browser
-	// does: a GET, then a POST a step, each posting every hidden input last seen (a callback's markup
-	// takes the place of the control's own, so its hidden inputs replace theirs) with the step's fields.
+	// does: a GET, then a POST a step, each posting every hidden and text input last seen (a
+	// callback's markup takes the place of the control's own, so its inputs replace theirs) with the
+	// step's fields.
 	// A page creates its controls behind the licence check with Behind.Create<T>().
 	public class PageSite : MarshalByRefObject {
 		static readonly object sync = new object();
@@ -24,7 +25,7 @@ namespace Tests {
 				string page = "Page" + (++pageCount) + ".aspx";
 				File.WriteAllText(Path.Combine(Root, page), aspx);
 				var answers = new List<string> { Host.Process(page, null) };
-				var fields = HiddenInputs(answers[0]);
+				var fields = Inputs(answers[0]);
 				foreach(string step in steps) {
 					var body = new Dictionary<string, string>(fields);
 					foreach(string pair in step.Split(new[] { "&&" }, StringSplitOptions.RemoveEmptyEntries)) {
@@ -36,15 +37,15 @@ namespace Tests {
 						encoded.Add(HttpUtility.UrlEncode(field.Key) + "=" + HttpUtility.UrlEncode(field.Value));
 					string answer = Host.Process(page, string.Join("&", encoded));
 					answers.Add(answer);
-					foreach(KeyValuePair<string, string> field in HiddenInputs(answer))
+					foreach(KeyValuePair<string, string> field in Inputs(answer))
 						fields[field.Key] = field.Value;
 				}
 				return answers;
 			}
 		}
-		static Dictionary<string, string> HiddenInputs(string html) {
+		static Dictionary<string, string> Inputs(string html) {
 			var fields = new Dictionary<string, string>();
-			foreach(Match input in Regex.Matches(html, "<input[^>]*type=\"hidden\"[^>]*>")) {
+			foreach(Match input in Regex.Matches(html, "<input[^>]*type=\"(hidden|text)\"[^>]*>")) {
 				Match name = Regex.Match(input.Value, "name=\"([^\"]*)\"");
 				Match value = Regex.Match(input.Value, "value=\"([^\"]*)\"");
 				if(name.Success) fields[HttpUtility.HtmlDecode(name.Groups[1].Value)] = value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : string.Empty;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -42,6 +43,25 @@ namespace Tests {
 			Assert.Equal(4, Regex.Matches(answers[3], "<span>Plum</span>").Count);
 			Assert.Contains("<span>Team</span>", answers[3]);
 			Assert.DoesNotContain("<span>C</span>", answers[3]);
+		}
+
+		[Fact]
+		public void IconsOfItemsBoundOnTheFirstGetOnlyComeBackAfterAPostback() {
+			var answers = PageSite.Chain(Page(@"
+	BootstrapMenu menu;
+	protected void Page_Init(object sender, EventArgs e) {
+		menu = Tests.Behind.Create<BootstrapMenu>(); menu.ID = ""menu1"";
+		menu.ItemClick += (s, a) => Response.Write(""[menu "" + ((BootstrapMenuItem)a.Item).IconCssClass + ""]"");
+		form1.Controls.Add(menu);
+	}
+	protected void Page_Load(object sender, EventArgs e) {
+		if(!IsPostBack) { menu.DataSource = new[] { new { Text = ""Home"", IconCssClass = ""fa fa-home"" }, new { Text = ""User"", IconCssClass = ""fa fa-user"" } }; menu.DataBind(); }
+	}
+"), "__EVENTTARGET=menu1&&__EVENTARGUMENT=CLICK:1");
+			Assert.Contains("<span class=\"image fa fa-user\"></span>", answers[0]);
+			Assert.StartsWith("[menu fa fa-user]", answers[1]);
+			var icons = new Regex("<span class=\"image [^\"]*\"></span>");
+			Assert.Equal(icons.Matches(answers[0]).Cast<Match>().Select(m => m.Value), icons.Matches(answers[1]).Cast<Match>().Select(m => m.Value));
 		}
 
 		[Fact]
