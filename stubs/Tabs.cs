@@ -565,6 +565,11 @@ namespace DevExpress.Web {
 			get { return (TabPage)ActiveTabItem; }
 			set { ActiveTabItem = value; }
 		}
+		// The pages' content joins the page as the control does, in time to track what Page_Load sets.
+		protected override void OnInit(EventArgs e) {
+			base.OnInit(e);
+			EnsureChildControls();
+		}
 	}
 }
 
