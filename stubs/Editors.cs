@@ -1270,9 +1270,11 @@ namespace DevExpress.Web {
 		public virtual bool EnableFocusedStyle { get { return Properties.EnableFocusedStyle; } set { Properties.EnableFocusedStyle = value; } }
 		public ReadOnlyStyle ReadOnlyStyle { get { return Properties.ReadOnlyStyle; } }
 
+		// Valid until a validation of this request finds otherwise, as a validator is.
+		bool isValid = true;
 		public bool IsValid {
-			get { return GetBoolProperty("IsValid", true); }
-			set { SetBoolProperty("IsValid", true, value); }
+			get { return isValid; }
+			set { isValid = value; }
 		}
 		public string ErrorText {
 			get { return GetStringProperty("ErrorText", ValidationSettings.ErrorText); }
@@ -1342,13 +1344,26 @@ namespace DevExpress.Web {
 			return Properties.CaptionSettingsInternal.RequiredMarkDisplayModeInternal == EditorRequiredMarkMode.Optional && !ValidationSettings.RequiredField.IsRequired;
 		}
 
-		// Posted data: the value posted under the editor's name replaces the value; an editor
-		// with rules validates its value, changed or not.
+		// The editor takes part in the page's validation as a validator of its validation group
+		// does: Page.Validate(group), run for the control that posted, checks its rules (when it
+		// is shown, enabled and editable) and Page.IsValid reflects them.
+		protected override void OnInit(EventArgs e) {
+			base.OnInit(e);
+			if(Page != null) Page.Validators.Add(new EditValidator(this));
+		}
+		class EditValidator : BaseValidator {
+			readonly ASPxEdit edit;
+			public EditValidator(ASPxEdit edit) { this.edit = edit; }
+			public override string ValidationGroup { get { return edit.ValidationSettings.ValidationGroup; } }
+			protected override bool ControlPropertiesValid() { return true; }
+			protected override bool EvaluateIsValid() {
+				return !edit.ValidationSettings.HasRules || !edit.Visible || !edit.IsEnabled() || edit.ReadOnly || edit.Validate();
+			}
+		}
+		// Posted data: the value posted under the editor's name replaces the value.
 		protected override bool LoadPostData(NameValueCollection postCollection) {
 			if(postCollection == null || !IsEnabled() || ReadOnly) return false;
-			bool changed = LoadPostedValue(GetPostedValues(postCollection));
-			if(ValidationSettings.HasRules) Validate();
-			return changed;
+			return LoadPostedValue(GetPostedValues(postCollection));
 		}
 		protected virtual string[] GetPostedValues(NameValueCollection postCollection) { return postCollection.GetValues(UniqueID); }
 		protected virtual bool LoadPostedValue(string[] posted) {

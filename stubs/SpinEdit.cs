@@ -127,9 +127,11 @@ namespace DevExpress.Web {
 			set { SetEnumProperty("NumberType", SpinEditNumberType.Float, value); Changed(); }
 		}
 		protected internal bool HasRange { get { return MaxValue > MinValue; } }
-		// A number held within the range and, for integers, rounded.
+		// A number held within the range and rounded as it is shown: to a whole number for
+		// integers, else to the decimal places.
 		protected internal decimal CorrectNumber(decimal number) {
 			if(NumberType == SpinEditNumberType.Integer) number = Math.Round(number);
+			else if(DecimalPlaces >= 0) number = Math.Round(number, DecimalPlaces, MidpointRounding.AwayFromZero);
 			if(HasRange) number = Math.Max(MinValue, Math.Min(MaxValue, number));
 			return number;
 		}

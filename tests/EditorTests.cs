@@ -11,6 +11,9 @@ using Xunit;
 
 namespace Tests {
 	public class EditorTests {
+		const string Head = "<%@ Page Language=\"C#\" %>\n<%@ Import Namespace=\"DevExpress.Web.Bootstrap\" %>\n<script runat=\"server\">\n";
+		const string Form = "</script>\n<html><body><form id=\"form1\" runat=\"server\">{0}</form></body></html>";
+		static string Page(string code, string markup = "") { return Head + code + string.Format(Form, markup); }
 		static string Render(Control control) {
 			var writer = new StringWriter();
 			control.RenderControl(new HtmlTextWriter(writer));
@@ -226,6 +229,46 @@ namespace Tests {
 			Assert.Equal(10m, spinEdit.Number);
 			spinEdit.SpinButtons.ShowIncrementButtons = false;
 			Assert.DoesNotContain("input-group", Render(spinEdit));
+		}
+
+		// A posted number is kept as the two decimal places show it, so posting the shown text back
+		// changes nothing.
+		[Fact]
+		public void SpinEditKeepsThePostedNumberAsItShowsIt() {
+			var answers = PageSite.Chain(Page(@"
+	protected void Page_Init(object sender, EventArgs e) {
+		var price = Tests.Behind.Create<BootstrapSpinEdit>(); price.ID = ""price""; price.DecimalPlaces = 2;
+		price.ValueChanged += (s, a) => Response.Write(""[changed "" + price.Number + ""]"");
+		form1.Controls.Add(price);
+	}
+"), "price=12.345", "price=12.35");
+			Assert.StartsWith("[changed 12.35]", answers[1]);
+			Assert.Contains("name=\"price\" value=\"12.35\"", answers[1]);
+			Assert.DoesNotContain("[changed", answers[2]);
+		}
+
+		// An empty required text box is validated with the page for the button that posts, in its
+		// group: Save shows the error and finds the page invalid; Cancel (no validation) and a
+		// button of another group show none.
+		[Fact]
+		public void ARequiredEditorIsValidatedWithThePageForTheButtonThatPosts() {
+			var answers = PageSite.Chain(Page(@"
+	protected void Page_Init(object sender, EventArgs e) {
+		var name = Tests.Behind.Create<BootstrapTextBox>(); name.ID = ""name"";
+		name.ValidationSettings.RequiredField.IsRequired = true;
+		name.ValidationSettings.RequiredField.ErrorText = ""Name is required"";
+		form1.Controls.AddAt(0, name);
+	}
+	protected void Click(object sender, EventArgs e) { Response.Write(""["" + ((Button)sender).Text + "" "" + IsValid + ""]""); }
+", "<asp:Button ID=\"btnSave\" runat=\"server\" Text=\"Save\" OnClick=\"Click\" />"
+				+ "<asp:Button ID=\"btnCancel\" runat=\"server\" Text=\"Cancel\" CausesValidation=\"false\" />"
+				+ "<asp:Button ID=\"btnOther\" runat=\"server\" Text=\"Other\" ValidationGroup=\"other\" OnClick=\"Click\" />"),
+				"btnSave=Save", "btnCancel=Cancel", "btnOther=Other");
+			Assert.StartsWith("[Save False]", answers[1]);
+			Assert.Contains("title=\"Name is required\"", answers[1]);
+			Assert.DoesNotContain("Name is required", answers[2]);
+			Assert.StartsWith("[Other True]", answers[3]);
+			Assert.DoesNotContain("Name is required", answers[3]);
 		}
 
 		[Fact]
