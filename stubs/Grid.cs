@@ -258,20 +258,24 @@ namespace DevExpress.Web {
 			EnsureDataBound();
 			EditingRowEditors.Clear();
 			base.CreateChildControls();
+			// The render controls are built anew from the state input and the data on every request,
+			// so they keep no view state: ASP.NET loads it by position into a tree it builds before the
+			// state input is read, and callbacks change the tree without saving any.
+			foreach(Control child in Controls) child.EnableViewState = false;
 			// The state input ends the render control that carries the grid's root tag, so the
 			// markup of a callback's answer carries it too.
 			if(Controls.Count > 0) Controls[Controls.Count - 1].Controls.Add(new GridClientStateInput(this));
 		}
 
 		// The state the grid keeps between requests, as named fields of a GridClientState: the page,
-		// the sorted columns (global index and A or D), the row under edit (visible index, or
+		// the sorted columns (global index and A or D), the row under edit (its id, or
 		// "new"), the selected rows (their ids), the header filter values (field name, then the
 		// values), the search text and the filter row (field name, condition number, text). A grid
 		// that keeps more adds its fields in both methods.
 		protected internal virtual void SaveClientState(GridClientState state) {
 			state.Add("page", PageIndexInternal);
 			state.Add("sort", ColumnHelper.SortedColumns.Select(c => (object)(ColumnHelper.GetColumnGlobalIndex(c) + (c.SortOrder == ColumnSortOrder.Descending ? "D" : "A"))).ToArray());
-			if(DataProxy.IsEditing) state.Add("edit", DataProxy.IsNewRowEditing ? "new" : (object)DataProxy.EditingRowVisibleIndex);
+			if(DataProxy.IsEditing) state.Add("edit", DataProxy.IsNewRowEditing ? "new" : DataProxy.EditingRowId);
 			state.Add("sel", DataProxy.Selection.RowIds.ToArray());
 			foreach(KeyValuePair<string, List<object>> filter in headerFilterValues)
 				state.Add("filter", new object[] { filter.Key }.Concat(filter.Value).ToArray());
@@ -286,10 +290,10 @@ namespace DevExpress.Web {
 			PageIndexInternal = ParseInt(state.Get("page").FirstOrDefault(), 0);
 			sortToLoad = state.Get("sort");
 			LoadSort();
-			// No "edit" field: no row under edit (-1).
+			// No "edit" field: no row under edit.
 			string edit = state.Get("edit").FirstOrDefault();
 			if(edit == "new") DataProxy.AddNewRow();
-			else DataProxy.StartEdit(ParseInt(edit, -1));
+			else DataProxy.StartEditById(edit);
 			DataProxy.Selection.SetRowIds(state.Get("sel"));
 			if(headerFilterValues.Count > 0 || state.GetAll("filter").Any()) {
 				headerFilterValues.Clear();

@@ -206,7 +206,6 @@ namespace DevExpress.Web.Data {
 			this.grid = grid;
 			selection = new WebDataSelection(this);
 			FocusedRowVisibleIndex = -1;
-			EditingRowVisibleIndex = -1;
 		}
 		public ASPxGridBase Grid { get { return grid; } }
 		public WebDataSelection Selection { get { return selection; } }
@@ -361,7 +360,17 @@ namespace DevExpress.Web.Data {
 			return row != null && row.GroupId != null ? row.Count : 0;
 		}
 		public bool IsGroupRowFitOnPage(int visibleIndex) { return true; }
-		public IEnumerable<int> GetParentRows() { return new int[0]; }
+		// The group rows above the page's first row that lie on earlier pages, outer group first.
+		public IEnumerable<int> GetParentRows() {
+			List<int> result = new List<int>();
+			VisibleRow row = GetVisibleRow(VisibleStartIndex);
+			for(int i = VisibleStartIndex - 1; row != null && i >= 0; i--) {
+				if(VisibleRows[i].Level >= row.Level) continue;
+				row = VisibleRows[i];
+				result.Insert(0, i);
+			}
+			return result;
+		}
 
 		// Values.
 		PropertyDescriptorCollection GetProperties() {
@@ -422,24 +431,36 @@ namespace DevExpress.Web.Data {
 		// Focus and editing.
 		public int FocusedRowVisibleIndex { get; set; }
 		public bool IsRowFocused(int visibleIndex) { return visibleIndex >= 0 && visibleIndex == FocusedRowVisibleIndex; }
-		public int EditingRowVisibleIndex { get; private set; }
+		// The row under edit is kept by its id (GetRowId), so it stays that row however the rows
+		// are sorted, filtered or changed; its visible index is found again in the data (-1 while
+		// it shows in none).
+		public string EditingRowId { get; private set; }
+		public int EditingRowVisibleIndex {
+			get {
+				for(int i = 0; EditingRowId != null && i < VisibleRowCount; i++)
+					if(GetRowId(i) == EditingRowId) return i;
+				return -1;
+			}
+		}
 		public bool IsNewRowEditing { get; private set; }
 		public bool IsEditing { get { return IsNewRowEditing || EditingRowVisibleIndex >= 0; } }
 		public bool IsRowEditing(int visibleIndex) {
 			if(visibleIndex == NewRowVisibleIndex) return IsNewRowEditing;
-			return visibleIndex >= 0 && visibleIndex == EditingRowVisibleIndex;
+			return EditingRowId != null && GetRowId(visibleIndex) == EditingRowId;
 		}
-		public void StartEdit(int visibleIndex) {
+		// A visible index that holds no data row puts no row in edit.
+		public void StartEdit(int visibleIndex) { StartEditById(GetRowId(visibleIndex)); }
+		public void StartEditById(string rowId) {
 			IsNewRowEditing = false;
-			EditingRowVisibleIndex = visibleIndex;
+			EditingRowId = rowId;
 		}
 		public void AddNewRow() {
-			EditingRowVisibleIndex = -1;
+			EditingRowId = null;
 			IsNewRowEditing = true;
 			DoInitNewRow();
 		}
 		public void CancelEdit() {
-			EditingRowVisibleIndex = -1;
+			EditingRowId = null;
 			IsNewRowEditing = false;
 		}
 		public IDictionary<string, object> NewRowValues { get { return newRowValues; } }
@@ -857,11 +878,13 @@ namespace DevExpress.Web.Rendering {
 		}
 
 		// Indents: one column per group level, one for the detail button (the rows have one when
-		// the grid has a detail row template), one for the adaptive button.
+		// the grid has a detail row template), one for the adaptive button on the left.
 		public int GroupCount { get { return ColumnHelper.AllVisibleDataColumns.Count(c => c.GroupIndex >= 0); } }
 		public bool HasDetailButton { get { return Grid.Templates.DetailRow != null; } }
-		public bool HasAdaptiveDetailButtonOnTheLeft { get { return false; } }
-		public bool HasAdaptiveDetailButtonOnTheRight { get { return false; } }
+		// With adaptivity the rows get an adaptive detail button: beside a command column that
+		// comes first, else at the end of the row.
+		public bool HasAdaptiveDetailButtonOnTheLeft { get { return HasAdaptivity && ColumnHelper.Leafs.Count > 0 && ColumnHelper.Leafs[0].Column is GridViewCommandColumn; } }
+		public bool HasAdaptiveDetailButtonOnTheRight { get { return HasAdaptivity && !HasAdaptiveDetailButtonOnTheLeft; } }
 		public int IndentColumnCount { get { return GroupCount + (HasDetailButton ? 1 : 0) + (HasAdaptiveDetailButtonOnTheLeft ? 1 : 0); } }
 		// The number of columns a cell spans to fill the row between its indent cells.
 		public int ColumnSpanCount { get { return Math.Max(1, ColumnHelper.Leafs.Count); } }
@@ -1064,10 +1087,12 @@ namespace DevExpress.Web.Rendering {
 			if(column == null) return string.Empty;
 			if(provider == null) provider = new GridRowValueProvider(DataProxy, visibleIndex);
 			object value = provider.GetValue(column.FieldName);
-			string text = Encode(Grid.GetColumnDisplayText(column, visibleIndex, provider, value));
-			string search = Encode(Grid.SettingsSearchPanel.Text);
-			if(string.IsNullOrEmpty(search)) return text;
-			return Regex.Replace(text, Regex.Escape(search), m => string.Format(Grid.RenderHelper.HighlightHTMLFormat, m.Value), RegexOptions.IgnoreCase);
+			string text = Grid.GetColumnDisplayText(column, visibleIndex, provider, value);
+			string search = Grid.SettingsSearchPanel.Text;
+			if(string.IsNullOrEmpty(search)) return Encode(text);
+			// The raw text is split at the search text's matches (the odd pieces), each piece encoded.
+			string[] pieces = Regex.Split(text, "(" + Regex.Escape(search) + ")", RegexOptions.IgnoreCase);
+			return string.Concat(pieces.Select((piece, i) => i % 2 == 0 ? Encode(piece) : string.Format(Grid.RenderHelper.HighlightHTMLFormat, Encode(piece))));
 		}
 		public string GetDisplayText(IWebGridDataColumn column, object value) {
 			EditPropertiesBase properties = column.PropertiesEdit;

@@ -211,6 +211,44 @@ namespace Tests {
 		}
 
 		[Fact]
+		public void ThroughAPage_TheCardUnderEditStaysThatCard_OverASortADeletedRowAndPostbacks() {
+			const string page = @"<%@ Page Language=""C#"" %>
+<%@ Import Namespace=""DevExpress.Web.Bootstrap"" %>
+<script runat=""server"">
+	BootstrapCardView cardView;
+	protected void Page_Init(object sender, EventArgs e) {
+		cardView = Tests.Behind.Create<BootstrapCardView>();
+		cardView.ID = ""cv"";
+		cardView.KeyFieldName = ""ID"";
+		cardView.SettingsDataSecurity.AllowEdit = true;
+		cardView.RowUpdating += (s, a) => { Response.Write(""["" + a.Keys[""ID""] + "" "" + a.NewValues[""Name""] + ""]""); a.Cancel = true; };
+		form1.Controls.Add(cardView);
+		form1.Controls.Add(new Button { ID = ""go"" });
+		var people = new System.Collections.Generic.List<Tests.CardViewTests.Person> {
+			new Tests.CardViewTests.Person { ID = 21, Name = ""Harbour Lights"", City = ""Oslo"" }, new Tests.CardViewTests.Person { ID = 22, Name = ""Ann"", City = ""Lima"" },
+			new Tests.CardViewTests.Person { ID = 23, Name = ""Bob"", City = ""Paris"" }, new Tests.CardViewTests.Person { ID = 24, Name = ""Cid"", City = ""Bergen"" } };
+		// Bound as the page is built, so ASP.NET loads the view state into the cards; someone else
+		// deletes Ann once the form posts drop.
+		if(Request.Form[""drop""] != null) people.RemoveAt(1);
+		cardView.DataSource = people;
+		cardView.DataBind();
+	}
+</script>
+<html><body><form id=""form1"" runat=""server""></form></body></html>";
+			const string callback = "__CALLBACKID=cv&&__CALLBACKPARAM=";
+			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|0", callback + "SORT|City", "drop=1&&go=Go", "drop=1&&go=Go",
+				"drop=1&&cv$DXEditor1=Harbour&&" + callback + "UPDATEEDIT", "drop=1&&" + callback + "STARTEDIT|99", "drop=1&&" + callback + "UPDATEEDIT");
+			// Sorted by city the card is the third, the second once Ann is gone; its editors stay its own.
+			Assert.Contains("name=\"cv$DXEditor1\" value=\"Harbour Lights\" />", answers[2]);
+			Assert.Contains("name=\"cv$DXEditor1\" value=\"Harbour Lights\" />", answers[4]);
+			Assert.StartsWith("[21 Harbour]0|", answers[5]);
+			// A visible index that holds no card puts none in edit, and an update then updates none.
+			Assert.StartsWith("0|", answers[6]);
+			Assert.DoesNotContain("cv$DXEditor1", answers[6]);
+			Assert.StartsWith("0|", answers[7]);
+		}
+
+		[Fact]
 		public void HeaderFilterRequest_AnswersNullForAWrongRequest_AndItsListIsRefusedByTheLicence() {
 			BootstrapCardView cardView = Create(People());
 			List<string> events = new List<string>();

@@ -57,7 +57,7 @@ namespace Tests {
 				"grid1$DXEditor0=9&&grid1$DXEditor1=Peach&&grid1$DXEditor2=&&__CALLBACKID=grid1&&__CALLBACKPARAM=UPDATEEDIT");
 			Assert.Contains("name=\"grid1$DXEditor0\" value=\"1\" readonly=\"readonly\" />", answers[1]);
 			Assert.Contains("checked=\"checked\" name=\"grid1$DXEditor3\" value=\"C\" />", answers[1]);
-			Assert.Contains("<input type=\"hidden\" name=\"grid1\" value=\"page=0;sort=;edit=0;sel=\" />", answers[1]);
+			Assert.Contains("<input type=\"hidden\" name=\"grid1\" value=\"page=0;sort=;edit=1;sel=\" />", answers[1]);
 			Assert.StartsWith("[selected ][Name=Peach][Price=null][InStock=False]0|", answers[2]);
 			Assert.DoesNotContain("DXEditingRow", answers[2]);
 		}
@@ -69,7 +69,7 @@ namespace Tests {
 			Assert.StartsWith("[selected ]0|", answers[2]);
 			Assert.Matches("<div class=\"has-error\" id=\"grid1_DXEditor1\">\\s*<div>\\s*<input [^>]*name=\"grid1\\$DXEditor1\" /><span class=\"form-control-feedback\"><span id=\"grid1_DXEditor1_EI\" title=\"The field is required.\"", answers[2]);
 			Assert.Contains("name=\"grid1$DXEditor2\" value=\"7\" />", answers[2]);
-			Assert.Contains("value=\"page=0;sort=;edit=1;sel=\"", answers[2]);
+			Assert.Contains("value=\"page=0;sort=;edit=2;sel=\"", answers[2]);
 		}
 
 		[Fact]

@@ -79,6 +79,21 @@ namespace Tests {
 		}
 
 		[Fact]
+		public void SearchMarksTheRawTextAndEncodesEachPiece() {
+			var grid = GridFixture.Create(new List<GridProduct> { new GridProduct { ID = 1, Name = "War & Peace" } });
+			Assert.Contains("<td>W<mark>a</mark>r &amp; Pe<mark>a</mark>ce</td>", GridFixture.Callback(grid, "APPLYSEARCHPANELFILTER|a"));
+		}
+
+		[Fact]
+		public void FixedGroupsRepeatTheGroupRowOfAPageThatBeginsInsideTheGroup() {
+			List<string> answers = PageSite.Chain(Page("city.GroupIndex = 0; grid.SettingsBehavior.AutoExpandAllGroups = true; grid.SettingsPager.PageSize = 3;" +
+				" grid.SettingsBehavior.AllowFixedGroups = Request.Form[\"fixed\"] != null;"),
+				"fixed=1&&" + Callback + "PAGERONCLICK|PN1", Callback + "PAGERONCLICK|PN1");
+			Assert.Equal("City: Paris (Count=2),Apple,Mango,City: Rome (Count=2)", Rows(answers[1]));
+			Assert.Equal("Apple,Mango,City: Rome (Count=2)", Rows(answers[2]));
+		}
+
+		[Fact]
 		public void FilterRowValuesLeaveTheMatchingRowsByTheConditionTheMenuSets() {
 			List<string> answers = PageSite.Chain(Page("grid.Settings.ShowFilterRow = true; grid.Settings.ShowFilterRowMenu = true;"),
 				Callback + "APPLYCOLUMNFILTER|Name|p", Callback + "FILTERROWMENU|Name|" + (int)AutoFilterCondition.Contains,
@@ -144,10 +159,13 @@ namespace Tests {
 		}
 
 		[Fact]
-		public void AdaptivityBuildsTheAdaptiveDetailRowWhoseFormLayoutIsRefusedByTheLicence() {
+		public void AdaptivityBuildsTheRowsDetailButtonCellsAndTheAdaptiveDetailRowWhoseFormLayoutIsRefusedByTheLicence() {
 			var grid = GridFixture.Create();
 			grid.SettingsAdaptivity.AdaptivityMode = GridViewAdaptivityMode.HideDataCells;
-			Assert.Matches("<tbody>\\s*<tr id=\"grid1_DXADRow\" class=\"dxbs-details-row dxgvADR\" style=\"display:none;\">\\s*<td colspan=\"3\"></td>", GridFixture.Render(grid));
+			string html = GridFixture.Render(grid);
+			Assert.Matches("<tbody>\\s*<tr id=\"grid1_DXADRow\" class=\"dxbs-details-row dxgvADR\" style=\"display:none;\">\\s*<td colspan=\"3\"></td>", html);
+			// With no command column first, each data row ends with the adaptive detail button cell.
+			Assert.Matches("<td class=\"price-cell text-right\">2</td><td class=\"dxgvAIC\"><button [^>]*data-toggle=\"gridview-datarow-showadaptivedetails\" data-visibleindex=\"1\"", html);
 
 			grid = GridFixture.Create();
 			grid.SettingsAdaptivity.AdaptivityMode = GridViewAdaptivityMode.HideDataCellsWindowLimit;
