@@ -11,9 +11,6 @@ using Xunit;
 
 namespace Tests {
 	public class EditorTests {
-		const string Head = "<%@ Page Language=\"C#\" %>\n<%@ Import Namespace=\"DevExpress.Web.Bootstrap\" %>\n<script runat=\"server\">\n";
-		const string Form = "</script>\n<html><body><form id=\"form1\" runat=\"server\">{0}</form></body></html>";
-		static string Page(string code, string markup = "") { return Head + code + string.Format(Form, markup); }
 		static string Render(Control control) {
 			var writer = new StringWriter();
 			control.RenderControl(new HtmlTextWriter(writer));
@@ -235,7 +232,7 @@ namespace Tests {
 		// changes nothing.
 		[Fact]
 		public void SpinEditKeepsThePostedNumberAsItShowsIt() {
-			var answers = PageSite.Chain(Page(@"
+			var answers = PageSite.Chain(PostbackTests.Page(@"
 	protected void Page_Init(object sender, EventArgs e) {
 		var price = Tests.Behind.Create<BootstrapSpinEdit>(); price.ID = ""price""; price.DecimalPlaces = 2;
 		price.ValueChanged += (s, a) => Response.Write(""[changed "" + price.Number + ""]"");
@@ -252,7 +249,7 @@ namespace Tests {
 		// button of another group show none.
 		[Fact]
 		public void ARequiredEditorIsValidatedWithThePageForTheButtonThatPosts() {
-			var answers = PageSite.Chain(Page(@"
+			var answers = PageSite.Chain(PostbackTests.Page(@"
 	protected void Page_Init(object sender, EventArgs e) {
 		var name = Tests.Behind.Create<BootstrapTextBox>(); name.ID = ""name"";
 		name.ValidationSettings.RequiredField.IsRequired = true;

@@ -7,7 +7,7 @@ namespace Tests {
 	public class PostbackTests {
 		const string Head = "<%@ Page Language=\"C#\" %>\n<%@ Import Namespace=\"DevExpress.Web.Bootstrap\" %>\n<script runat=\"server\">\n";
 		const string Form = "</script>\n<html><body><form id=\"form1\" runat=\"server\">{0}</form></body></html>";
-		static string Page(string code, string markup = "") { return Head + code + string.Format(Form, markup); }
+		internal static string Page(string code, string markup = "") { return Head + code + string.Format(Form, markup); }
 		const string Fruits = "new[] { new { Name = \"apple\", Text = \"Apple\" }, new { Name = \"plum\", Text = \"Plum\" } }";
 
 		[Fact]
