@@ -1356,8 +1356,11 @@ namespace DevExpress.Web {
 			public EditValidator(ASPxEdit edit) { this.edit = edit; }
 			public override string ValidationGroup { get { return edit.ValidationSettings.ValidationGroup; } }
 			protected override bool ControlPropertiesValid() { return true; }
+			// An invalid editor's error text is the message a validation summary lists.
 			protected override bool EvaluateIsValid() {
-				return !edit.ValidationSettings.HasRules || !edit.Visible || !edit.IsEnabled() || edit.ReadOnly || edit.Validate();
+				bool isValid = !edit.ValidationSettings.HasRules || !edit.Visible || !edit.IsEnabled() || edit.ReadOnly || edit.Validate();
+				ErrorMessage = edit.ErrorText;
+				return isValid;
 			}
 		}
 		// Posted data: the value posted under the editor's name replaces the value.

@@ -813,11 +813,7 @@ namespace DevExpress.Web {
 		public event LayoutItemDataBindingEventHandler LayoutItemDataBinding { add { Events.AddHandler(EventLayoutItemDataBinding, value); } remove { Events.RemoveHandler(EventLayoutItemDataBinding, value); } }
 		public event LayoutItemDataBoundEventHandler LayoutItemDataBound { add { Events.AddHandler(EventLayoutItemDataBound, value); } remove { Events.RemoveHandler(EventLayoutItemDataBound, value); } }
 		protected override IStateManager[] GetStateManagedObjects() { return new IStateManager[] { Properties }; }
-		// The items' content joins the page as the layout does, in time to track what Page_Load sets.
-		protected override void OnInit(EventArgs e) {
-			base.OnInit(e);
-			EnsureChildControls();
-		}
+		protected override bool HoldsContent { get { return true; } }
 	}
 }
 

@@ -296,6 +296,7 @@ namespace DevExpress.Web {
 		protected override IStateManager[] GetStateManagedObjects() {
 			List<IStateManager> list = new List<IStateManager>(base.GetStateManagedObjects() ?? new IStateManager[0]);
 			list.Add(Items);
+			list.Add(ItemImage);
 			return list.ToArray();
 		}
 	}

@@ -344,6 +344,7 @@ namespace DevExpress.Web {
 		protected override IStateManager[] GetStateManagedObjects() {
 			return ViewStateUtils.GetMergedStateManagedObjects(base.GetStateManagedObjects(), DefaultWindow, Windows, SettingsAdaptivity, SettingsLoadingPanel);
 		}
+		protected override bool HoldsContent { get { return true; } }
 	}
 
 	// A control whose content is a content control (markup fills ContentCollection; the first
@@ -431,6 +432,7 @@ namespace DevExpress.Web {
 		protected override IStateManager[] GetStateManagedObjects() {
 			return ViewStateUtils.GetMergedStateManagedObjects(base.GetStateManagedObjects(), SettingsLoadingPanel);
 		}
+		protected override bool HoldsContent { get { return true; } }
 	}
 	// The content controls of a panel.
 	public partial class PanelCollection : ContentControlCollection {

@@ -115,7 +115,7 @@ namespace DevExpress.Web {
 			ActiveTabStyle.CopyFrom(tab.ActiveTabStyle);
 		}
 		protected override IStateManager[] GetStateManagedObjects() {
-			return NavStateHelper.Merge(base.GetStateManagedObjects(), TabImage, ActiveTabImage);
+			return NavStateHelper.Merge(base.GetStateManagedObjects(), TabImage, ActiveTabImage, TabStyle, ActiveTabStyle);
 		}
 		void IPropertiesOwner.Changed(PropertiesBase properties) { LayoutChanged(); }
 		public override string ToString() { return string.IsNullOrEmpty(Text) ? base.ToString() : Text; }
@@ -565,11 +565,7 @@ namespace DevExpress.Web {
 			get { return (TabPage)ActiveTabItem; }
 			set { ActiveTabItem = value; }
 		}
-		// The pages' content joins the page as the control does, in time to track what Page_Load sets.
-		protected override void OnInit(EventArgs e) {
-			base.OnInit(e);
-			EnsureChildControls();
-		}
+		protected override bool HoldsContent { get { return true; } }
 	}
 }
 

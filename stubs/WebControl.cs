@@ -243,6 +243,7 @@ namespace DevExpress.Web {
 			return baseState == null && !hasChildState ? null : new Pair(baseState, childStates);
 		}
 		protected override void LoadViewState(object savedState) {
+			if(HoldsContent && ChildControlsCreated) ResetControlHierarchy();
 			Pair pair = savedState as Pair;
 			if(pair == null) {
 				base.LoadViewState(savedState);
@@ -253,6 +254,15 @@ namespace DevExpress.Web {
 			object[] childStates = (object[])pair.Second;
 			for(int i = 0; i < children.Length && i < childStates.Length; i++)
 				if(children[i] != null && childStates[i] != null) children[i].LoadViewState(childStates[i]);
+		}
+		// A control that holds content (controls of the page in its pages, window, panel or items)
+		// builds its hierarchy once the page's Init handlers are done, whatever order they built it
+		// in, so that its content joins the page before Page_Load; once its state is loaded, its own
+		// parts are built anew from that state.
+		protected virtual bool HoldsContent { get { return false; } }
+		protected override void OnInit(EventArgs e) {
+			base.OnInit(e);
+			if(HoldsContent && Page != null) Page.InitComplete += delegate { EnsureChildControls(); };
 		}
 
 		void IPropertiesOwner.Changed(PropertiesBase properties) { LayoutChanged(); }

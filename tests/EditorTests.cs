@@ -245,8 +245,8 @@ namespace Tests {
 		}
 
 		// An empty required text box is validated with the page for the button that posts, in its
-		// group: Save shows the error and finds the page invalid; Cancel (no validation) and a
-		// button of another group show none.
+		// group: Save shows the error, in the validation summary too, and finds the page invalid;
+		// Cancel (no validation) and a button of another group show none.
 		[Fact]
 		public void ARequiredEditorIsValidatedWithThePageForTheButtonThatPosts() {
 			var answers = PageSite.Chain(PostbackTests.Page(@"
@@ -259,10 +259,12 @@ namespace Tests {
 	protected void Click(object sender, EventArgs e) { Response.Write(""["" + ((Button)sender).Text + "" "" + IsValid + ""]""); }
 ", "<asp:Button ID=\"btnSave\" runat=\"server\" Text=\"Save\" OnClick=\"Click\" />"
 				+ "<asp:Button ID=\"btnCancel\" runat=\"server\" Text=\"Cancel\" CausesValidation=\"false\" />"
-				+ "<asp:Button ID=\"btnOther\" runat=\"server\" Text=\"Other\" ValidationGroup=\"other\" OnClick=\"Click\" />"),
+				+ "<asp:Button ID=\"btnOther\" runat=\"server\" Text=\"Other\" ValidationGroup=\"other\" OnClick=\"Click\" />"
+				+ "<asp:ValidationSummary runat=\"server\" />"),
 				"btnSave=Save", "btnCancel=Cancel", "btnOther=Other");
 			Assert.StartsWith("[Save False]", answers[1]);
 			Assert.Contains("title=\"Name is required\"", answers[1]);
+			Assert.Contains("<li>Name is required</li>", answers[1]);
 			Assert.DoesNotContain("Name is required", answers[2]);
 			Assert.StartsWith("[Other True]", answers[3]);
 			Assert.DoesNotContain("Name is required", answers[3]);

@@ -201,39 +201,5 @@ namespace Tests {
 			Assert.Matches("<label class=\"control-label cap\" for=\"FL_LI1_E_I\">Two</label><div class=\"dxbs-fl-ctrl\">\\s*<div", html);
 			Assert.True(check.HasExternalLabel);
 		}
-
-		// Through a page: a text box in a layout item (and one in a page control's page) given its text
-		// on the first GET only keeps it, and a postback that changes nothing raises no ValueChanged.
-		[Fact]
-		public void ContentOfAnItemKeepsWhatTheFirstGetGaveIt() {
-			var answers = PageSite.Chain(@"<%@ Page Language=""C#"" %>
-<%@ Import Namespace=""DevExpress.Web.Bootstrap"" %>
-<script runat=""server"">
-	BootstrapTextBox name, paged;
-	protected void Page_Init(object sender, EventArgs e) {
-		var layout = Tests.Behind.Create<BootstrapFormLayout>(); layout.ID = ""fl"";
-		name = Tests.Behind.Create<BootstrapTextBox>(); name.ID = ""name"";
-		name.ValueChanged += (s, a) => Response.Write(""[changed "" + name.Text + ""]"");
-		var item = new BootstrapLayoutItem(""Name"", ""Name"");
-		item.NestedControlContainer.Controls.Add(name);
-		layout.Items.Add(item);
-		form1.Controls.Add(layout);
-		var pageControl = Tests.Behind.Create<BootstrapPageControl>(); pageControl.ID = ""pc"";
-		var content = new DevExpress.Web.ContentControl();
-		paged = Tests.Behind.Create<BootstrapTextBox>(); paged.ID = ""paged"";
-		paged.ValueChanged += (s, a) => Response.Write(""[changed "" + paged.Text + ""]"");
-		content.Controls.Add(paged);
-		pageControl.TabPages.Add(""Person"", ""person"").ContentCollection.Add(content);
-		form1.Controls.Add(pageControl);
-	}
-	protected void Page_Load(object sender, EventArgs e) {
-		if(!IsPostBack) name.Text = paged.Text = ""Ann"";
-	}
-</script>
-<html><body><form id=""form1"" runat=""server""></form></body></html>", "");
-			Assert.Contains("name=\"fl$name\" value=\"Ann\"", answers[1]);
-			Assert.Contains("name=\"pc$paged\" value=\"Ann\"", answers[1]);
-			Assert.DoesNotContain("[changed", answers[1]);
-		}
 	}
 }

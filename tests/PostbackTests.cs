@@ -119,5 +119,70 @@ namespace Tests {
 			Assert.DoesNotContain("[tags", answers[3]);
 			Assert.Contains("<span>Plum</span>", answers[3]);
 		}
+
+		// Content in a page control, popup, callback panel or form layout, whether Page_Init adds the
+		// control to the form before or after its content, keeps what the first GET gave it, raises
+		// no change on an untouched postback and posts what is typed; the tab keeps its icon and badge.
+		[Fact]
+		public void ContentKeepsWhatTheFirstGetGaveItInEitherOrderOfPageInit() {
+			var answers = PageSite.Chain(Page(@"
+	System.Collections.Generic.List<BootstrapTextBox> boxes = new System.Collections.Generic.List<BootstrapTextBox>(); Label label; BootstrapTabPage page;
+	BootstrapTextBox Box(string id) {
+		var box = Tests.Behind.Create<BootstrapTextBox>(); box.ID = id; boxes.Add(box);
+		box.ValueChanged += (s, a) => Response.Write(""[changed "" + id + ""]"");
+		return box;
+	}
+	DevExpress.Web.ContentControl Content(string id) { var content = new DevExpress.Web.ContentControl(); content.Controls.Add(Box(id)); return content; }
+	protected void Page_Init(object sender, EventArgs e) {
+		var formFirst = Tests.Behind.Create<BootstrapPageControl>(); formFirst.ID = ""pc1""; form1.Controls.Add(formFirst);
+		formFirst.TabPages.Add(""One"").ContentCollection.Add(Content(""a""));
+		var contentFirst = Tests.Behind.Create<BootstrapPageControl>(); contentFirst.ID = ""pc2"";
+		page = contentFirst.TabPages.Add(""Two"");
+		var content = Content(""b""); page.ContentCollection.Add(content);
+		label = new Label(); label.ID = ""label""; content.Controls.Add(label);
+		var button = new Button(); button.ID = ""go""; content.Controls.Add(button);
+		button.Click += (s, a) => Response.Write(""[click "" + boxes[1].Text + ""]"");
+		form1.Controls.Add(contentFirst);
+		var popup = Tests.Behind.Create<BootstrapPopupControl>(); popup.ID = ""popup""; popup.ContentCollection.Add(Content(""c"")); form1.Controls.Add(popup);
+		var panel = Tests.Behind.Create<BootstrapCallbackPanel>(); panel.ID = ""panel""; panel.ContentCollection.Add(Content(""d"")); form1.Controls.Add(panel);
+		var layout = Tests.Behind.Create<BootstrapFormLayout>(); layout.ID = ""layout""; form1.Controls.Add(layout);
+		var item = new BootstrapLayoutItem(""E"", ""E""); layout.Items.Add(item); item.NestedControlContainer.Controls.Add(Box(""e""));
+	}
+	protected void Page_Load(object sender, EventArgs e) {
+		if(IsPostBack) return;
+		foreach(BootstrapTextBox box in boxes) box.Text = ""Ann"";
+		label.Text = ""Set""; page.TabIconCssClass = ""fa fa-user""; page.Badge.Text = ""7"";
+	}
+"), "", "pc2$b=Bob&&pc2$go=Go");
+			Assert.DoesNotContain("[changed", answers[1]);
+			foreach(string name in new[] { "pc1$a", "pc2$b", "popup$c", "panel$d", "layout$e" })
+				Assert.Contains("name=\"" + name + "\" value=\"Ann\"", answers[1]);
+			Assert.Contains("<span id=\"pc2_label\">Set</span>", answers[1]);
+			Assert.Contains("<span class=\"image fa fa-user\"></span><span>Two</span><span class=\"badge\">7</span>", answers[1]);
+			Assert.StartsWith("[changed b][click Bob]", answers[2]);
+		}
+
+		// A tab's class set as it is bound and a list box's item icon, set on the first GET only,
+		// stay after a postback.
+		[Fact]
+		public void ClassesAndIconsSetOnTheFirstGetOnlyStay() {
+			var answers = PageSite.Chain(Page(@"
+	BootstrapTabControl tabs; BootstrapListBox list;
+	protected void Page_Init(object sender, EventArgs e) {
+		tabs = Tests.Behind.Create<BootstrapTabControl>(); tabs.ID = ""tabs"";
+		tabs.TabDataBound += (s, a) => ((BootstrapTab)a.Tab).TabCssClass = ""tab-"" + a.Tab.Text;
+		list = Tests.Behind.Create<BootstrapListBox>(); list.ID = ""list"";
+		form1.Controls.Add(tabs); form1.Controls.Add(list);
+	}
+	protected void Page_Load(object sender, EventArgs e) {
+		if(IsPostBack) return;
+		tabs.DataSource = new[] { new { Text = ""Home"" }, new { Text = ""News"" } }; tabs.DataBind();
+		list.Items.Add(""One""); list.ItemImage.SpriteProperties.CssClass = ""fa fa-star"";
+	}
+"), "");
+			Assert.Contains("<li class=\"tab-Home active\">", answers[1]);
+			Assert.Contains("<li class=\"tab-News\">", answers[1]);
+			Assert.Contains("<span class=\"image fa fa-star\"></span><span>One</span>", answers[1]);
+		}
 	}
 }
