@@ -155,14 +155,16 @@ namespace DevExpress.Web.Rendering {
 		public bool IsCardEditing(int visibleIndex) { return DataProxy.IsRowEditing(visibleIndex); }
 		public bool IsBatchEditEtalonCard(int visibleIndex) { return AllowBatchEditing && visibleIndex == WebDataProxy.NewRowVisibleIndex; }
 		public AppearanceStyle GetConditionalFormatItemStyle(int visibleIndex) { return new AppearanceStyle(); }
+		// A card's template container is named with the card's visible index, an edit item's with
+		// its column's index.
 		public bool AddCardHeaderTemplateControl(int visibleIndex, Control parent) {
-			return AddTemplateControl(Grid.Templates.CardHeader, parent, "CardHeaderTemplate", DataProxy.GetRow(visibleIndex), visibleIndex);
+			return AddTemplateControl(Grid.Templates.CardHeader, parent, "CardHeaderTemplate" + visibleIndex, DataProxy.GetRow(visibleIndex), visibleIndex);
 		}
 		public bool AddCardFooterTemplateControl(int visibleIndex, Control parent) {
-			return AddTemplateControl(Grid.Templates.CardFooter, parent, "CardFooterTemplate", DataProxy.GetRow(visibleIndex), visibleIndex);
+			return AddTemplateControl(Grid.Templates.CardFooter, parent, "CardFooterTemplate" + visibleIndex, DataProxy.GetRow(visibleIndex), visibleIndex);
 		}
 		public bool AddEditItemTemplateControl(int visibleIndex, CardViewColumn column, Control container) {
-			return AddTemplateControl(column != null ? column.EditItemTemplate : null, container, "EditItemTemplate", DataProxy.GetRow(visibleIndex), visibleIndex);
+			return AddTemplateControl(column != null ? column.EditItemTemplate : null, container, "EditItemTemplate" + GetColumnGlobalIndex(column), DataProxy.GetRow(visibleIndex), visibleIndex);
 		}
 		// The layout of a card: CardLayoutProperties when it has items, else the default one.
 		public FormLayoutProperties GetCardLayoutProperties(bool isEditCard) {

@@ -255,12 +255,15 @@ namespace DevExpress.Web {
 		}
 		protected virtual IWebGridDataColumn CreateEditColumn(Type dataType) { return null; }
 		protected override void CreateChildControls() {
+			// On a postback the state input is read before the tree is first built, so ASP.NET hands
+			// the posted values to the tree that state asks for.
+			if(Page != null && Page.IsPostBack) LoadPostData(Page.Request.Form);
 			EnsureDataBound();
 			EditingRowEditors.Clear();
 			base.CreateChildControls();
 			// The render controls are built anew from the state input and the data on every request,
 			// so they keep no view state: ASP.NET loads it by position into a tree it builds before the
-			// state input is read, and callbacks change the tree without saving any.
+			// page binds the data, and callbacks change the tree without saving any.
 			foreach(Control child in Controls) child.EnableViewState = false;
 			// The state input ends the render control that carries the grid's root tag, so the
 			// markup of a callback's answer carries it too.
@@ -327,7 +330,10 @@ namespace DevExpress.Web {
 			SaveClientState(state);
 			return state.ToString();
 		}
+		bool clientStateLoaded;
 		protected override bool LoadPostData(NameValueCollection postCollection) {
+			if(clientStateLoaded) return false;
+			clientStateLoaded = true;
 			string state = postCollection[UniqueID];
 			if(state != null) LoadClientState(GridClientState.Parse(state));
 			return false;
@@ -2286,12 +2292,15 @@ namespace DevExpress.Web {
 		protected virtual GridCommandButtonRenderMode DefaultButtonRenderMode { get { return GridCommandButtonRenderMode.Default; } }
 		public ImageProperties Image { get { return image ?? (image = new ImageProperties(this.Owner)); } }
 		public ButtonControlStyles Styles { get { return styles ?? (styles = new ButtonControlStyles(this.Owner)); } }
+		protected override IStateManager[] GetStateManagedObjects() { return new IStateManager[] { Image, Styles }; }
 	}
 	public partial class GridViewCommandButtonSettings : GridCommandButtonSettings {
 		public GridViewCommandButtonSettings(ASPxGridView grid) : base(grid) { }
 	}
+	// The adaptive detail buttons show their icon by default.
 	public partial class GridViewAdaptiveCommandButtonSettings : GridCommandButtonSettings {
 		public GridViewAdaptiveCommandButtonSettings(ASPxGridView grid) : base(grid) { }
+		protected override GridCommandButtonRenderMode DefaultButtonRenderMode { get { return GridCommandButtonRenderMode.Image; } }
 	}
 	public partial class GridViewCustomizationDialogCommandButtonSettings : GridCommandButtonSettings {
 		public GridViewCustomizationDialogCommandButtonSettings(IPropertiesOwner owner) : base(owner) { }
@@ -2325,6 +2334,10 @@ namespace DevExpress.Web {
 		public GridCommandButtonSettings SelectButton { get { return GetButton("Select", CreateButtonSettings); } }
 		public GridCommandButtonSettings SearchPanelApplyButton { get { return GetButton("SearchPanelApply", CreateSearchPanelButtonSettings); } }
 		public GridCommandButtonSettings SearchPanelClearButton { get { return GetButton("SearchPanelClear", CreateSearchPanelButtonSettings); } }
+		// The buttons keep their settings with these settings' view state, each in its own place.
+		protected override IStateManager[] GetStateManagedObjects() {
+			return new IStateManager[] { NewButton, UpdateButton, CancelButton, EditButton, DeleteButton, RecoverButton, SelectButton, SearchPanelApplyButton, SearchPanelClearButton };
+		}
 	}
 	public partial class ASPxGridViewCommandButtonSettings : ASPxGridCommandButtonSettings {
 		public ASPxGridViewCommandButtonSettings(ASPxGridView grid) : base(grid) { }
@@ -2337,11 +2350,18 @@ namespace DevExpress.Web {
 		public GridCommandButtonSettings ShowAdaptiveDetailButton { get { return GetButton("ShowAdaptiveDetail", CreateAdaptiveButtonSettings); } }
 		public GridViewCustomizationDialogCommandButtonSettings CustomizationDialogApplyButton { get { return GetButton("CustomizationDialogApply", CreateCustomizationDialogButtonSettings); } }
 		public GridViewCustomizationDialogCommandButtonSettings CustomizationDialogCloseButton { get { return GetButton("CustomizationDialogClose", CreateCustomizationDialogButtonSettings); } }
+		protected override IStateManager[] GetStateManagedObjects() {
+			return ViewStateUtils.GetMergedStateManagedObjects(base.GetStateManagedObjects(), ApplyFilterButton, ClearFilterButton, HideAdaptiveDetailButton, ShowAdaptiveDetailButton,
+				CustomizationDialogApplyButton, CustomizationDialogCloseButton);
+		}
 	}
 	public partial class ASPxCardViewCommandButtonSettings : ASPxGridCommandButtonSettings {
 		public ASPxCardViewCommandButtonSettings(ASPxCardView grid) : base(grid) { }
 		protected ASPxCardView Grid { get { return (ASPxCardView)GridBase; } }
 		public GridCommandButtonSettings EndlessPagingShowMoreCardsButton { get { return GetButton("EndlessPagingShowMoreCards", CreateButtonSettings); } }
+		protected override IStateManager[] GetStateManagedObjects() {
+			return ViewStateUtils.GetMergedStateManagedObjects(base.GetStateManagedObjects(), EndlessPagingShowMoreCardsButton);
+		}
 	}
 
 	// Popup settings of the grid's windows.
@@ -2626,6 +2646,8 @@ namespace DevExpress.Web.Internal {
 		ShowAdaptiveDetail, HideAdaptiveDetail, SelectCheckbox, BatchEditSaveAllChanges, BatchEditCancelAllChanges,
 		CustomizationDialogApplyButton, CustomizationDialogCloseButton, DataRowEditButton, DataRowDeleteButton,
 		DataRowRecoverButton, DataRowSelectButton, DataRowSelectEditorButton, NewRowButton, FilterRowApplyButton,
-		FilterRowClearButton, SearchPanelApplyButton, SearchPanelClearButton, ShowAdaptiveDetailButton, HideAdaptiveDetailButton
+		FilterRowClearButton, SearchPanelApplyButton, SearchPanelClearButton,
+		// An adaptive detail button has one name for its command and its place: they are one value.
+		ShowAdaptiveDetailButton = ShowAdaptiveDetail, HideAdaptiveDetailButton = HideAdaptiveDetail
 	}
 }

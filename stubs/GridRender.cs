@@ -499,6 +499,13 @@ namespace DevExpress.Web.Internal {
 			HorizontalAlign = align;
 		}
 		public new void EnsureChildControls() { base.EnsureChildControls(); }
+		// The content is built when anything asks for it, so ASP.NET finds the fields posted in it.
+		public override ControlCollection Controls {
+			get {
+				base.EnsureChildControls();
+				return base.Controls;
+			}
+		}
 	}
 	// A table row that builds its cells in CreateControlHierarchy and prepares itself before render.
 	public partial class InternalTableRow : TableRow {
@@ -514,6 +521,12 @@ namespace DevExpress.Web.Internal {
 			base.Render(writer);
 		}
 		public new void EnsureChildControls() { base.EnsureChildControls(); }
+		public override ControlCollection Controls {
+			get {
+				base.EnsureChildControls();
+				return base.Controls;
+			}
+		}
 	}
 	// A table that builds its rows in CreateControlHierarchy and prepares itself before render.
 	public partial class InternalTable : Table {
@@ -529,6 +542,12 @@ namespace DevExpress.Web.Internal {
 			base.Render(writer);
 		}
 		public new void EnsureChildControls() { base.EnsureChildControls(); }
+		public override ControlCollection Controls {
+			get {
+				base.EnsureChildControls();
+				return base.Controls;
+			}
+		}
 	}
 }
 
@@ -1016,20 +1035,22 @@ namespace DevExpress.Web.Rendering {
 			return cell;
 		}
 		protected virtual TableCell CreateGridTableCell(bool removeLeftBorder, bool removeRightBorder) { return RenderUtils.CreateTableCell(); }
+		// A cell's template container is named with its column's index (and its row's visible index),
+		// so the containers of a template the columns or rows share have ids of their own.
 		public bool AddDataItemTemplateControl(int visibleIndex, GridViewDataColumn column, TableCell cell) {
-			return AddTemplateControl(column != null && column.DataItemTemplate != null ? column.DataItemTemplate : Grid.Templates.DataItem, cell, "DataItemTemplate", DataProxy.GetRow(visibleIndex), visibleIndex);
+			return AddTemplateControl(column != null && column.DataItemTemplate != null ? column.DataItemTemplate : Grid.Templates.DataItem, cell, "DataItemTemplate" + visibleIndex + "_" + GetColumnGlobalIndex(column), DataProxy.GetRow(visibleIndex), visibleIndex);
 		}
 		public bool AddFilterCellTemplateControl(GridViewColumn column, TableCell cell) {
-			return AddTemplateControl(column != null && column.FilterTemplate != null ? column.FilterTemplate : Grid.Templates.FilterCell, cell, "FilterCellTemplate", null, -1);
+			return AddTemplateControl(column != null && column.FilterTemplate != null ? column.FilterTemplate : Grid.Templates.FilterCell, cell, "FilterCellTemplate" + GetColumnGlobalIndex(column), null, -1);
 		}
 		public bool AddFooterCellTemplateControl(GridViewColumn column, TableCell cell) {
-			return AddTemplateControl(column != null && column.FooterTemplate != null ? column.FooterTemplate : Grid.Templates.FooterCell, cell, "FooterCellTemplate", null, -1);
+			return AddTemplateControl(column != null && column.FooterTemplate != null ? column.FooterTemplate : Grid.Templates.FooterCell, cell, "FooterCellTemplate" + GetColumnGlobalIndex(column), null, -1);
 		}
 		public bool AddGroupFooterCellTemplateControl(TableCell cell, GridViewDataColumn groupedColumn, GridViewColumn column, int visibleIndex) {
-			return AddTemplateControl(column != null && column.GroupFooterTemplate != null ? column.GroupFooterTemplate : Grid.Templates.GroupFooterCell, cell, "GroupFooterCellTemplate", null, visibleIndex);
+			return AddTemplateControl(column != null && column.GroupFooterTemplate != null ? column.GroupFooterTemplate : Grid.Templates.GroupFooterCell, cell, "GroupFooterCellTemplate" + visibleIndex + "_" + GetColumnGlobalIndex(column), null, visibleIndex);
 		}
 		public bool AddHeaderCaptionTemplateControl(GridViewColumn column, Control container, GridHeaderLocation location) {
-			return AddTemplateControl(column != null && column.HeaderCaptionTemplate != null ? column.HeaderCaptionTemplate : Grid.Templates.HeaderCaption, container, "HeaderCaptionTemplate", null, -1);
+			return AddTemplateControl(column != null && column.HeaderCaptionTemplate != null ? column.HeaderCaptionTemplate : Grid.Templates.HeaderCaption, container, "HeaderCaptionTemplate" + location + GetColumnGlobalIndex(column), null, -1);
 		}
 		// The edit form template is instantiated in an edit form container, where template
 		// replacements find the grid and the edited row.
@@ -1043,7 +1064,7 @@ namespace DevExpress.Web.Rendering {
 			return true;
 		}
 		public bool AddEditItemTemplateControl(int visibleIndex, GridViewDataColumn column, Control container, GridViewEditFormLayoutItem layoutItem) {
-			return AddTemplateControl(column != null && column.EditItemTemplate != null ? column.EditItemTemplate : Grid.Templates.EditItem, container, "EditItemTemplate", DataProxy.GetRow(visibleIndex), visibleIndex);
+			return AddTemplateControl(column != null && column.EditItemTemplate != null ? column.EditItemTemplate : Grid.Templates.EditItem, container, "EditItemTemplate" + GetColumnGlobalIndex(column), DataProxy.GetRow(visibleIndex), visibleIndex);
 		}
 		public bool AddTitleTemplateControl(Control parent) {
 			return AddTemplateControl(Grid.Templates.TitlePanel, parent, "TitlePanelTemplate", null, -1);

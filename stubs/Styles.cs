@@ -16,6 +16,7 @@ namespace DevExpress.Web {
 		AppearanceStyle style;
 		public ButtonControlStyles(IPropertiesOwner owner) : base(owner) { }
 		public AppearanceStyle Style { get { return style ?? (style = new AppearanceStyle()); } }
+		protected override IStateManager[] GetStateManagedObjects() { return new IStateManager[] { Style }; }
 	}
 
 	public partial class SpriteProperties : PropertiesBase {
@@ -25,9 +26,10 @@ namespace DevExpress.Web {
 			get { return GetStringProperty("CssClass", string.Empty); }
 			set { SetStringProperty("CssClass", string.Empty, value); Changed(); }
 		}
+		// A class is copied only when the source sets one, as an image copies only its set values.
 		public override void Assign(PropertiesBase source) {
 			SpriteProperties properties = source as SpriteProperties;
-			if(properties != null) CssClass = properties.CssClass;
+			if(properties != null && properties.CssClass.Length > 0) CssClass = properties.CssClass;
 		}
 	}
 

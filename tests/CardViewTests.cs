@@ -249,6 +249,47 @@ namespace Tests {
 		}
 
 		[Fact]
+		public void ThroughAPage_CardHeaderAndFooterTemplatesOutliveEditUpdateAndPostbacks_AndTheirButtonsReadTheTypedText() {
+			const string page = @"<%@ Page Language=""C#"" %>
+<%@ Import Namespace=""DevExpress.Web.Bootstrap"" %>
+<script runat=""server"">
+	BootstrapCardView cardView;
+	Tests.GridTemplate Part(string name) {
+		return new Tests.GridTemplate(c => {
+			var box = new TextBox { ID = ""t"" };
+			var button = new Button { ID = ""b"" };
+			button.Click += (s, a) => Response.Write(""["" + name + "" "" + box.Text + ""]"");
+			return new Control[] { box, button };
+		});
+	}
+	protected void Page_Init(object sender, EventArgs e) {
+		cardView = Tests.Behind.Create<BootstrapCardView>();
+		cardView.ID = ""cv"";
+		cardView.KeyFieldName = ""ID"";
+		cardView.Settings.ShowCardHeader = true;
+		cardView.Settings.ShowCardFooter = true;
+		cardView.Templates.CardHeader = Part(""header"");
+		cardView.Templates.CardFooter = Part(""footer"");
+		cardView.SettingsDataSecurity.AllowEdit = true;
+		cardView.RowUpdating += (s, a) => { Response.Write(""["" + a.NewValues[""Name""] + ""]""); a.Cancel = true; };
+		form1.Controls.Add(cardView);
+		// Bound as the page is built, so the templates' controls are there for the first posted field.
+		cardView.DataSource = new[] { new Tests.CardViewTests.Person { ID = 1, Name = ""Ann"" }, new Tests.CardViewTests.Person { ID = 2, Name = ""Bob"" } };
+		cardView.DataBind();
+	}
+</script>
+<html><body><form id=""form1"" runat=""server""></form></body></html>";
+			const string callback = "__CALLBACKID=cv&&__CALLBACKPARAM=";
+			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|1", "cv$DXEditor1=Bo&&" + callback + "UPDATEEDIT",
+				"cv$CardHeaderTemplate0$t=hi&&cv$CardHeaderTemplate0$b=", "cv$CardFooterTemplate1$t=ft&&cv$CardFooterTemplate1$b=");
+			Assert.Contains("name=\"cv$CardFooterTemplate1$b\"", answers[1]);
+			Assert.StartsWith("[Bo]", answers[2]);
+			Assert.StartsWith("[header hi]", answers[3]);
+			Assert.Contains("value=\"hi\" name=\"cv$CardHeaderTemplate0$t\"", answers[3]);
+			Assert.StartsWith("[footer ft]", answers[4]);
+		}
+
+		[Fact]
 		public void HeaderFilterRequest_AnswersNullForAWrongRequest_AndItsListIsRefusedByTheLicence() {
 			BootstrapCardView cardView = Create(People());
 			List<string> events = new List<string>();

@@ -63,6 +63,43 @@ namespace Tests {
 		}
 
 		[Fact]
+		public void ThroughAPage_TypedTextOutlivesAPostbackByAnotherButton_EachRowsTemplateBoxPostsItsOwnValue_AndAButtonTextSetOnTheFirstGetStays() {
+			const string page = @"<%@ Page Language=""C#"" %>
+<%@ Import Namespace=""DevExpress.Web.Bootstrap"" %>
+<script runat=""server"">
+	BootstrapGridView grid;
+	protected void Page_Init(object sender, EventArgs e) {
+		grid = Tests.Behind.Create<BootstrapGridView>();
+		grid.ID = ""grid1"";
+		grid.KeyFieldName = ""ID"";
+		grid.Columns.Add(new BootstrapGridViewDataColumn(""Name"") { PropertiesEdit = new BootstrapTextBoxProperties() });
+		grid.Columns.Add(new BootstrapGridViewDataColumn(""Price"") { DataItemTemplate = new Tests.GridTemplate(c => {
+			var box = new TextBox { ID = ""q"" };
+			box.TextChanged += (s, a) => Response.Write(""["" + box.UniqueID + ""="" + box.Text + ""]"");
+			return new Control[] { box };
+		}) });
+		grid.Columns.Add(new BootstrapGridViewCommandColumn { ShowEditButton = true });
+		grid.SettingsDataSecurity.AllowEdit = true;
+		grid.RowUpdating += (s, a) => { Response.Write(""[Name="" + a.NewValues[""Name""] + ""]""); a.Cancel = true; };
+		form1.Controls.Add(grid);
+		form1.Controls.Add(new Button { ID = ""other"" });
+	}
+	protected void Page_Load(object sender, EventArgs e) {
+		grid.DataSource = new[] { new Tests.GridProduct { ID = 1, Name = ""Apple"" }, new Tests.GridProduct { ID = 2, Name = ""Pear"" } };
+		grid.DataBind();
+		if(!IsPostBack) grid.SettingsCommandButton.EditButton.Text = ""Change"";
+	}
+</script>
+<html><body><form id=""form1"" runat=""server""></form></body></html>";
+			List<string> answers = PageSite.Chain(page, "grid1$DataItemTemplate0_1$q=a&&grid1$DataItemTemplate1_1$q=b&&other=",
+				"__CALLBACKID=grid1&&__CALLBACKPARAM=STARTEDIT|0", "grid1$DXEditor0=Peach&&other=", "__CALLBACKID=grid1&&__CALLBACKPARAM=UPDATEEDIT");
+			Assert.StartsWith("[grid1$DataItemTemplate0_1$q=a][grid1$DataItemTemplate1_1$q=b]", answers[1]);
+			Assert.Contains("type=\"button\">Change</button>", answers[1]);
+			Assert.Contains("name=\"grid1$DXEditor0\" value=\"Peach\" />", answers[3]);
+			Assert.StartsWith("[Name=Peach]", answers[4]);
+		}
+
+		[Fact]
 		public void UpdateWithARequiredEditorLeftEmptyStaysInEditModeWithTheErrorAndThePostedValues() {
 			List<string> answers = PageSite.Chain(GridFixture.Page, "__CALLBACKID=grid1&&__CALLBACKPARAM=STARTEDIT|1",
 				"grid1$DXEditor1=&&grid1$DXEditor2=7&&__CALLBACKID=grid1&&__CALLBACKPARAM=UPDATEEDIT");

@@ -165,7 +165,9 @@ namespace Tests {
 			string html = GridFixture.Render(grid);
 			Assert.Matches("<tbody>\\s*<tr id=\"grid1_DXADRow\" class=\"dxbs-details-row dxgvADR\" style=\"display:none;\">\\s*<td colspan=\"3\"></td>", html);
 			// With no command column first, each data row ends with the adaptive detail button cell.
-			Assert.Matches("<td class=\"price-cell text-right\">2</td><td class=\"dxgvAIC\"><button [^>]*data-toggle=\"gridview-datarow-showadaptivedetails\" data-visibleindex=\"1\"", html);
+			// Its buttons show the theme's icons.
+			Assert.Matches("<td class=\"price-cell text-right\">2</td><td class=\"dxgvAIC\"><button [^>]*data-toggle=\"gridview-datarow-showadaptivedetails\" data-visibleindex=\"1\" type=\"button\"><span class=\"image dxbs-icon dxbs-icon-ellipsis\"></span></button>" +
+				"<button [^>]*data-toggle=\"gridview-datarow-hideadaptivedetails\" data-visibleindex=\"1\" type=\"button\"><span class=\"image dxbs-icon dxbs-icon-remove\"></span></button></td>", html);
 
 			grid = GridFixture.Create();
 			grid.SettingsAdaptivity.AdaptivityMode = GridViewAdaptivityMode.HideDataCellsWindowLimit;
