@@ -245,24 +245,40 @@ namespace DevExpress.Web {
 		protected override void LoadViewState(object savedState) {
 			if(HoldsContent && ChildControlsCreated) ResetControlHierarchy();
 			Pair pair = savedState as Pair;
-			if(pair == null) {
+			if(pair == null)
 				base.LoadViewState(savedState);
-				return;
+			else {
+				base.LoadViewState(pair.First);
+				IStateManager[] children = GetStateManagedObjects() ?? new IStateManager[0];
+				object[] childStates = (object[])pair.Second;
+				for(int i = 0; i < children.Length && i < childStates.Length; i++)
+					if(children[i] != null && childStates[i] != null) children[i].LoadViewState(childStates[i]);
 			}
-			base.LoadViewState(pair.First);
-			IStateManager[] children = GetStateManagedObjects() ?? new IStateManager[0];
-			object[] childStates = (object[])pair.Second;
-			for(int i = 0; i < children.Length && i < childStates.Length; i++)
-				if(children[i] != null && childStates[i] != null) children[i].LoadViewState(childStates[i]);
+			if(HoldsContent) EnsureChildControls();
 		}
 		// A control that holds content (controls of the page in its pages, window, panel or items)
-		// builds its hierarchy once the page's Init handlers are done, whatever order they built it
-		// in, so that its content joins the page before Page_Load; once its state is loaded, its own
-		// parts are built anew from that state.
+		// joins its content to the page once the page's Init handlers are done, whatever order they
+		// built it in, or at once when it joins the page later (nested in another or added in
+		// Page_Load). On a postback it builds once its state is loaded (at Load when it has none), so
+		// that its parts are built from that state and its content is not taken out and unloaded.
 		protected virtual bool HoldsContent { get { return false; } }
 		protected override void OnInit(EventArgs e) {
 			base.OnInit(e);
-			if(HoldsContent && Page != null) Page.InitComplete += delegate { EnsureChildControls(); };
+			if(!HoldsContent || Page == null) return;
+			if(IsPageInitDone()) JoinContent();
+			else Page.InitComplete += delegate { JoinContent(); };
+		}
+		void JoinContent() {
+			if(!Page.IsPostBack) EnsureChildControls();
+		}
+		// The page tracks its view state once its Init handlers are done; ASP.NET tells no other
+		// control so.
+		bool IsPageInitDone() {
+			return (bool)typeof(Control).GetProperty("IsTrackingViewState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Page, null);
+		}
+		protected override void OnLoad(EventArgs e) {
+			if(HoldsContent) EnsureChildControls();
+			base.OnLoad(e);
 		}
 
 		void IPropertiesOwner.Changed(PropertiesBase properties) { LayoutChanged(); }

@@ -121,10 +121,11 @@ namespace Tests {
 		}
 
 		// Content in a page control, popup, callback panel or form layout, whether Page_Init adds the
-		// control to the form before or after its content, keeps what the first GET gave it, raises
-		// no change on an untouched postback and posts what is typed; the tab keeps its icon and badge.
+		// control to the form before or after its content, nests it in another or Page_Load adds it,
+		// keeps what the first GET gave it, raises no change on an untouched postback and posts what
+		// is typed; the tab keeps its icon and badge.
 		[Fact]
-		public void ContentKeepsWhatTheFirstGetGaveItInEitherOrderOfPageInit() {
+		public void ContentKeepsWhatTheFirstGetGaveItInAnyOrderNestedOrAddedInPageLoad() {
 			var answers = PageSite.Chain(Page(@"
 	System.Collections.Generic.List<BootstrapTextBox> boxes = new System.Collections.Generic.List<BootstrapTextBox>(); Label label; BootstrapTabPage page;
 	BootstrapTextBox Box(string id) {
@@ -145,21 +146,49 @@ namespace Tests {
 		form1.Controls.Add(contentFirst);
 		var popup = Tests.Behind.Create<BootstrapPopupControl>(); popup.ID = ""popup""; popup.ContentCollection.Add(Content(""c"")); form1.Controls.Add(popup);
 		var panel = Tests.Behind.Create<BootstrapCallbackPanel>(); panel.ID = ""panel""; panel.ContentCollection.Add(Content(""d"")); form1.Controls.Add(panel);
-		var layout = Tests.Behind.Create<BootstrapFormLayout>(); layout.ID = ""layout""; form1.Controls.Add(layout);
+		var layout = Tests.Behind.Create<BootstrapFormLayout>(); layout.ID = ""layout""; content.Controls.Add(layout);
 		var item = new BootstrapLayoutItem(""E"", ""E""); layout.Items.Add(item); item.NestedControlContainer.Controls.Add(Box(""e""));
 	}
 	protected void Page_Load(object sender, EventArgs e) {
+		var late = Tests.Behind.Create<BootstrapPopupControl>(); late.ID = ""late""; late.ContentCollection.Add(Content(""f"")); form1.Controls.Add(late);
 		if(IsPostBack) return;
 		foreach(BootstrapTextBox box in boxes) box.Text = ""Ann"";
 		label.Text = ""Set""; page.TabIconCssClass = ""fa fa-user""; page.Badge.Text = ""7"";
 	}
 "), "", "pc2$b=Bob&&pc2$go=Go");
 			Assert.DoesNotContain("[changed", answers[1]);
-			foreach(string name in new[] { "pc1$a", "pc2$b", "popup$c", "panel$d", "layout$e" })
+			foreach(string name in new[] { "pc1$a", "pc2$b", "popup$c", "panel$d", "pc2$layout$e", "late$f" })
 				Assert.Contains("name=\"" + name + "\" value=\"Ann\"", answers[1]);
 			Assert.Contains("<span id=\"pc2_label\">Set</span>", answers[1]);
 			Assert.Contains("<span class=\"image fa fa-user\"></span><span>Two</span><span class=\"badge\">7</span>", answers[1]);
 			Assert.StartsWith("[changed b][click Bob]", answers[2]);
+		}
+
+		// A validator in a page control's page, a popup or a callback panel checks on every postback.
+		[Fact]
+		public void AValidatorInHeldContentChecksOnEveryPostback() {
+			var answers = PageSite.Chain(Page(@"
+	DevExpress.Web.ContentControl Content(string id) {
+		var content = new DevExpress.Web.ContentControl(); var box = new TextBox(); box.ID = id; content.Controls.Add(box);
+		var check = new RequiredFieldValidator(); check.ControlToValidate = id; content.Controls.Add(check);
+		return content;
+	}
+	protected void Page_Init(object sender, EventArgs e) {
+		var pages = Tests.Behind.Create<BootstrapPageControl>(); pages.ID = ""pages""; pages.TabPages.Add(""One"").ContentCollection.Add(Content(""a""));
+		var popup = Tests.Behind.Create<BootstrapPopupControl>(); popup.ID = ""popup""; popup.ContentCollection.Add(Content(""b""));
+		var panel = Tests.Behind.Create<BootstrapCallbackPanel>(); panel.ID = ""panel""; panel.ContentCollection.Add(Content(""c""));
+		foreach(Control control in new Control[] { pages, popup, panel }) form1.Controls.Add(control);
+	}
+	protected void Page_Load(object sender, EventArgs e) {
+		if(!IsPostBack) return;
+		Validate();
+		int invalid = 0;
+		foreach(IValidator check in Validators) if(!check.IsValid) invalid++;
+		Response.Write(""["" + IsValid + "", "" + invalid + "" of "" + Validators.Count + "" invalid]"");
+	}
+"), "", "");
+			Assert.StartsWith("[False, 3 of 3 invalid]", answers[1]);
+			Assert.StartsWith("[False, 3 of 3 invalid]", answers[2]);
 		}
 
 		// A tab's class set as it is bound and a list box's item icon, set on the first GET only,
