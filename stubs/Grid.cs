@@ -259,6 +259,10 @@ namespace DevExpress.Web {
 			// the posted values to the tree that state asks for.
 			if(Page != null && Page.IsPostBack) LoadPostData(Page.Request.Form);
 			EnsureDataBound();
+			// A tree built anew (a callback's answer, a postback's change) while the row stays in edit:
+			// its editors keep what they hold, that is what was posted to them.
+			foreach(KeyValuePair<IWebGridDataColumn, ASPxEditBase> entry in EditingRowEditors)
+				if(!entry.Key.ReadOnly) EditorValues[entry.Key.FieldName] = entry.Value.Value;
 			EditingRowEditors.Clear();
 			base.CreateChildControls();
 			// The render controls are built anew from the state input and the data on every request,
@@ -290,6 +294,8 @@ namespace DevExpress.Web {
 			}
 		}
 		protected internal virtual void LoadClientState(GridClientState state) {
+			// The search text first: setting it goes to the first page.
+			SettingsSearchPanel.Text = state.Get("search").FirstOrDefault() ?? string.Empty;
 			PageIndexInternal = ParseInt(state.Get("page").FirstOrDefault(), 0);
 			sortToLoad = state.Get("sort");
 			LoadSort();
@@ -304,7 +310,6 @@ namespace DevExpress.Web {
 					if(filter.Length > 1) headerFilterValues[filter[0]] = filter.Skip(1).Cast<object>().ToList();
 				DataBoundInternal = false;
 			}
-			SettingsSearchPanel.Text = state.Get("search").FirstOrDefault() ?? string.Empty;
 			filterRowTexts.Clear();
 			filterRowConditions.Clear();
 			foreach(string[] filter in state.GetAll("frow").Where(f => f.Length == 3)) {
@@ -487,8 +492,8 @@ namespace DevExpress.Web {
 		// contains the search text and each filter row text fits its column's value by the column's
 		// condition (its menu's choice, else the column's setting, else BeginsWith for text and
 		// Equals for other values).
-		void ApplySearchFilter(string text) {
-			SettingsSearchPanel.Text = text ?? string.Empty;
+		// A new search text, from the search panel or code, shows its rows from the first page.
+		protected internal void ApplySearchFilter() {
 			PageIndexInternal = 0;
 			ResetData();
 		}
@@ -605,8 +610,9 @@ namespace DevExpress.Web {
 		public bool IsEditing { get { return DataProxy.IsEditing; } }
 		public bool IsNewRowEditing { get { return DataProxy.IsNewRowEditing; } }
 		public int EditingRowVisibleIndex { get { return DataProxy.EditingRowVisibleIndex; } }
-		// The values the editors of the row under edit gave at the last update and the errors of
-		// those that failed validation, by field name; the editors show them until editing ends.
+		// The values the editors of the row under edit gave at the last update or held when the tree
+		// was built anew and the errors of those that failed validation, by field name; the editors
+		// show them until editing ends.
 		protected internal Dictionary<string, object> EditorValues { get; } = new Dictionary<string, object>();
 		protected internal Dictionary<string, string> EditorErrors { get; } = new Dictionary<string, string>();
 		// The editors of the row under edit, by column, as the render side creates them, and the
@@ -616,6 +622,7 @@ namespace DevExpress.Web {
 		void ClearEditorValues() {
 			EditorValues.Clear();
 			EditorErrors.Clear();
+			EditingRowEditors.Clear();
 		}
 		protected internal void AttachEditingRowEditor(IWebGridDataColumn column, ASPxEditBase editor) {
 			EditingRowEditors[column] = editor;
@@ -1018,7 +1025,7 @@ namespace DevExpress.Web {
 				case "FILTERROWMENU":
 					if(args.Length > 1) SetFilterRowCondition(ColumnHelper.FindColumnByKey(args[0]) as IWebGridDataColumn, (AutoFilterCondition)ParseInt(args[1], 0));
 					break;
-				case "APPLYSEARCHPANELFILTER": ApplySearchFilter(args.Length > 0 ? string.Join("|", args) : string.Empty); break;
+				case "APPLYSEARCHPANELFILTER": SettingsSearchPanel.Text = args.Length > 0 ? string.Join("|", args) : string.Empty; break;
 				case "CUSTOMCALLBACK": RaiseEvent(EventCustomCallback, new ASPxGridCustomCallbackEventArgs(args.Length > 0 ? string.Join("|", args) : string.Empty)); break;
 				case "REFRESH": ResetData(); DataBoundInternal = false; EnsureDataBound(); break;
 			}

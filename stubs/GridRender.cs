@@ -55,7 +55,7 @@ namespace DevExpress.Web {
 		}
 		public string Text {
 			get { return GetStringProperty("Text", string.Empty); }
-			set { SetStringProperty("Text", string.Empty, value); Changed(); }
+			set { SetStringProperty("Text", string.Empty, value); GridBase.ApplySearchFilter(); }
 		}
 	}
 	public abstract partial class ASPxGridBase {

@@ -100,6 +100,24 @@ namespace Tests {
 		}
 
 		[Fact]
+		public void ThroughAPage_TypedTextOutlivesASortCallbackAndUpdateSavesIt_AndSearchTextSetInAClickFiltersFromTheFirstPage() {
+			string page = GridFixture.Page.Replace("form1.Controls.Add(grid);", @"grid.Settings.ShowTitlePanel = true;
+		grid.Templates.TitlePanel = new Tests.GridTemplate(c => {
+			var find = new Button { ID = ""find"" };
+			find.Click += (s, a) => grid.SettingsSearchPanel.Text = "".5"";
+			return new Control[] { find };
+		});
+		form1.Controls.Add(grid);");
+			List<string> answers = PageSite.Chain(page, "__CALLBACKID=grid1&&__CALLBACKPARAM=STARTEDIT|1",
+				"grid1$DXEditor1=Peach&&__CALLBACKID=grid1&&__CALLBACKPARAM=SORT|1|DSC", "__CALLBACKID=grid1&&__CALLBACKPARAM=UPDATEEDIT",
+				"__CALLBACKID=grid1&&__CALLBACKPARAM=PAGERONCLICK|PBN", "grid1$TitlePanelTemplate$find=Find");
+			Assert.Contains("name=\"grid1$DXEditor1\" value=\"Peach\" />", answers[2]);
+			Assert.StartsWith("[selected ][Name=Peach]", answers[3]);
+			Assert.Equal("Lime,Apple", GridFixture.RowNames(answers[5]));
+			Assert.Contains("value=\"page=0;sort=1D;sel=;search=.5\"", answers[5]);
+		}
+
+		[Fact]
 		public void UpdateWithARequiredEditorLeftEmptyStaysInEditModeWithTheErrorAndThePostedValues() {
 			List<string> answers = PageSite.Chain(GridFixture.Page, "__CALLBACKID=grid1&&__CALLBACKPARAM=STARTEDIT|1",
 				"grid1$DXEditor1=&&grid1$DXEditor2=7&&__CALLBACKID=grid1&&__CALLBACKPARAM=UPDATEEDIT");
