@@ -55,7 +55,11 @@ namespace DevExpress.Web {
 		}
 		public string Text {
 			get { return GetStringProperty("Text", string.Empty); }
-			set { SetStringProperty("Text", string.Empty, value); GridBase.ApplySearchFilter(); }
+			set {
+				if(value == Text) return;
+				SetStringProperty("Text", string.Empty, value);
+				GridBase.ApplySearchFilter();
+			}
 		}
 	}
 	public abstract partial class ASPxGridBase {

@@ -99,6 +99,8 @@ namespace Tests {
 			Assert.StartsWith("[Name=Peach]", answers[4]);
 		}
 
+		// Text typed in the edit form outlives a sort callback and is what Update saves; search text
+		// set in a Click filters that answer from the first page.
 		[Fact]
 		public void ThroughAPage_TypedTextOutlivesASortCallbackAndUpdateSavesIt_AndSearchTextSetInAClickFiltersFromTheFirstPage() {
 			string page = GridFixture.Page.Replace("form1.Controls.Add(grid);", @"grid.Settings.ShowTitlePanel = true;
