@@ -366,12 +366,11 @@ namespace DevExpress.Web {
 		public PanelCollection PanelCollection { get { return PanelCollectionInternal as PanelCollection; } }
 		protected virtual ContentControlCollection CreateContentControlCollection() { return new PanelCollection(this); }
 		protected virtual ContentControl CreateDefaultPanelContent() { return new ContentControl(); }
-		// The first content control, made when markup gave none.
+		// The first content control; while markup or code gave none, one made for it and kept out of
+		// the collection, so that content added later comes first.
+		ContentControl defaultPanelContent;
 		protected internal ContentControl PanelContent {
-			get {
-				if(PanelCollectionInternal.Count == 0) PanelCollectionInternal.Add(CreateDefaultPanelContent());
-				return PanelCollectionInternal[0];
-			}
+			get { return PanelCollectionInternal.Count > 0 ? PanelCollectionInternal[0] : defaultPanelContent ?? (defaultPanelContent = CreateDefaultPanelContent()); }
 		}
 		protected ControlCollection ControlsBase { get { return base.Controls; } }
 		// A render outside the page's render (a callback's answer); the stand-in keeps no state for it.

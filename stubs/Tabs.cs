@@ -130,11 +130,11 @@ namespace DevExpress.Web {
 		public Tab(string text, string name, string imageUrl, string navigateUrl, string target) : base(text, name, imageUrl, navigateUrl, target) { }
 	}
 	// A tab of the page control, with the page it shows: the content controls in ContentCollection.
-	// They wait under a holder of the page's own until the page control's render control takes
-	// them into its hierarchy.
+	// They wait under the page control (under a holder of the page's own while the page is in none)
+	// until the page control's render control takes them into its hierarchy.
 	public partial class TabPage : TabBase {
 		ContentControlCollection contentCollection;
-		public ContentControlCollection ContentCollection { get { return contentCollection ?? (contentCollection = new ContentControlCollection(new Control())); } }
+		public ContentControlCollection ContentCollection { get { return contentCollection ?? (contentCollection = new ContentControlCollection(TabControl ?? new Control())); } }
 		public TabPage() { }
 		public TabPage(string text) : base(text) { }
 		public TabPage(string text, string name) : base(text, name) { }

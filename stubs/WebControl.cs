@@ -71,6 +71,7 @@ namespace DevExpress.Web {
 		protected virtual void CreateControlHierarchy() { }
 		protected virtual void PrepareControlHierarchy() { }
 		protected override void CreateChildControls() {
+			ChildStateWaits = false;
 			ClearControlFields();
 			CreateControlHierarchy();
 			EnsureRenderControls(this);
@@ -82,13 +83,20 @@ namespace DevExpress.Web {
 				if(!(child is INamingContainer)) EnsureRenderControls(child);
 		}
 		// The hierarchy is built when anything asks for the children, so that content placed in a
-		// render control joins the page in time for its posted values and events.
+		// render control joins the page in time for its posted values and events; not while the
+		// children's state waits for it (ChildStateWaits).
 		public override ControlCollection Controls {
 			get {
-				EnsureChildControls();
+				if(!ChildStateWaits) EnsureChildControls();
 				return base.Controls;
 			}
 		}
+		// Set when the control's own state is loaded before its hierarchy: ASP.NET then keeps the
+		// children's state and hands it to them as they join, when the hierarchy is built.
+		protected bool ChildStateWaits { get; set; }
+		// Whether the control is one of this one's children rather than held in another collection
+		// that this one owns.
+		protected bool IsChild(Control control) { return base.Controls.Contains(control); }
 		protected internal void ResetControlHierarchy() {
 			ChildControlsCreated = false;
 		}
@@ -254,19 +262,21 @@ namespace DevExpress.Web {
 				for(int i = 0; i < children.Length && i < childStates.Length; i++)
 					if(children[i] != null && childStates[i] != null) children[i].LoadViewState(childStates[i]);
 			}
-			if(HoldsContent) EnsureChildControls();
+			if(HoldsContent && !ChildControlsCreated) ChildStateWaits = true;
 		}
 		// A control that holds content (controls of the page in its pages, window, panel or items)
 		// joins its content to the page once the page's Init handlers are done, whatever order they
 		// built it in, or at once when it joins the page later (nested in another or added in
-		// Page_Load). On a postback it builds once its state is loaded (at Load when it has none), so
-		// that its parts are built from that state and its content is not taken out and unloaded.
+		// Page_Load). On a postback it builds after its own state is loaded, when the content is
+		// first asked for, at PreLoad or at its Load, so that its parts are built from that state,
+		// its content gets its own as it joins and is not taken out and unloaded again.
 		protected virtual bool HoldsContent { get { return false; } }
 		protected override void OnInit(EventArgs e) {
 			base.OnInit(e);
 			if(!HoldsContent || Page == null) return;
 			if(IsPageInitDone()) JoinContent();
 			else Page.InitComplete += delegate { JoinContent(); };
+			Page.PreLoad += delegate { EnsureChildControls(); };
 		}
 		void JoinContent() {
 			if(!Page.IsPostBack) EnsureChildControls();
@@ -279,6 +289,12 @@ namespace DevExpress.Web {
 		protected override void OnLoad(EventArgs e) {
 			if(HoldsContent) EnsureChildControls();
 			base.OnLoad(e);
+		}
+		// Content added under the control joins its next build and takes no child's state.
+		protected override void AddedControl(Control control, int index) {
+			bool content = HoldsContent && !IsChild(control);
+			base.AddedControl(control, content ? -1 : index);
+			if(content && ChildControlsCreated) ResetControlHierarchy();
 		}
 
 		void IPropertiesOwner.Changed(PropertiesBase properties) { LayoutChanged(); }

@@ -121,9 +121,9 @@ namespace Tests {
 		}
 
 		// Content in a page control, popup, callback panel or form layout, whether Page_Init adds the
-		// control to the form before or after its content, nests it in another or Page_Load adds it,
-		// keeps what the first GET gave it, raises no change on an untouched postback and posts what
-		// is typed; the tab keeps its icon and badge.
+		// control to the form before or after its content, nests it in another or Page_Load adds it
+		// (before or after its content), keeps what the first GET gave it, raises no change on an
+		// untouched postback and posts what is typed; the tab keeps its icon and badge.
 		[Fact]
 		public void ContentKeepsWhatTheFirstGetGaveItInAnyOrderNestedOrAddedInPageLoad() {
 			var answers = PageSite.Chain(Page(@"
@@ -151,13 +151,14 @@ namespace Tests {
 	}
 	protected void Page_Load(object sender, EventArgs e) {
 		var late = Tests.Behind.Create<BootstrapPopupControl>(); late.ID = ""late""; late.ContentCollection.Add(Content(""f"")); form1.Controls.Add(late);
+		var joinsFirst = Tests.Behind.Create<BootstrapCallbackPanel>(); joinsFirst.ID = ""joinsFirst""; form1.Controls.Add(joinsFirst); joinsFirst.ContentCollection.Add(Content(""g""));
 		if(IsPostBack) return;
 		foreach(BootstrapTextBox box in boxes) box.Text = ""Ann"";
 		label.Text = ""Set""; page.TabIconCssClass = ""fa fa-user""; page.Badge.Text = ""7"";
 	}
 "), "", "pc2$b=Bob&&pc2$go=Go");
 			Assert.DoesNotContain("[changed", answers[1]);
-			foreach(string name in new[] { "pc1$a", "pc2$b", "popup$c", "panel$d", "pc2$layout$e", "late$f" })
+			foreach(string name in new[] { "pc1$a", "pc2$b", "popup$c", "panel$d", "pc2$layout$e", "late$f", "joinsFirst$g" })
 				Assert.Contains("name=\"" + name + "\" value=\"Ann\"", answers[1]);
 			Assert.Contains("<span id=\"pc2_label\">Set</span>", answers[1]);
 			Assert.Contains("<span class=\"image fa fa-user\"></span><span>Two</span><span class=\"badge\">7</span>", answers[1]);
