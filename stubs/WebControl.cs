@@ -252,17 +252,17 @@ namespace DevExpress.Web {
 		}
 		protected override void LoadViewState(object savedState) {
 			if(HoldsContent && ChildControlsCreated) ResetControlHierarchy();
+			ChildStateWaits = HoldsContent;
 			Pair pair = savedState as Pair;
-			if(pair == null)
+			if(pair == null) {
 				base.LoadViewState(savedState);
-			else {
-				base.LoadViewState(pair.First);
-				IStateManager[] children = GetStateManagedObjects() ?? new IStateManager[0];
-				object[] childStates = (object[])pair.Second;
-				for(int i = 0; i < children.Length && i < childStates.Length; i++)
-					if(children[i] != null && childStates[i] != null) children[i].LoadViewState(childStates[i]);
+				return;
 			}
-			if(HoldsContent && !ChildControlsCreated) ChildStateWaits = true;
+			base.LoadViewState(pair.First);
+			IStateManager[] children = GetStateManagedObjects() ?? new IStateManager[0];
+			object[] childStates = (object[])pair.Second;
+			for(int i = 0; i < children.Length && i < childStates.Length; i++)
+				if(children[i] != null && childStates[i] != null) children[i].LoadViewState(childStates[i]);
 		}
 		// A control that holds content (controls of the page in its pages, window, panel or items)
 		// joins its content to the page once the page's Init handlers are done, whatever order they
