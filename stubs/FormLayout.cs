@@ -835,6 +835,21 @@ namespace DevExpress.Web {
 	// Holds content: renders its child controls and no tag of its own.
 	public partial class ContentControl : Control {
 		public ContentControl() { }
+		// Set while its holder takes it out of render controls that it rebuilds: ASP.NET unloads the
+		// children a removed control counts, and these stay as they are.
+		internal bool Lifted;
+		protected override ControlCollection CreateControlCollection() { return new ContentChildren(this); }
+		class ContentChildren : ControlCollection {
+			public ContentChildren(ContentControl owner) : base(owner) { }
+			public override int Count { get { return ((ContentControl)Owner).Lifted ? 0 : base.Count; } }
+		}
+		public override bool Visible {
+			get {
+				ASPxWebControl holder = Parent as ASPxWebControl;
+				return base.Visible && (holder == null || !holder.HoldsAside(this));
+			}
+			set { base.Visible = value; }
+		}
 		// Enabled unless a web control it sits in is disabled.
 		public bool IsEnabled() {
 			for(Control control = Parent; control != null; control = control.Parent) {

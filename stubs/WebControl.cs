@@ -98,8 +98,10 @@ namespace DevExpress.Web {
 		// that this one owns.
 		protected bool IsChild(Control control) { return base.Controls.Contains(control); }
 		protected internal void ResetControlHierarchy() {
+			if(ChildControlsCreated) LiftContent(base.Controls);
 			ChildControlsCreated = false;
 		}
+		protected virtual void LiftContent(ControlCollection controls) { }
 		protected override void OnPreRender(EventArgs e) {
 			EnsureChildControls();
 			base.OnPreRender(e);
@@ -254,22 +256,24 @@ namespace DevExpress.Web {
 			if(HoldsContent && ChildControlsCreated) ResetControlHierarchy();
 			ChildStateWaits = HoldsContent;
 			Pair pair = savedState as Pair;
-			if(pair == null) {
+			if(pair == null)
 				base.LoadViewState(savedState);
-				return;
+			else {
+				base.LoadViewState(pair.First);
+				IStateManager[] children = GetStateManagedObjects() ?? new IStateManager[0];
+				object[] childStates = (object[])pair.Second;
+				for(int i = 0; i < children.Length && i < childStates.Length; i++)
+					if(children[i] != null && childStates[i] != null) children[i].LoadViewState(childStates[i]);
 			}
-			base.LoadViewState(pair.First);
-			IStateManager[] children = GetStateManagedObjects() ?? new IStateManager[0];
-			object[] childStates = (object[])pair.Second;
-			for(int i = 0; i < children.Length && i < childStates.Length; i++)
-				if(children[i] != null && childStates[i] != null) children[i].LoadViewState(childStates[i]);
+			if(contentAside) EnsureChildControls();
 		}
 		// A control that holds content (controls of the page in its pages, window, panel or items)
 		// joins its content to the page once the page's Init handlers are done, whatever order they
 		// built it in, or at once when it joins the page later (nested in another or added in
-		// Page_Load). On a postback it builds after its own state is loaded, when the content is
-		// first asked for, at PreLoad or at its Load, so that its parts are built from that state,
-		// its content gets its own as it joins and is not taken out and unloaded again.
+		// Page_Load). On a postback it builds after its own state is loaded (at once when it holds
+		// content by then, else when the content is first asked for, at PreLoad or at its Load), so
+		// that its parts are built from that state, its content gets its own as it joins and is not
+		// taken out and unloaded again.
 		protected virtual bool HoldsContent { get { return false; } }
 		protected override void OnInit(EventArgs e) {
 			base.OnInit(e);
@@ -290,11 +294,47 @@ namespace DevExpress.Web {
 			if(HoldsContent) EnsureChildControls();
 			base.OnLoad(e);
 		}
-		// Content added under the control joins its next build and takes no child's state.
+		// Content added under the control joins its next build and takes no child's state; once the
+		// control's state is loaded, it builds at once, so the content gets its state as it joins.
+		bool contentAside;
 		protected override void AddedControl(Control control, int index) {
 			bool content = HoldsContent && !IsChild(control);
 			base.AddedControl(control, content ? -1 : index);
 			if(content && ChildControlsCreated) ResetControlHierarchy();
+			if(content && ChildStateWaits) EnsureChildControls();
+			contentAside |= content;
+		}
+		// Content the control, once built, still holds aside, outside its render controls (a hidden tab
+		// page's), is not shown.
+		internal bool HoldsAside(Control control) {
+			ControlCollection built = Controls;
+			return HoldsContent && control.Parent == this && !built.Contains(control);
+		}
+		// When the control is rebuilt, the content in its render controls goes back aside as it is: not
+		// unloaded, it keeps its state, its validators and its names (ContentControl.Lifted).
+		protected override void LiftContent(ControlCollection controls) {
+			if(!HoldsContent) return;
+			Control[] children = new Control[controls.Count];
+			controls.CopyTo(children, 0);
+			foreach(Control child in children) {
+				ContentControl content = child as ContentControl;
+				if(content == null) {
+					LiftContent(child.Controls);
+					continue;
+				}
+				content.Lifted = true;
+				base.AddedControl(content, -1);
+				content.Lifted = false;
+			}
+		}
+		// Its render controls leave one by one when it is rebuilt, so the automatic names go on from
+		// where they were and those its content kept stay unique.
+		protected override ControlCollection CreateControlCollection() {
+			return HoldsContent ? new RenderControlCollection(this) : base.CreateControlCollection();
+		}
+		class RenderControlCollection : ControlCollection {
+			public RenderControlCollection(Control owner) : base(owner) { }
+			public override void Clear() { while(Count > 0) RemoveAt(Count - 1); }
 		}
 
 		void IPropertiesOwner.Changed(PropertiesBase properties) { LayoutChanged(); }

@@ -123,11 +123,12 @@ namespace Tests {
 		// Content in a page control, popup, callback panel or form layout, whether Page_Init adds the
 		// control to the form before or after its content, nests it in another or Page_Load adds it
 		// (before or after its content), keeps what the first GET gave it, raises no change on an
-		// untouched postback and posts what is typed; the tab keeps its icon and badge.
+		// untouched postback and posts what is typed; the tab keeps its icon and badge; Page_Load reads
+		// and sets the content of one it adds; a hidden tab page's content is not validated.
 		[Fact]
 		public void ContentKeepsWhatTheFirstGetGaveItInAnyOrderNestedOrAddedInPageLoad() {
 			var answers = PageSite.Chain(Page(@"
-	System.Collections.Generic.List<BootstrapTextBox> boxes = new System.Collections.Generic.List<BootstrapTextBox>(); Label label; BootstrapTabPage page;
+	System.Collections.Generic.List<BootstrapTextBox> boxes = new System.Collections.Generic.List<BootstrapTextBox>(); Label label, lateLabel = new Label(); BootstrapTabPage page;
 	BootstrapTextBox Box(string id) {
 		var box = Tests.Behind.Create<BootstrapTextBox>(); box.ID = id; boxes.Add(box);
 		box.ValueChanged += (s, a) => Response.Write(""[changed "" + id + ""]"");
@@ -137,12 +138,14 @@ namespace Tests {
 	protected void Page_Init(object sender, EventArgs e) {
 		var formFirst = Tests.Behind.Create<BootstrapPageControl>(); formFirst.ID = ""pc1""; form1.Controls.Add(formFirst);
 		formFirst.TabPages.Add(""One"").ContentCollection.Add(Content(""a""));
+		var hidden = formFirst.TabPages.Add(""Hidden""); hidden.Visible = false; var secret = new DevExpress.Web.ContentControl(); hidden.ContentCollection.Add(secret);
+		var check = new RequiredFieldValidator(); check.ControlToValidate = ""secret""; secret.Controls.Add(new TextBox { ID = ""secret"" }); secret.Controls.Add(check);
 		var contentFirst = Tests.Behind.Create<BootstrapPageControl>(); contentFirst.ID = ""pc2"";
 		page = contentFirst.TabPages.Add(""Two"");
 		var content = Content(""b""); page.ContentCollection.Add(content);
 		label = new Label(); label.ID = ""label""; content.Controls.Add(label);
 		var button = new Button(); button.ID = ""go""; content.Controls.Add(button);
-		button.Click += (s, a) => Response.Write(""[click "" + boxes[1].Text + ""]"");
+		button.Click += (s, a) => Response.Write(""[click "" + boxes[1].Text + "" "" + IsValid + ""]"");
 		form1.Controls.Add(contentFirst);
 		var popup = Tests.Behind.Create<BootstrapPopupControl>(); popup.ID = ""popup""; popup.ContentCollection.Add(Content(""c"")); form1.Controls.Add(popup);
 		var panel = Tests.Behind.Create<BootstrapCallbackPanel>(); panel.ID = ""panel""; panel.ContentCollection.Add(Content(""d"")); form1.Controls.Add(panel);
@@ -150,46 +153,59 @@ namespace Tests {
 		var item = new BootstrapLayoutItem(""E"", ""E""); layout.Items.Add(item); item.NestedControlContainer.Controls.Add(Box(""e""));
 	}
 	protected void Page_Load(object sender, EventArgs e) {
-		var late = Tests.Behind.Create<BootstrapPopupControl>(); late.ID = ""late""; late.ContentCollection.Add(Content(""f"")); form1.Controls.Add(late);
+		var late = Tests.Behind.Create<BootstrapPopupControl>(); late.ID = ""late""; late.ContentCollection.Add(Content(""f"")); late.ContentCollection[0].Controls.Add(lateLabel); form1.Controls.Add(late);
 		var joinsFirst = Tests.Behind.Create<BootstrapCallbackPanel>(); joinsFirst.ID = ""joinsFirst""; form1.Controls.Add(joinsFirst); joinsFirst.ContentCollection.Add(Content(""g""));
-		if(IsPostBack) return;
+		if(IsPostBack) {
+			Response.Write(""[read "" + boxes[boxes.Count - 1].Text + "" "" + lateLabel.Text + ""]""); lateLabel.Text = ""Later"";
+			return;
+		}
 		foreach(BootstrapTextBox box in boxes) box.Text = ""Ann"";
-		label.Text = ""Set""; page.TabIconCssClass = ""fa fa-user""; page.Badge.Text = ""7"";
+		label.Text = ""Set""; lateLabel.Text = ""First""; page.TabIconCssClass = ""fa fa-user""; page.Badge.Text = ""7"";
 	}
 "), "", "pc2$b=Bob&&pc2$go=Go");
+			Assert.StartsWith("[read Ann First]", answers[1]);
+			Assert.Contains("<span>Later</span>", answers[1]);
 			Assert.DoesNotContain("[changed", answers[1]);
 			foreach(string name in new[] { "pc1$a", "pc2$b", "popup$c", "panel$d", "pc2$layout$e", "late$f", "joinsFirst$g" })
 				Assert.Contains("name=\"" + name + "\" value=\"Ann\"", answers[1]);
 			Assert.Contains("<span id=\"pc2_label\">Set</span>", answers[1]);
 			Assert.Contains("<span class=\"image fa fa-user\"></span><span>Two</span><span class=\"badge\">7</span>", answers[1]);
-			Assert.StartsWith("[changed b][click Bob]", answers[2]);
+			Assert.Contains("[changed b][click Bob True]", answers[2]);
+			Assert.DoesNotContain("secret", answers[2]);
 		}
 
-		// A validator in a page control's page, a popup or a callback panel checks on every postback.
+		// A validator in a page control's page, a popup, a callback panel or a layout item checks on
+		// every postback while Page_Load changes the control that holds it, and the page's ids stay unique.
 		[Fact]
-		public void AValidatorInHeldContentChecksOnEveryPostback() {
+		public void AValidatorInHeldContentChecksOnEveryPostbackWhileItsHolderChanges() {
 			var answers = PageSite.Chain(Page(@"
-	DevExpress.Web.ContentControl Content(string id) {
-		var content = new DevExpress.Web.ContentControl(); var box = new TextBox(); box.ID = id; content.Controls.Add(box);
+	BootstrapPageControl pages; BootstrapPopupControl popup; BootstrapCallbackPanel panel; BootstrapLayoutItem item;
+	void Checks(Control content, string id) {
+		var box = new TextBox(); box.ID = id; content.Controls.Add(box);
 		var check = new RequiredFieldValidator(); check.ControlToValidate = id; content.Controls.Add(check);
-		return content;
+		content.Controls.Add(new Label { Text = ""unnamed"" });
 	}
+	DevExpress.Web.ContentControl Content(string id) { var content = new DevExpress.Web.ContentControl(); Checks(content, id); return content; }
 	protected void Page_Init(object sender, EventArgs e) {
-		var pages = Tests.Behind.Create<BootstrapPageControl>(); pages.ID = ""pages""; pages.TabPages.Add(""One"").ContentCollection.Add(Content(""a""));
-		var popup = Tests.Behind.Create<BootstrapPopupControl>(); popup.ID = ""popup""; popup.ContentCollection.Add(Content(""b""));
-		var panel = Tests.Behind.Create<BootstrapCallbackPanel>(); panel.ID = ""panel""; panel.ContentCollection.Add(Content(""c""));
-		foreach(Control control in new Control[] { pages, popup, panel }) form1.Controls.Add(control);
+		pages = Tests.Behind.Create<BootstrapPageControl>(); pages.ID = ""pages""; pages.TabPages.Add(""One"").ContentCollection.Add(Content(""a"")); pages.TabPages.Add(""Two"");
+		popup = Tests.Behind.Create<BootstrapPopupControl>(); popup.ID = ""popup""; popup.ContentCollection.Add(Content(""b""));
+		panel = Tests.Behind.Create<BootstrapCallbackPanel>(); panel.ID = ""panel""; panel.ContentCollection.Add(Content(""c""));
+		var layout = Tests.Behind.Create<BootstrapFormLayout>(); layout.ID = ""layout""; item = new BootstrapLayoutItem(""E"", ""E""); layout.Items.Add(item); Checks(item.NestedControlContainer, ""e"");
+		foreach(Control control in new Control[] { pages, popup, panel, layout }) form1.Controls.Add(control);
 	}
 	protected void Page_Load(object sender, EventArgs e) {
+		pages.ActiveTabIndex = 0; pages.TabPages[0].Text = ""First""; ((BootstrapTabPage)pages.TabPages[0]).TabIconCssClass = ""fa fa-user"";
+		popup.HeaderText = ""Head""; panel.SettingsLoadingPanel.Text = ""Wait""; item.Caption = ""Eee"";
 		if(!IsPostBack) return;
 		Validate();
 		int invalid = 0;
 		foreach(IValidator check in Validators) if(!check.IsValid) invalid++;
 		Response.Write(""["" + IsValid + "", "" + invalid + "" of "" + Validators.Count + "" invalid]"");
 	}
-"), "", "");
-			Assert.StartsWith("[False, 3 of 3 invalid]", answers[1]);
-			Assert.StartsWith("[False, 3 of 3 invalid]", answers[2]);
+"), "", "pages$a=1&&popup$b=2&&panel$c=3&&layout$e=4");
+			Assert.Contains("<span>unnamed</span>", answers[0]);
+			Assert.StartsWith("[False, 4 of 4 invalid]", answers[1]);
+			Assert.StartsWith("[True, 0 of 4 invalid]", answers[2]);
 		}
 
 		// A tab's class set as it is bound and a list box's item icon, set on the first GET only,
