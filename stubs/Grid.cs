@@ -347,6 +347,16 @@ namespace DevExpress.Web {
 			EnsureDataBound();
 			base.OnPreRender(e);
 		}
+		// Once ASP.NET has handed the posted data, the editors of a row in edit since the posted form
+		// read the form as the Update does: a box left unchecked posts nothing, and ASP.NET hands
+		// that to the box only when the last full page (not a callback's answer) registered it.
+		protected override void OnInit(EventArgs e) {
+			base.OnInit(e);
+			if(Page != null) Page.LoadComplete += delegate {
+				if(Page.IsPostBack && !editorsChanged)
+					foreach(ASPxEditBase editor in EditingRowEditors.Values) ((IPostBackDataHandler)editor).LoadPostData(editor.UniqueID, Page.Request.Form);
+			};
+		}
 		protected internal bool GridHierarchyCreated { get; set; }
 		protected internal Control DummyNamingContainer {
 			get {
@@ -619,7 +629,10 @@ namespace DevExpress.Web {
 		// texts an UPDATEEDIT callback gives them by field name.
 		protected internal Dictionary<IWebGridDataColumn, ASPxEditBase> EditingRowEditors { get; } = new Dictionary<IWebGridDataColumn, ASPxEditBase>();
 		readonly Dictionary<string, string> postedEditorTexts = new Dictionary<string, string>();
+		// Editing started, ended or restarted in this request: the editors since were not posted.
+		bool editorsChanged;
 		void ClearEditorValues() {
+			editorsChanged = true;
 			EditorValues.Clear();
 			EditorErrors.Clear();
 			EditingRowEditors.Clear();

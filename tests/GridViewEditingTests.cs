@@ -99,24 +99,33 @@ namespace Tests {
 			Assert.StartsWith("[Name=Peach]", answers[4]);
 		}
 
-		// Text typed in the edit form outlives a sort callback and is what Update saves; search text
-		// set in a Click filters that answer from the first page.
+		// Text typed in the edit form and a box unchecked or checked there outlive a sort callback and
+		// another button's postback, and are what Update saves; search text set in a Click filters
+		// that answer from the first page.
 		[Fact]
-		public void ThroughAPage_TypedTextOutlivesASortCallbackAndUpdateSavesIt_AndSearchTextSetInAClickFiltersFromTheFirstPage() {
+		public void ThroughAPage_TypedTextAndAnUncheckedBoxOutliveASortCallbackAndAPostbackAndUpdateSavesThem_AndSearchTextSetInAClickFiltersFromTheFirstPage() {
 			string page = GridFixture.Page.Replace("form1.Controls.Add(grid);", @"grid.Settings.ShowTitlePanel = true;
 		grid.Templates.TitlePanel = new Tests.GridTemplate(c => {
 			var find = new Button { ID = ""find"" };
 			find.Click += (s, a) => grid.SettingsSearchPanel.Text = "".5"";
 			return new Control[] { find };
 		});
-		form1.Controls.Add(grid);");
-			List<string> answers = PageSite.Chain(page, "__CALLBACKID=grid1&&__CALLBACKPARAM=STARTEDIT|1",
-				"grid1$DXEditor1=Peach&&__CALLBACKID=grid1&&__CALLBACKPARAM=SORT|1|DSC", "__CALLBACKID=grid1&&__CALLBACKPARAM=UPDATEEDIT",
-				"__CALLBACKID=grid1&&__CALLBACKPARAM=PAGERONCLICK|PBN", "grid1$TitlePanelTemplate$find=Find");
-			Assert.Contains("name=\"grid1$DXEditor1\" value=\"Peach\" />", answers[2]);
-			Assert.StartsWith("[selected ][Name=Peach]", answers[3]);
-			Assert.Equal("Lime,Apple", GridFixture.RowNames(answers[5]));
-			Assert.Contains("value=\"page=0;sort=1D;sel=;search=.5\"", answers[5]);
+		form1.Controls.Add(grid);
+		form1.Controls.Add(new Button { ID = ""other"" });");
+			const string callback = "__CALLBACKID=grid1&&__CALLBACKPARAM=", box = "grid1$DXEditor3=C&&";
+			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|0", "grid1$DXEditor1=Peach&&" + callback + "SORT|2|ASC", "other=",
+				callback + "UPDATEEDIT", callback + "PAGERONCLICK|PBN", "grid1$TitlePanelTemplate$find=Find",
+				callback + "STARTEDIT|0", box + callback + "SORT|2|DSC", box + "other=", box + callback + "UPDATEEDIT");
+			// A box that posts nothing is unchecked; the page posts only the boxes a step names.
+			foreach(int i in new[] { 2, 3 }) {
+				Assert.Contains("name=\"grid1$DXEditor1\" value=\"Peach\" />", answers[i]);
+				Assert.Contains("id=\"grid1_DXEditor3_I\" name=\"grid1$DXEditor3\"", answers[i]);
+			}
+			Assert.StartsWith("[selected ][Name=Peach][Price=1.5][InStock=False]", answers[4]);
+			Assert.Equal("Lime,Apple", GridFixture.RowNames(answers[6]));
+			Assert.Contains("value=\"page=0;sort=2A;sel=;search=.5\"", answers[6]);
+			Assert.Contains("checked=\"checked\" name=\"grid1$DXEditor3\"", answers[9]);
+			Assert.StartsWith("[selected ][Name=Lime][Price=0.5][InStock=True]", answers[10]);
 		}
 
 		[Fact]
