@@ -814,6 +814,10 @@ namespace DevExpress.Web {
 		public event LayoutItemDataBoundEventHandler LayoutItemDataBound { add { Events.AddHandler(EventLayoutItemDataBound, value); } remove { Events.RemoveHandler(EventLayoutItemDataBound, value); } }
 		protected override IStateManager[] GetStateManagedObjects() { return new IStateManager[] { Properties }; }
 		protected override bool HoldsContent { get { return true; } }
+		// Its items hold their content in collections of their own.
+		protected override bool HasContent() {
+			return base.HasContent() || Root.GetAllItems().OfType<LayoutItem>().Any(item => item.LayoutItemNestedControlCollection.Count > 0);
+		}
 	}
 }
 
@@ -846,7 +850,7 @@ namespace DevExpress.Web {
 		public override bool Visible {
 			get {
 				ASPxWebControl holder = Parent as ASPxWebControl;
-				return base.Visible && (holder == null || !holder.HoldsAside(this));
+				return (holder == null || !holder.HoldsAside(this)) && base.Visible;
 			}
 			set { base.Visible = value; }
 		}

@@ -92,7 +92,8 @@ namespace DevExpress.Web {
 			}
 		}
 		// Set when the control's own state is loaded before its hierarchy: ASP.NET then keeps the
-		// children's state and hands it to them as they join, when the hierarchy is built.
+		// children's state and hands it to them as they join, when the hierarchy is built. A control
+		// that holds content and joins the page late waits so for its content on every request.
 		protected bool ChildStateWaits { get; set; }
 		// Whether the control is one of this one's children rather than held in another collection
 		// that this one owns.
@@ -265,25 +266,29 @@ namespace DevExpress.Web {
 				for(int i = 0; i < children.Length && i < childStates.Length; i++)
 					if(children[i] != null && childStates[i] != null) children[i].LoadViewState(childStates[i]);
 			}
-			if(contentAside) EnsureChildControls();
+			if(HasContent()) EnsureChildControls();
 		}
 		// A control that holds content (controls of the page in its pages, window, panel or items)
 		// joins its content to the page once the page's Init handlers are done, whatever order they
-		// built it in, or at once when it joins the page later (nested in another or added in
-		// Page_Load). On a postback it builds after its own state is loaded (at once when it holds
-		// content by then, else when the content is first asked for, at PreLoad or at its Load), so
-		// that its parts are built from that state, its content gets its own as it joins and is not
-		// taken out and unloaded again.
+		// built it in, or, when it joins the page later (nested in another or added in Page_Load), as
+		// soon as it holds content. On a postback it builds after its own state is loaded (at once when
+		// it holds content by then, else when the content is first asked for, at PreLoad or at its
+		// Load), so that its parts are built from that state, its content gets its own as it joins and
+		// is not taken out and unloaded again.
 		protected virtual bool HoldsContent { get { return false; } }
 		protected override void OnInit(EventArgs e) {
 			base.OnInit(e);
 			if(!HoldsContent || Page == null) return;
-			if(IsPageInitDone()) JoinContent();
+			if(IsPageInitDone()) JoinLate();
 			else Page.InitComplete += delegate { JoinContent(); };
 			Page.PreLoad += delegate { EnsureChildControls(); };
 		}
 		void JoinContent() {
 			if(!Page.IsPostBack) EnsureChildControls();
+		}
+		void JoinLate() {
+			ChildStateWaits = true;
+			if(!Page.IsPostBack && HasContent()) EnsureChildControls();
 		}
 		// The page tracks its view state once its Init handlers are done; ASP.NET tells no other
 		// control so.
@@ -294,39 +299,77 @@ namespace DevExpress.Web {
 			if(HoldsContent) EnsureChildControls();
 			base.OnLoad(e);
 		}
-		// Content added under the control joins its next build and takes no child's state; once the
-		// control's state is loaded, it builds at once, so the content gets its state as it joins.
-		bool contentAside;
+		// Content added under the control is held aside and takes no child's state; the control builds
+		// at once when it is built already or waits for its content, so the content gets its state as
+		// it joins, on every request in the same order.
+		readonly List<Control> contentAside = new List<Control>();
+		protected virtual bool HasContent() { return contentAside.Count > 0; }
 		protected override void AddedControl(Control control, int index) {
 			bool content = HoldsContent && !IsChild(control);
 			base.AddedControl(control, content ? -1 : index);
-			if(content && ChildControlsCreated) ResetControlHierarchy();
-			if(content && ChildStateWaits) EnsureChildControls();
-			contentAside |= content;
+			if(!content) return;
+			contentAside.Add(control);
+			bool built = ChildControlsCreated;
+			if(built) ResetControlHierarchy();
+			if(built || ChildStateWaits) EnsureChildControls();
 		}
-		// Content the control, once built, still holds aside, outside its render controls (a hidden tab
-		// page's), is not shown.
+		// Content the build placed in no render control (a hidden tab page's) follows them in a hidden
+		// control, so that ASP.NET keeps its state as it keeps an invisible control's. The render
+		// controls number their automatic names apart from the content's, so that the content's names
+		// do not depend on when, or how often, the control builds.
+		int renderNameNumber = 10000;
+		protected override void CreateChildControls() {
+			object contentNameNumber = HoldsContent && NameNumber != null ? NameNumber.GetValue(this) : null;
+			if(contentNameNumber != null) NameNumber.SetValue(this, renderNameNumber);
+			base.CreateChildControls();
+			Control hidden = new Control { ID = "HiddenContent", Visible = false };
+			foreach(Control content in contentAside)
+				if(content.Parent == this) hidden.Controls.Add(content);
+			if(hidden.HasControls()) base.Controls.Add(hidden);
+			if(contentNameNumber == null) return;
+			renderNameNumber = (int)NameNumber.GetValue(this);
+			NameNumber.SetValue(this, contentNameNumber);
+		}
+		static readonly System.Reflection.FieldInfo NameNumber = typeof(Control).GetField("defaultNumberID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		// Content is not shown while the control holds it aside, before it is built.
 		internal bool HoldsAside(Control control) {
 			ControlCollection built = Controls;
-			return HoldsContent && control.Parent == this && !built.Contains(control);
+			return HoldsContent && control.Parent == this;
 		}
 		// When the control is rebuilt, the content in its render controls goes back aside as it is: not
-		// unloaded, it keeps its state, its validators and its names (ContentControl.Lifted).
+		// unloaded, it keeps its state, its validators and its names (ContentControl.Lifted). The state
+		// ASP.NET still keeps in them for content that has not joined yet waits for the new ones.
 		protected override void LiftContent(ControlCollection controls) {
 			if(!HoldsContent) return;
+			ArrayList states = Lift(controls);
+			if(states == null || PendingState == null) return;
+			Hashtable pending = (Hashtable)PendingState.GetValue(this) ?? new Hashtable();
+			foreach(Pair state in states)
+				if(!pending.ContainsKey(state.First)) pending[state.First] = state.Second;
+			PendingState.SetValue(this, pending);
+		}
+		// The children's states that their render controls have not handed on, as ASP.NET loads them.
+		ArrayList Lift(ControlCollection controls) {
+			ArrayList states = new ArrayList();
 			Control[] children = new Control[controls.Count];
 			controls.CopyTo(children, 0);
-			foreach(Control child in children) {
-				ContentControl content = child as ContentControl;
+			for(int i = 0; i < children.Length; i++) {
+				ContentControl content = children[i] as ContentControl;
 				if(content == null) {
-					LiftContent(child.Controls);
+					Hashtable pending = PendingState == null ? null : (Hashtable)PendingState.GetValue(children[i]);
+					ArrayList childStates = Lift(children[i].Controls) ?? new ArrayList();
+					if(pending != null) foreach(DictionaryEntry entry in pending) childStates.Add(new Pair(entry.Key, entry.Value));
+					if(childStates.Count > 0) states.Add(new Pair(i, new Pair(new object[2], childStates)));
 					continue;
 				}
 				content.Lifted = true;
 				base.AddedControl(content, -1);
 				content.Lifted = false;
 			}
+			return states.Count > 0 ? states : null;
 		}
+		// Where ASP.NET keeps the state of children that have not joined yet.
+		static readonly System.Reflection.FieldInfo PendingState = typeof(Control).GetField("pendingVS", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 		// Its render controls leave one by one when it is rebuilt, so the automatic names go on from
 		// where they were and those its content kept stay unique.
 		protected override ControlCollection CreateControlCollection() {

@@ -122,13 +122,14 @@ namespace Tests {
 
 		// Content in a page control, popup, callback panel or form layout, whether Page_Init adds the
 		// control to the form before or after its content, nests it in another or Page_Load adds it
-		// (before or after its content), keeps what the first GET gave it, raises no change on an
-		// untouched postback and posts what is typed; the tab keeps its icon and badge; Page_Load reads
-		// and sets the content of one it adds; a hidden tab page's content is not validated.
+		// (before or after its content, one content or two), keeps what the first GET gave it and its
+		// names, raises no change on an untouched postback and posts what is typed; the tab keeps its
+		// icon and badge; Page_Load reads and sets the content of one it adds, in a form layout too; a
+		// hidden tab page's content is not validated and keeps its state until a Click shows it.
 		[Fact]
 		public void ContentKeepsWhatTheFirstGetGaveItInAnyOrderNestedOrAddedInPageLoad() {
 			var answers = PageSite.Chain(Page(@"
-	System.Collections.Generic.List<BootstrapTextBox> boxes = new System.Collections.Generic.List<BootstrapTextBox>(); Label label, lateLabel = new Label(); BootstrapTabPage page;
+	System.Collections.Generic.List<BootstrapTextBox> boxes = new System.Collections.Generic.List<BootstrapTextBox>(); Label label, lateLabel = new Label(); BootstrapTabPage page; BootstrapTextBox lateBox;
 	BootstrapTextBox Box(string id) {
 		var box = Tests.Behind.Create<BootstrapTextBox>(); box.ID = id; boxes.Add(box);
 		box.ValueChanged += (s, a) => Response.Write(""[changed "" + id + ""]"");
@@ -139,13 +140,14 @@ namespace Tests {
 		var formFirst = Tests.Behind.Create<BootstrapPageControl>(); formFirst.ID = ""pc1""; form1.Controls.Add(formFirst);
 		formFirst.TabPages.Add(""One"").ContentCollection.Add(Content(""a""));
 		var hidden = formFirst.TabPages.Add(""Hidden""); hidden.Visible = false; var secret = new DevExpress.Web.ContentControl(); hidden.ContentCollection.Add(secret);
-		var check = new RequiredFieldValidator(); check.ControlToValidate = ""secret""; secret.Controls.Add(new TextBox { ID = ""secret"" }); secret.Controls.Add(check);
+		var check = new RequiredFieldValidator(); check.ControlToValidate = ""secret""; secret.Controls.Add(new TextBox { ID = ""secret"" }); secret.Controls.Add(check); secret.Controls.Add(Box(""s""));
+		var show = new Button { ID = ""show"" }; show.Click += (s, a) => hidden.Visible = true; form1.Controls.Add(show);
 		var contentFirst = Tests.Behind.Create<BootstrapPageControl>(); contentFirst.ID = ""pc2"";
 		page = contentFirst.TabPages.Add(""Two"");
 		var content = Content(""b""); page.ContentCollection.Add(content);
 		label = new Label(); label.ID = ""label""; content.Controls.Add(label);
 		var button = new Button(); button.ID = ""go""; content.Controls.Add(button);
-		button.Click += (s, a) => Response.Write(""[click "" + boxes[1].Text + "" "" + IsValid + ""]"");
+		button.Click += (s, a) => Response.Write(""[click "" + boxes[2].Text + "" "" + IsValid + ""]"");
 		form1.Controls.Add(contentFirst);
 		var popup = Tests.Behind.Create<BootstrapPopupControl>(); popup.ID = ""popup""; popup.ContentCollection.Add(Content(""c"")); form1.Controls.Add(popup);
 		var panel = Tests.Behind.Create<BootstrapCallbackPanel>(); panel.ID = ""panel""; panel.ContentCollection.Add(Content(""d"")); form1.Controls.Add(panel);
@@ -153,25 +155,33 @@ namespace Tests {
 		var item = new BootstrapLayoutItem(""E"", ""E""); layout.Items.Add(item); item.NestedControlContainer.Controls.Add(Box(""e""));
 	}
 	protected void Page_Load(object sender, EventArgs e) {
-		var late = Tests.Behind.Create<BootstrapPopupControl>(); late.ID = ""late""; late.ContentCollection.Add(Content(""f"")); late.ContentCollection[0].Controls.Add(lateLabel); form1.Controls.Add(late);
+		var late = Tests.Behind.Create<BootstrapPopupControl>(); late.ID = ""late""; late.ContentCollection.Add(Content(""f"")); form1.Controls.Add(late);
 		var joinsFirst = Tests.Behind.Create<BootstrapCallbackPanel>(); joinsFirst.ID = ""joinsFirst""; form1.Controls.Add(joinsFirst); joinsFirst.ContentCollection.Add(Content(""g""));
+		var unnamed = new TextBox(); unnamed.TextChanged += (s, a) => Response.Write(""[typed "" + unnamed.Text + ""]""); joinsFirst.ContentCollection[0].Controls.Add(unnamed);
+		var pages = Tests.Behind.Create<BootstrapPageControl>(); pages.ID = ""pages""; form1.Controls.Add(pages);
+		if(!IsPostBack) { pages.TabPages.Add(""One""); pages.TabPages.Add(""Two""); }
+		pages.TabPages[0].ContentCollection.Add(new DevExpress.Web.ContentControl()); pages.TabPages[1].ContentCollection.Add(Content(""h""));
+		var layout = Tests.Behind.Create<BootstrapFormLayout>(); layout.ID = ""lateLayout""; var item = new BootstrapLayoutItem(""L"", ""L""); layout.Items.Add(item);
+		lateBox = Box(""l""); item.NestedControlContainer.Controls.Add(lateBox); item.NestedControlContainer.Controls.Add(lateLabel); late.ContentCollection[0].Controls.Add(layout);
 		if(IsPostBack) {
-			Response.Write(""[read "" + boxes[boxes.Count - 1].Text + "" "" + lateLabel.Text + ""]""); lateLabel.Text = ""Later"";
+			Response.Write(""[read "" + lateBox.Text + "" "" + lateLabel.Text + ""]""); lateLabel.Text = ""Later"";
 			return;
 		}
 		foreach(BootstrapTextBox box in boxes) box.Text = ""Ann"";
 		label.Text = ""Set""; lateLabel.Text = ""First""; page.TabIconCssClass = ""fa fa-user""; page.Badge.Text = ""7"";
 	}
-"), "", "pc2$b=Bob&&pc2$go=Go");
-			Assert.StartsWith("[read Ann First]", answers[1]);
+"), "joinsFirst$ctl01=x", "pc2$b=Bob&&pc2$go=Go", "show=Show");
+			Assert.Contains("name=\"joinsFirst$ctl01\"", answers[0]);
+			Assert.StartsWith("[read Ann First][typed x]", answers[1]);
 			Assert.Contains("<span>Later</span>", answers[1]);
 			Assert.DoesNotContain("[changed", answers[1]);
-			foreach(string name in new[] { "pc1$a", "pc2$b", "popup$c", "panel$d", "pc2$layout$e", "late$f", "joinsFirst$g" })
+			foreach(string name in new[] { "pc1$a", "pc2$b", "popup$c", "panel$d", "pc2$layout$e", "late$f", "joinsFirst$g", "pages$h", "late$lateLayout$l" })
 				Assert.Contains("name=\"" + name + "\" value=\"Ann\"", answers[1]);
 			Assert.Contains("<span id=\"pc2_label\">Set</span>", answers[1]);
 			Assert.Contains("<span class=\"image fa fa-user\"></span><span>Two</span><span class=\"badge\">7</span>", answers[1]);
 			Assert.Contains("[changed b][click Bob True]", answers[2]);
 			Assert.DoesNotContain("secret", answers[2]);
+			Assert.Contains("name=\"pc1$s\" value=\"Ann\"", answers[3]);
 		}
 
 		// A validator in a page control's page, a popup, a callback panel or a layout item checks on
