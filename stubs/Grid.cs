@@ -272,6 +272,8 @@ namespace DevExpress.Web {
 			// The state input ends the render control that carries the grid's root tag, so the
 			// markup of a callback's answer carries it too.
 			if(Controls.Count > 0) Controls[Controls.Count - 1].Controls.Add(new GridClientStateInput(this));
+			// Built anew after the posted data was handed: the edit form template's own controls read it.
+			if(postedDataHanded && !editorsChanged && DataProxy.IsEditing) LoadEditFormTemplatePostData(this, false);
 		}
 
 		// The state the grid keeps between requests, as named fields of a GridClientState: the page,
@@ -353,9 +355,23 @@ namespace DevExpress.Web {
 		protected override void OnInit(EventArgs e) {
 			base.OnInit(e);
 			if(Page != null) Page.LoadComplete += delegate {
+				postedDataHanded = Page.IsPostBack;
 				if(Page.IsPostBack && !editorsChanged)
 					foreach(ASPxEditBase editor in EditingRowEditors.Values) ((IPostBackDataHandler)editor).LoadPostData(editor.UniqueID, Page.Request.Form);
 			};
+		}
+		// Set once ASP.NET has handed the posted data of a postback or callback.
+		bool postedDataHanded;
+		// The edit form template built anew after ASP.NET handed the posted data, while its row stays in
+		// edit since the posted form: when the form posted the template, its own controls (not the
+		// grid's editors, which keep their values) read it again, as ASP.NET had the ones they replace do.
+		void LoadEditFormTemplatePostData(Control control, bool posted) {
+			foreach(Control child in control.Controls) {
+				ASPxEditBase editor = child as ASPxEditBase;
+				if(editor != null && EditingRowEditors.ContainsValue(editor)) continue;
+				if(posted && child is IPostBackDataHandler) ((IPostBackDataHandler)child).LoadPostData(child.UniqueID, Page.Request.Form);
+				LoadEditFormTemplatePostData(child, posted || child is GridViewEditFormTemplateContainer && Page.Request.Form.AllKeys.Any(k => k != null && k.StartsWith(child.UniqueID + IdSeparator)));
+			}
 		}
 		protected internal bool GridHierarchyCreated { get; set; }
 		protected internal Control DummyNamingContainer {

@@ -99,32 +99,43 @@ namespace Tests {
 			Assert.StartsWith("[Name=Peach]", answers[4]);
 		}
 
-		// Text typed in the edit form and a box unchecked or checked there outlive a sort callback and
-		// another button's postback, and are what Update saves; search text set in a Click filters
-		// that answer from the first page.
+		// Text typed in the edit form and a box unchecked or checked there, by the grid's editors and by
+		// the page's own controls of its template, outlive a sort callback and another button's
+		// postback, and are what Update saves; search text set in a Click filters that answer from the
+		// first page.
 		[Fact]
-		public void ThroughAPage_TypedTextAndAnUncheckedBoxOutliveASortCallbackAndAPostbackAndUpdateSavesThem_AndSearchTextSetInAClickFiltersFromTheFirstPage() {
+		public void ThroughAPage_TypedTextAndBoxesOfTheEditFormAndItsTemplateOutliveASortCallbackAndAPostbackAndUpdateSavesThem_AndSearchTextSetInAClickFiltersFromTheFirstPage() {
 			string page = GridFixture.Page.Replace("form1.Controls.Add(grid);", @"grid.Settings.ShowTitlePanel = true;
 		grid.Templates.TitlePanel = new Tests.GridTemplate(c => {
 			var find = new Button { ID = ""find"" };
 			find.Click += (s, a) => grid.SettingsSearchPanel.Text = "".5"";
 			return new Control[] { find };
 		});
+		TextBox remark = null;
+		CheckBox gift = null;
+		grid.Templates.EditForm = new Tests.GridTemplate(c => new Control[] { new BootstrapGridViewTemplateReplacement { ID = ""e"",
+			ReplacementType = DevExpress.Web.GridViewTemplateReplacementType.EditFormEditors }, remark = new TextBox { ID = ""remark"" }, gift = new CheckBox { ID = ""gift"" } });
+		grid.RowUpdating += (s, a) => Response.Write(""[remark "" + remark.Text + ""][gift "" + gift.Checked + ""]"");
 		form1.Controls.Add(grid);
 		form1.Controls.Add(new Button { ID = ""other"" });");
-			const string callback = "__CALLBACKID=grid1&&__CALLBACKPARAM=", box = "grid1$DXEditor3=C&&";
-			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|0", "grid1$DXEditor1=Peach&&" + callback + "SORT|2|ASC", "other=",
-				callback + "UPDATEEDIT", callback + "PAGERONCLICK|PBN", "grid1$TitlePanelTemplate$find=Find",
+			// The template's text box and check box are first drawn by callbacks, whose event validation
+			// the page site does not take.
+			page = page.Replace("<%@ Page Language=\"C#\" %>", "<%@ Page Language=\"C#\" EnableEventValidation=\"false\" %>");
+			const string callback = "__CALLBACKID=grid1&&__CALLBACKPARAM=", form = "grid1$EditFormTemplate$", box = form + "e$DXEditor3=C&&", gift = form + "gift=on&&";
+			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|0", form + "e$DXEditor1=Peach&&" + form + "remark=signed copy&&" + gift + callback + "SORT|2|ASC",
+				gift + "other=", gift + callback + "UPDATEEDIT", callback + "PAGERONCLICK|PBN", "grid1$TitlePanelTemplate$find=Find",
 				callback + "STARTEDIT|0", box + callback + "SORT|2|DSC", box + "other=", box + callback + "UPDATEEDIT");
 			// A box that posts nothing is unchecked; the page posts only the boxes a step names.
 			foreach(int i in new[] { 2, 3 }) {
-				Assert.Contains("name=\"grid1$DXEditor1\" value=\"Peach\" />", answers[i]);
-				Assert.Contains("id=\"grid1_DXEditor3_I\" name=\"grid1$DXEditor3\"", answers[i]);
+				Assert.Contains("name=\"grid1$EditFormTemplate$e$DXEditor1\" value=\"Peach\" />", answers[i]);
+				Assert.Contains("id=\"grid1_EditFormTemplate_e_DXEditor3_I\" name=\"grid1$EditFormTemplate$e$DXEditor3\"", answers[i]);
+				Assert.Contains("value=\"signed copy\" name=\"grid1$EditFormTemplate$remark\"", answers[i]);
+				Assert.Contains("name=\"grid1$EditFormTemplate$gift\" checked=\"checked\"", answers[i]);
 			}
-			Assert.StartsWith("[selected ][Name=Peach][Price=1.5][InStock=False]", answers[4]);
+			Assert.StartsWith("[selected ][Name=Peach][Price=1.5][InStock=False][remark signed copy][gift True]", answers[4]);
 			Assert.Equal("Lime,Apple", GridFixture.RowNames(answers[6]));
 			Assert.Contains("value=\"page=0;sort=2A;sel=;search=.5\"", answers[6]);
-			Assert.Contains("checked=\"checked\" name=\"grid1$DXEditor3\"", answers[9]);
+			Assert.Contains("checked=\"checked\" name=\"grid1$EditFormTemplate$e$DXEditor3\"", answers[9]);
 			Assert.StartsWith("[selected ][Name=Lime][Price=0.5][InStock=True]", answers[10]);
 		}
 
