@@ -118,9 +118,6 @@ namespace Tests {
 		grid.RowUpdating += (s, a) => Response.Write(""[remark "" + remark.Text + ""][gift "" + gift.Checked + ""]"");
 		form1.Controls.Add(grid);
 		form1.Controls.Add(new Button { ID = ""other"" });");
-			// The template's text box and check box are first drawn by callbacks, whose event validation
-			// the page site does not take.
-			page = page.Replace("<%@ Page Language=\"C#\" %>", "<%@ Page Language=\"C#\" EnableEventValidation=\"false\" %>");
 			const string callback = "__CALLBACKID=grid1&&__CALLBACKPARAM=", form = "grid1$EditFormTemplate$", box = form + "e$DXEditor3=C&&", gift = form + "gift=on&&";
 			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|0", form + "e$DXEditor1=Peach&&" + form + "remark=signed copy&&" + gift + callback + "SORT|2|ASC",
 				gift + "other=", gift + callback + "UPDATEEDIT", callback + "PAGERONCLICK|PBN", "grid1$TitlePanelTemplate$find=Find",

@@ -37,6 +37,10 @@ namespace Tests {
 						encoded.Add(HttpUtility.UrlEncode(field.Key) + "=" + HttpUtility.UrlEncode(field.Value));
 					string answer = Host.Process(page, string.Join("&", encoded));
 					answers.Add(answer);
+					// A callback's answer starts with the page's new event validation.
+					Match callback = Regex.Match(answer, "^(?s)[^<|]*?(\\d+)\\|");
+					int length = body.ContainsKey("__CALLBACKID") && callback.Success ? int.Parse(callback.Groups[1].Value) : 0;
+					if(length > 0) fields["__EVENTVALIDATION"] = answer.Substring(callback.Length, length);
 					foreach(KeyValuePair<string, string> field in Inputs(answer))
 						fields[field.Key] = field.Value;
 				}
