@@ -311,10 +311,19 @@ namespace DevExpress.Web {
 		}
 		public bool AssignCaptionForAttributeOnClient { get; set; }
 		// The item's content: the content controls that hold its nested controls (markup fills it);
-		// the first one is the nested control container, made when the item has none.
+		// the first one is the nested control container, made when the item has none. The form layout
+		// is told when content joins, as it is of its own.
 		ContentControlCollection contentCollection;
 		public ContentControlCollection LayoutItemNestedControlCollection {
-			get { return contentCollection ?? (contentCollection = CreateContentControlCollection(new Control())); }
+			get { return contentCollection ?? (contentCollection = CreateContentControlCollection(new ContentOwner(this))); }
+		}
+		class ContentOwner : Control {
+			readonly LayoutItem item;
+			public ContentOwner(LayoutItem item) { this.item = item; }
+			protected override void AddedControl(Control control, int index) {
+				base.AddedControl(control, index);
+				if(item.FormLayout != null) item.FormLayout.ContentJoined();
+			}
 		}
 		protected internal virtual ContentControlCollection CreateContentControlCollection(Control ownerControl) { return new ContentControlCollection(ownerControl); }
 		protected internal virtual ContentControl CreateContentControl() { return new LayoutItemNestedControlContainer(this); }

@@ -300,8 +300,8 @@ namespace DevExpress.Web {
 			base.OnLoad(e);
 		}
 		// Content added under the control is held aside and takes no child's state; the control builds
-		// at once when it is built already or waits for its content, so the content gets its state as
-		// it joins, on every request in the same order.
+		// at once when it has built in this request already or waits for its content, so the content
+		// gets its state as it joins, on every request in the same order.
 		readonly List<Control> contentAside = new List<Control>();
 		protected virtual bool HasContent() { return contentAside.Count > 0; }
 		protected override void AddedControl(Control control, int index) {
@@ -309,16 +309,23 @@ namespace DevExpress.Web {
 			base.AddedControl(control, content ? -1 : index);
 			if(!content) return;
 			contentAside.Add(control);
-			bool built = ChildControlsCreated;
-			if(built) ResetControlHierarchy();
+			ContentJoined();
+		}
+		bool built;
+		internal void ContentJoined() {
+			if(ChildControlsCreated) ResetControlHierarchy();
 			if(built || ChildStateWaits) EnsureChildControls();
 		}
 		// Content the build placed in no render control (a hidden tab page's) follows them in a hidden
 		// control, so that ASP.NET keeps its state as it keeps an invisible control's. The render
-		// controls number their automatic names apart from the content's, so that the content's names
-		// do not depend on when, or how often, the control builds.
+		// controls number their automatic names apart from the content's, and the content not named yet
+		// takes its names first, in order, so that the content's names do not depend on when, or how
+		// often, the control builds.
 		int renderNameNumber = 10000;
 		protected override void CreateChildControls() {
+			built = true;
+			foreach(Control content in contentAside)
+				if(content.Parent == this && NameNumber != null) NameContent(content);
 			object contentNameNumber = HoldsContent && NameNumber != null ? NameNumber.GetValue(this) : null;
 			if(contentNameNumber != null) NameNumber.SetValue(this, renderNameNumber);
 			base.CreateChildControls();
@@ -331,6 +338,11 @@ namespace DevExpress.Web {
 			NameNumber.SetValue(this, contentNameNumber);
 		}
 		static readonly System.Reflection.FieldInfo NameNumber = typeof(Control).GetField("defaultNumberID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		static void NameContent(Control control) {
+			EnsureName.Invoke(control, null);
+			if(!(control is INamingContainer)) foreach(Control child in control.Controls) NameContent(child);
+		}
+		static readonly System.Reflection.MethodInfo EnsureName = typeof(Control).GetMethod("EnsureIDInternal", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 		// Content is not shown while the control holds it aside, before it is built.
 		internal bool HoldsAside(Control control) {
 			ControlCollection built = Controls;

@@ -124,12 +124,14 @@ namespace Tests {
 		// control to the form before or after its content, nests it in another or Page_Load adds it
 		// (before or after its content, one content or two), keeps what the first GET gave it and its
 		// names, raises no change on an untouched postback and posts what is typed; the tab keeps its
-		// icon and badge; Page_Load reads and sets the content of one it adds, in a form layout too; a
-		// hidden tab page's content is not validated and keeps its state until a Click shows it.
+		// icon and badge; Page_Load reads and sets the content of one it adds, in a form layout too, also
+		// when the content joins a layout item after the layout or follows a tab's Text change; a hidden
+		// tab page's content is not validated and keeps its state until a Click shows it; an unnamed
+		// editor beside a tab hidden on the first GET keeps its name.
 		[Fact]
 		public void ContentKeepsWhatTheFirstGetGaveItInAnyOrderNestedOrAddedInPageLoad() {
 			var answers = PageSite.Chain(Page(@"
-	System.Collections.Generic.List<BootstrapTextBox> boxes = new System.Collections.Generic.List<BootstrapTextBox>(); Label label, lateLabel = new Label(); BootstrapTabPage page; BootstrapTextBox lateBox;
+	System.Collections.Generic.List<BootstrapTextBox> boxes = new System.Collections.Generic.List<BootstrapTextBox>(); Label label, lateLabel = new Label(), itemLabel = new Label(); BootstrapTabPage page; BootstrapTextBox lateBox;
 	BootstrapTextBox Box(string id) {
 		var box = Tests.Behind.Create<BootstrapTextBox>(); box.ID = id; boxes.Add(box);
 		box.ValueChanged += (s, a) => Response.Write(""[changed "" + id + ""]"");
@@ -144,11 +146,11 @@ namespace Tests {
 		var show = new Button { ID = ""show"" }; show.Click += (s, a) => hidden.Visible = true; form1.Controls.Add(show);
 		var contentFirst = Tests.Behind.Create<BootstrapPageControl>(); contentFirst.ID = ""pc2"";
 		page = contentFirst.TabPages.Add(""Two"");
-		var content = Content(""b""); page.ContentCollection.Add(content);
+		var content = Content(""b""); content.Controls.Add(Box(null)); page.ContentCollection.Add(content);
 		label = new Label(); label.ID = ""label""; content.Controls.Add(label);
 		var button = new Button(); button.ID = ""go""; content.Controls.Add(button);
 		button.Click += (s, a) => Response.Write(""[click "" + boxes[2].Text + "" "" + IsValid + ""]"");
-		form1.Controls.Add(contentFirst);
+		var three = contentFirst.TabPages.Add(""Three""); form1.Controls.Add(contentFirst); if(!IsPostBack) three.Visible = false;
 		var popup = Tests.Behind.Create<BootstrapPopupControl>(); popup.ID = ""popup""; popup.ContentCollection.Add(Content(""c"")); form1.Controls.Add(popup);
 		var panel = Tests.Behind.Create<BootstrapCallbackPanel>(); panel.ID = ""panel""; panel.ContentCollection.Add(Content(""d"")); form1.Controls.Add(panel);
 		var layout = Tests.Behind.Create<BootstrapFormLayout>(); layout.ID = ""layout""; content.Controls.Add(layout);
@@ -160,28 +162,32 @@ namespace Tests {
 		var unnamed = new TextBox(); unnamed.TextChanged += (s, a) => Response.Write(""[typed "" + unnamed.Text + ""]""); joinsFirst.ContentCollection[0].Controls.Add(unnamed);
 		var pages = Tests.Behind.Create<BootstrapPageControl>(); pages.ID = ""pages""; form1.Controls.Add(pages);
 		if(!IsPostBack) { pages.TabPages.Add(""One""); pages.TabPages.Add(""Two""); }
-		pages.TabPages[0].ContentCollection.Add(new DevExpress.Web.ContentControl()); pages.TabPages[1].ContentCollection.Add(Content(""h""));
+		pages.TabPages[0].ContentCollection.Add(new DevExpress.Web.ContentControl()); pages.TabPages[0].Text = ""One""; pages.TabPages[1].ContentCollection.Add(Content(""h""));
 		var layout = Tests.Behind.Create<BootstrapFormLayout>(); layout.ID = ""lateLayout""; var item = new BootstrapLayoutItem(""L"", ""L""); layout.Items.Add(item);
 		lateBox = Box(""l""); item.NestedControlContainer.Controls.Add(lateBox); item.NestedControlContainer.Controls.Add(lateLabel); late.ContentCollection[0].Controls.Add(layout);
+		var joinedLayout = Tests.Behind.Create<BootstrapFormLayout>(); joinedLayout.ID = ""joinedLayout""; var joinedItem = new BootstrapLayoutItem(""J"", ""J""); joinedLayout.Items.Add(joinedItem); form1.Controls.Add(joinedLayout);
+		var menu = Tests.Behind.Create<BootstrapMenu>(); menu.ID = ""menu""; menu.ItemClick += (s, a) => Response.Write(""[clicked "" + a.Item.Name + ""]""); var itemBox = new TextBox(); itemBox.TextChanged += (s, a) => Response.Write(""[changed itemBox]"");
+		foreach(Control control in new Control[] { itemLabel, itemBox, menu }) joinedItem.NestedControlContainer.Controls.Add(control);
 		if(IsPostBack) {
-			Response.Write(""[read "" + lateBox.Text + "" "" + lateLabel.Text + ""]""); lateLabel.Text = ""Later"";
+			Response.Write(""[read "" + boxes[9].Text + "" "" + lateBox.Text + "" "" + lateLabel.Text + "" "" + itemLabel.Text + itemBox.Text + ""]""); lateLabel.Text = ""Later"";
 			return;
 		}
 		foreach(BootstrapTextBox box in boxes) box.Text = ""Ann"";
-		label.Text = ""Set""; lateLabel.Text = ""First""; page.TabIconCssClass = ""fa fa-user""; page.Badge.Text = ""7"";
+		label.Text = ""Set""; lateLabel.Text = ""First""; itemLabel.Text = ""Item""; itemBox.Text = ""!""; menu.Items.Add(""Home"", ""home""); page.TabIconCssClass = ""fa fa-user""; page.Badge.Text = ""7"";
 	}
-"), "joinsFirst$ctl01=x", "pc2$b=Bob&&pc2$go=Go", "show=Show");
+"), "joinsFirst$ctl01=x", "pc2$b=Bob&&pc2$ctl01=Zed&&pc2$go=Go", "show=Show", "__EVENTTARGET=joinedLayout$menu&&__EVENTARGUMENT=CLICK:0");
 			Assert.Contains("name=\"joinsFirst$ctl01\"", answers[0]);
-			Assert.StartsWith("[read Ann First][typed x]", answers[1]);
+			Assert.StartsWith("[read Ann Ann First Item!][typed x]", answers[1]);
 			Assert.Contains("<span>Later</span>", answers[1]);
 			Assert.DoesNotContain("[changed", answers[1]);
 			foreach(string name in new[] { "pc1$a", "pc2$b", "popup$c", "panel$d", "pc2$layout$e", "late$f", "joinsFirst$g", "pages$h", "late$lateLayout$l" })
 				Assert.Contains("name=\"" + name + "\" value=\"Ann\"", answers[1]);
 			Assert.Contains("<span id=\"pc2_label\">Set</span>", answers[1]);
 			Assert.Contains("<span class=\"image fa fa-user\"></span><span>Two</span><span class=\"badge\">7</span>", answers[1]);
-			Assert.Contains("[changed b][click Bob True]", answers[2]);
+			Assert.Contains("[changed b][changed ][click Bob True]", answers[2]);
 			Assert.DoesNotContain("secret", answers[2]);
 			Assert.Contains("name=\"pc1$s\" value=\"Ann\"", answers[3]);
+			Assert.Contains("[clicked home]", answers[4]);
 		}
 
 		// A validator in a page control's page, a popup, a callback panel or a layout item checks on
