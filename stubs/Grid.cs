@@ -272,8 +272,8 @@ namespace DevExpress.Web {
 			// The state input ends the render control that carries the grid's root tag, so the
 			// markup of a callback's answer carries it too.
 			if(Controls.Count > 0) Controls[Controls.Count - 1].Controls.Add(new GridClientStateInput(this));
-			// Built anew after the posted data was handed: the edit form template's own controls read it.
-			if(postedDataHanded && !editorsChanged && DataProxy.IsEditing) LoadEditFormTemplatePostData(this, false);
+			// Built anew after the posted data was handed: the edit templates' own controls read it.
+			if(postedDataHanded && !editorsChanged && DataProxy.IsEditing) LoadEditTemplatePostData(this, false);
 		}
 
 		// The state the grid keeps between requests, as named fields of a GridClientState: the page,
@@ -349,29 +349,40 @@ namespace DevExpress.Web {
 			EnsureDataBound();
 			base.OnPreRender(e);
 		}
-		// Once ASP.NET has handed the posted data, the editors of a row in edit since the posted form
-		// read the form as the Update does: a box left unchecked posts nothing, and ASP.NET hands
-		// that to the box only when the last full page (not a callback's answer) registered it.
+		// Once ASP.NET has handed the posted data, the editors and the edit templates' own controls of a
+		// row in edit since the posted form read the form as the Update does: a box left unchecked posts
+		// nothing, and ASP.NET hands that to the box only when the last full page (not a callback's
+		// answer) registered it.
 		protected override void OnInit(EventArgs e) {
 			base.OnInit(e);
 			if(Page != null) Page.LoadComplete += delegate {
 				postedDataHanded = Page.IsPostBack;
-				if(Page.IsPostBack && !editorsChanged)
+				if(Page.IsPostBack && !editorsChanged) {
 					foreach(ASPxEditBase editor in EditingRowEditors.Values) ((IPostBackDataHandler)editor).LoadPostData(editor.UniqueID, Page.Request.Form);
+					LoadEditTemplatePostData(this, false);
+				}
 			};
 		}
 		// Set once ASP.NET has handed the posted data of a postback or callback.
 		bool postedDataHanded;
-		// The edit form template built anew after ASP.NET handed the posted data, while its row stays in
-		// edit since the posted form: when the form posted the template, its own controls (not the
-		// grid's editors, which keep their values) read it again, as ASP.NET had the ones they replace do.
-		void LoadEditFormTemplatePostData(Control control, bool posted) {
+		// The edit form template and the edit item templates, built anew after ASP.NET handed the posted
+		// data (or first drawn by a callback's answer) while their row stays in edit since the posted form:
+		// when the form posted a template, its own controls (not the grid's editors, which keep their
+		// values) read it again, as ASP.NET had the ones they replace do.
+		void LoadEditTemplatePostData(Control control, bool posted) {
 			foreach(Control child in control.Controls) {
 				ASPxEditBase editor = child as ASPxEditBase;
 				if(editor != null && EditingRowEditors.ContainsValue(editor)) continue;
 				if(posted && child is IPostBackDataHandler) ((IPostBackDataHandler)child).LoadPostData(child.UniqueID, Page.Request.Form);
-				LoadEditFormTemplatePostData(child, posted || child is GridViewEditFormTemplateContainer && Page.Request.Form.AllKeys.Any(k => k != null && k.StartsWith(child.UniqueID + IdSeparator)));
+				bool template = child is GridViewEditFormTemplateContainer || child is GridTemplateContainer && child.ID.StartsWith("EditItemTemplate");
+				LoadEditTemplatePostData(child, posted || template && EditRowPosted());
 			}
+		}
+		// The form posted the row in edit: one of the grid's editors or a control of the edit templates,
+		// whose containers the grid names.
+		bool EditRowPosted() {
+			string prefix = UniqueID + IdSeparator;
+			return Page.Request.Form.AllKeys.Any(k => k != null && (EditingRowEditors.Values.Any(e => e.UniqueID == k) || k.StartsWith(prefix + "EditItemTemplate") || k.StartsWith(prefix + "EditFormTemplate" + IdSeparator)));
 		}
 		protected internal bool GridHierarchyCreated { get; set; }
 		protected internal Control DummyNamingContainer {

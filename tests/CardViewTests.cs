@@ -249,7 +249,7 @@ namespace Tests {
 		}
 
 		[Fact]
-		public void ThroughAPage_CardHeaderAndFooterTemplatesOutliveEditUpdateAndPostbacks_AndTheirButtonsReadTheTypedText() {
+		public void ThroughAPage_CardHeaderFooterAndEditItemTemplatesOutliveEditASortUpdateAndPostbacks_AndTheirButtonsAndUpdateReadTheTypedText() {
 			const string page = @"<%@ Page Language=""C#"" %>
 <%@ Import Namespace=""DevExpress.Web.Bootstrap"" %>
 <script runat=""server"">
@@ -270,8 +270,10 @@ namespace Tests {
 		cardView.Settings.ShowCardFooter = true;
 		cardView.Templates.CardHeader = Part(""header"");
 		cardView.Templates.CardFooter = Part(""footer"");
+		cardView.Columns.Add(new BootstrapCardViewColumn(""Name""));
+		cardView.Columns.Add(new BootstrapCardViewColumn(""City"") { EditItemTemplate = Part(""city"") });
 		cardView.SettingsDataSecurity.AllowEdit = true;
-		cardView.RowUpdating += (s, a) => { Response.Write(""["" + a.NewValues[""Name""] + ""]""); a.Cancel = true; };
+		cardView.RowUpdating += (s, a) => { Response.Write(""["" + a.NewValues[""Name""] + "" "" + ((TextBox)cardView.FindControl(""EditItemTemplate1$t"")).Text + ""]""); a.Cancel = true; };
 		form1.Controls.Add(cardView);
 		// Bound as the page is built, so the templates' controls are there for the first posted field.
 		cardView.DataSource = new[] { new Tests.CardViewTests.Person { ID = 1, Name = ""Ann"" }, new Tests.CardViewTests.Person { ID = 2, Name = ""Bob"" } };
@@ -280,13 +282,13 @@ namespace Tests {
 </script>
 <html><body><form id=""form1"" runat=""server""></form></body></html>";
 			const string callback = "__CALLBACKID=cv&&__CALLBACKPARAM=";
-			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|1", "cv$DXEditor1=Bo&&" + callback + "UPDATEEDIT",
-				"cv$CardHeaderTemplate0$t=hi&&cv$CardHeaderTemplate0$b=", "cv$CardFooterTemplate1$t=ft&&cv$CardFooterTemplate1$b=");
+			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|1", "cv$DXEditor0=Bo&&cv$EditItemTemplate1$t=Rome&&" + callback + "SORT|Name",
+				callback + "UPDATEEDIT", "cv$CardHeaderTemplate0$t=hi&&cv$CardHeaderTemplate0$b=", "cv$CardFooterTemplate1$t=ft&&cv$CardFooterTemplate1$b=");
 			Assert.Contains("name=\"cv$CardFooterTemplate1$b\"", answers[1]);
-			Assert.StartsWith("[Bo]", answers[2]);
-			Assert.StartsWith("[header hi]", answers[3]);
-			Assert.Contains("value=\"hi\" name=\"cv$CardHeaderTemplate0$t\"", answers[3]);
-			Assert.StartsWith("[footer ft]", answers[4]);
+			Assert.StartsWith("[Bo Rome]", answers[3]);
+			Assert.StartsWith("[header hi]", answers[4]);
+			Assert.Contains("value=\"hi\" name=\"cv$CardHeaderTemplate0$t\"", answers[4]);
+			Assert.StartsWith("[footer ft]", answers[5]);
 		}
 
 		[Fact]

@@ -100,9 +100,9 @@ namespace Tests {
 		}
 
 		// Text typed in the edit form and a box unchecked or checked there, by the grid's editors and by
-		// the page's own controls of its template, outlive a sort callback and another button's
-		// postback, and are what Update saves; search text set in a Click filters that answer from the
-		// first page.
+		// the page's own controls of its template (its box drawn checked by the edit callback), outlive a
+		// sort callback and another button's postback, and are what Update saves; search text set in a
+		// Click filters that answer from the first page.
 		[Fact]
 		public void ThroughAPage_TypedTextAndBoxesOfTheEditFormAndItsTemplateOutliveASortCallbackAndAPostbackAndUpdateSavesThem_AndSearchTextSetInAClickFiltersFromTheFirstPage() {
 			string page = GridFixture.Page.Replace("form1.Controls.Add(grid);", @"grid.Settings.ShowTitlePanel = true;
@@ -114,26 +114,50 @@ namespace Tests {
 		TextBox remark = null;
 		CheckBox gift = null;
 		grid.Templates.EditForm = new Tests.GridTemplate(c => new Control[] { new BootstrapGridViewTemplateReplacement { ID = ""e"",
-			ReplacementType = DevExpress.Web.GridViewTemplateReplacementType.EditFormEditors }, remark = new TextBox { ID = ""remark"" }, gift = new CheckBox { ID = ""gift"" } });
+			ReplacementType = DevExpress.Web.GridViewTemplateReplacementType.EditFormEditors }, remark = new TextBox { ID = ""remark"" }, gift = new CheckBox { ID = ""gift"", Checked = true } });
 		grid.RowUpdating += (s, a) => Response.Write(""[remark "" + remark.Text + ""][gift "" + gift.Checked + ""]"");
 		form1.Controls.Add(grid);
 		form1.Controls.Add(new Button { ID = ""other"" });");
-			const string callback = "__CALLBACKID=grid1&&__CALLBACKPARAM=", form = "grid1$EditFormTemplate$", box = form + "e$DXEditor3=C&&", gift = form + "gift=on&&";
-			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|0", form + "e$DXEditor1=Peach&&" + form + "remark=signed copy&&" + gift + callback + "SORT|2|ASC",
-				gift + "other=", gift + callback + "UPDATEEDIT", callback + "PAGERONCLICK|PBN", "grid1$TitlePanelTemplate$find=Find",
+			const string callback = "__CALLBACKID=grid1&&__CALLBACKPARAM=", form = "grid1$EditFormTemplate$", box = form + "e$DXEditor3=C&&";
+			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|0", form + "e$DXEditor1=Peach&&" + form + "remark=signed copy&&" + callback + "SORT|2|ASC",
+				"other=", callback + "UPDATEEDIT", callback + "PAGERONCLICK|PBN", "grid1$TitlePanelTemplate$find=Find",
 				callback + "STARTEDIT|0", box + callback + "SORT|2|DSC", box + "other=", box + callback + "UPDATEEDIT");
 			// A box that posts nothing is unchecked; the page posts only the boxes a step names.
 			foreach(int i in new[] { 2, 3 }) {
 				Assert.Contains("name=\"grid1$EditFormTemplate$e$DXEditor1\" value=\"Peach\" />", answers[i]);
 				Assert.Contains("id=\"grid1_EditFormTemplate_e_DXEditor3_I\" name=\"grid1$EditFormTemplate$e$DXEditor3\"", answers[i]);
 				Assert.Contains("value=\"signed copy\" name=\"grid1$EditFormTemplate$remark\"", answers[i]);
-				Assert.Contains("name=\"grid1$EditFormTemplate$gift\" checked=\"checked\"", answers[i]);
+				Assert.Contains("name=\"grid1$EditFormTemplate$gift\" />", answers[i]);
 			}
-			Assert.StartsWith("[selected ][Name=Peach][Price=1.5][InStock=False][remark signed copy][gift True]", answers[4]);
+			Assert.StartsWith("[selected ][Name=Peach][Price=1.5][InStock=False][remark signed copy][gift False]", answers[4]);
 			Assert.Equal("Lime,Apple", GridFixture.RowNames(answers[6]));
 			Assert.Contains("value=\"page=0;sort=2A;sel=;search=.5\"", answers[6]);
 			Assert.Contains("checked=\"checked\" name=\"grid1$EditFormTemplate$e$DXEditor3\"", answers[9]);
 			Assert.StartsWith("[selected ][Name=Lime][Price=0.5][InStock=True]", answers[10]);
+		}
+
+		// The page's own controls of columns' edit item templates, a text box and a box that starts
+		// checked from the row, keep what was typed and the box unchecked over a sort and a page callback,
+		// and are what Update reads, in the edit form and in the row.
+		[Theory]
+		[InlineData("EditForm")]
+		[InlineData("Inline")]
+		public void ThroughAPage_TypedTextAndAnUncheckedBoxOfEditItemTemplatesOutliveASortAndAPageCallbackAndUpdateReadsThem(string mode) {
+			string page = GridFixture.Page.Replace("BootstrapGridView grid;", "BootstrapGridView grid; TextBox tb; CheckBox cb;")
+				.Replace("PropertiesEdit = new BootstrapSpinEditProperties()", @"EditItemTemplate = new Tests.GridTemplate(c => new Control[] { tb = new TextBox { ID = ""tb"", Text = ""worn"" } })")
+				.Replace("PropertiesEdit = new BootstrapCheckBoxProperties()", @"EditItemTemplate = new Tests.GridTemplate(c => new Control[] {
+			cb = new CheckBox { ID = ""cb"", Checked = (bool)DataBinder.Eval(((DevExpress.Web.Rendering.GridTemplateContainer)c).DataItem, ""InStock"") } })")
+				.Replace("form1.Controls.Add(grid);", "grid.SettingsEditing.Mode = DevExpress.Web.GridViewEditingMode." + mode + @";
+		grid.RowUpdating += (s, a) => Response.Write(""[tb "" + tb.Text + ""][cb "" + cb.Checked + ""]"");
+		form1.Controls.Add(grid);");
+			const string callback = "__CALLBACKID=grid1&&__CALLBACKPARAM=";
+			// The page posts a box only when a step names it: the box is unchecked from the first callback on.
+			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|0", "grid1$DXEditor1=Peach&&grid1$EditItemTemplate2$tb=signed&&" + callback + "SORT|1|ASC",
+				"grid1$EditItemTemplate2$tb=signed copy&&" + callback + "PAGERONCLICK|PN0", callback + "UPDATEEDIT");
+			Assert.Contains("name=\"grid1$EditItemTemplate3$cb\" checked=\"checked\"", answers[1]);
+			Assert.Contains("value=\"signed\" name=\"grid1$EditItemTemplate2$tb\"", answers[2]);
+			Assert.Contains("name=\"grid1$EditItemTemplate3$cb\" />", answers[2]);
+			Assert.StartsWith("[selected ][Name=Peach][Price=1.5][InStock=True][tb signed copy][cb False]", answers[4]);
 		}
 
 		[Fact]
