@@ -824,8 +824,8 @@ namespace DevExpress.Web {
 		protected override IStateManager[] GetStateManagedObjects() { return new IStateManager[] { Properties }; }
 		protected override bool HoldsContent { get { return true; } }
 		// Its items hold their content in collections of their own.
-		protected override bool HasContent() {
-			return base.HasContent() || Root.GetAllItems().OfType<LayoutItem>().Any(item => item.LayoutItemNestedControlCollection.Count > 0);
+		protected override List<Control> GetPartsContent() {
+			return Root.GetAllItems().OfType<LayoutItem>().SelectMany(item => item.LayoutItemNestedControlCollection.Cast<Control>()).ToList();
 		}
 	}
 }

@@ -303,7 +303,10 @@ namespace DevExpress.Web {
 		// at once when it has built in this request already or waits for its content, so the content
 		// gets its state as it joins, on every request in the same order.
 		readonly List<Control> contentAside = new List<Control>();
-		protected virtual bool HasContent() { return contentAside.Count > 0; }
+		protected bool HasContent() { return contentAside.Count > 0 || GetPartsContent().Count > 0; }
+		// Content that the control's parts hold in collections of their own (a layout item's); it is
+		// held aside with the control's own when the control builds.
+		protected virtual List<Control> GetPartsContent() { return new List<Control>(); }
 		protected override void AddedControl(Control control, int index) {
 			bool content = HoldsContent && !IsChild(control);
 			base.AddedControl(control, content ? -1 : index);
@@ -316,14 +319,19 @@ namespace DevExpress.Web {
 			if(ChildControlsCreated) ResetControlHierarchy();
 			if(built || ChildStateWaits) EnsureChildControls();
 		}
-		// Content the build placed in no render control (a hidden tab page's) follows them in a hidden
-		// control, so that ASP.NET keeps its state as it keeps an invisible control's. The render
-		// controls number their automatic names apart from the content's, and the content not named yet
-		// takes its names first, in order, so that the content's names do not depend on when, or how
-		// often, the control builds.
+		// Content the build placed in no render control (a hidden tab page's or layout item's) follows
+		// them in a hidden control, so that ASP.NET keeps its state as it keeps an invisible control's.
+		// The render controls number their automatic names apart from the content's, and the content not
+		// named yet takes its names first, in order, so that the content's names do not depend on when,
+		// or how often, the control builds.
 		int renderNameNumber = 10000;
 		protected override void CreateChildControls() {
 			built = true;
+			foreach(Control content in GetPartsContent())
+				if(!contentAside.Contains(content)) {
+					base.AddedControl(content, -1);
+					contentAside.Add(content);
+				}
 			foreach(Control content in contentAside)
 				if(content.Parent == this && NameNumber != null) NameContent(content);
 			object contentNameNumber = HoldsContent && NameNumber != null ? NameNumber.GetValue(this) : null;
@@ -349,8 +357,10 @@ namespace DevExpress.Web {
 			return HoldsContent && control.Parent == this;
 		}
 		// When the control is rebuilt, the content in its render controls goes back aside as it is: not
-		// unloaded, it keeps its state, its validators and its names (ContentControl.Lifted). The state
-		// ASP.NET still keeps in them for content that has not joined yet waits for the new ones.
+		// unloaded, it keeps its state, its validators and its names (ContentControl.Lifted; Mono drops
+		// the automatic name of a control that moves and numbers it anew). The state ASP.NET still keeps
+		// in them for content that has not joined yet (also in a content control made while none had
+		// joined) waits for the new ones.
 		protected override void LiftContent(ControlCollection controls) {
 			if(!HoldsContent) return;
 			ArrayList states = Lift(controls);
@@ -367,7 +377,7 @@ namespace DevExpress.Web {
 			controls.CopyTo(children, 0);
 			for(int i = 0; i < children.Length; i++) {
 				ContentControl content = children[i] as ContentControl;
-				if(content == null) {
+				if(!contentAside.Contains(content)) {
 					Hashtable pending = PendingState == null ? null : (Hashtable)PendingState.GetValue(children[i]);
 					ArrayList childStates = Lift(children[i].Controls) ?? new ArrayList();
 					if(pending != null) foreach(DictionaryEntry entry in pending) childStates.Add(new Pair(entry.Key, entry.Value));
@@ -375,11 +385,17 @@ namespace DevExpress.Web {
 					continue;
 				}
 				content.Lifted = true;
+				object name = UserId != null ? UserId.GetValue(content) : null, number = NameNumber != null ? NameNumber.GetValue(this) : null;
 				base.AddedControl(content, -1);
+				if(name != null && number != null && content.ID == null) {
+					UserId.SetValue(content, name);
+					NameNumber.SetValue(this, number);
+				}
 				content.Lifted = false;
 			}
 			return states.Count > 0 ? states : null;
 		}
+		static readonly System.Reflection.FieldInfo UserId = typeof(Control).GetField("_userId", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 		// Where ASP.NET keeps the state of children that have not joined yet.
 		static readonly System.Reflection.FieldInfo PendingState = typeof(Control).GetField("pendingVS", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 		// Its render controls leave one by one when it is rebuilt, so the automatic names go on from

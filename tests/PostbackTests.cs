@@ -126,12 +126,14 @@ namespace Tests {
 		// names, raises no change on an untouched postback and posts what is typed; the tab keeps its
 		// icon and badge; Page_Load reads and sets the content of one it adds, in a form layout too, also
 		// when the content joins a layout item after the layout or follows a tab's Text change; a hidden
-		// tab page's content is not validated and keeps its state until a Click shows it; an unnamed
-		// editor beside a tab hidden on the first GET keeps its name.
+		// tab page's or layout item's content is not validated and keeps its state until a Click shows
+		// it; an unnamed editor beside a tab hidden on the first GET or a hidden layout item, and one
+		// added after a tab's Text set on the first GET only, keep their names; a callback panel keeps
+		// the content Page_Load gives it.
 		[Fact]
 		public void ContentKeepsWhatTheFirstGetGaveItInAnyOrderNestedOrAddedInPageLoad() {
 			var answers = PageSite.Chain(Page(@"
-	System.Collections.Generic.List<BootstrapTextBox> boxes = new System.Collections.Generic.List<BootstrapTextBox>(); Label label, lateLabel = new Label(), itemLabel = new Label(); BootstrapTabPage page; BootstrapTextBox lateBox;
+	System.Collections.Generic.List<BootstrapTextBox> boxes = new System.Collections.Generic.List<BootstrapTextBox>(); Label label, lateLabel = new Label(), itemLabel = new Label(), panelLabel = new Label(); BootstrapTabPage page; BootstrapTextBox lateBox; BootstrapPageControl first; BootstrapCallbackPanel loadPanel;
 	BootstrapTextBox Box(string id) {
 		var box = Tests.Behind.Create<BootstrapTextBox>(); box.ID = id; boxes.Add(box);
 		box.ValueChanged += (s, a) => Response.Write(""[changed "" + id + ""]"");
@@ -143,6 +145,7 @@ namespace Tests {
 		formFirst.TabPages.Add(""One"").ContentCollection.Add(Content(""a""));
 		var hidden = formFirst.TabPages.Add(""Hidden""); hidden.Visible = false; var secret = new DevExpress.Web.ContentControl(); hidden.ContentCollection.Add(secret);
 		var check = new RequiredFieldValidator(); check.ControlToValidate = ""secret""; secret.Controls.Add(new TextBox { ID = ""secret"" }); secret.Controls.Add(check); secret.Controls.Add(Box(""s""));
+		first = formFirst; formFirst.TabPages.Add(""Three"");
 		var show = new Button { ID = ""show"" }; show.Click += (s, a) => hidden.Visible = true; form1.Controls.Add(show);
 		var contentFirst = Tests.Behind.Create<BootstrapPageControl>(); contentFirst.ID = ""pc2"";
 		page = contentFirst.TabPages.Add(""Two"");
@@ -155,11 +158,17 @@ namespace Tests {
 		var panel = Tests.Behind.Create<BootstrapCallbackPanel>(); panel.ID = ""panel""; panel.ContentCollection.Add(Content(""d"")); form1.Controls.Add(panel);
 		var layout = Tests.Behind.Create<BootstrapFormLayout>(); layout.ID = ""layout""; content.Controls.Add(layout);
 		var item = new BootstrapLayoutItem(""E"", ""E""); layout.Items.Add(item); item.NestedControlContainer.Controls.Add(Box(""e""));
+		var hid = new BootstrapLayoutItem(""H"", ""H""); hid.Visible = false; layout.Items.Add(hid); show.Click += (s, a) => hid.Visible = true; item.NestedControlContainer.Controls.Add(Box(null));
+		hid.NestedControlContainer.Controls.Add(Box(""i"")); hid.NestedControlContainer.Controls.Add(new TextBox { ID = ""empty"" }); hid.NestedControlContainer.Controls.Add(new RequiredFieldValidator { ControlToValidate = ""empty"" });
+		loadPanel = Tests.Behind.Create<BootstrapCallbackPanel>(); loadPanel.ID = ""loadPanel""; form1.Controls.Add(loadPanel);
 	}
 	protected void Page_Load(object sender, EventArgs e) {
 		var late = Tests.Behind.Create<BootstrapPopupControl>(); late.ID = ""late""; late.ContentCollection.Add(Content(""f"")); form1.Controls.Add(late);
 		var joinsFirst = Tests.Behind.Create<BootstrapCallbackPanel>(); joinsFirst.ID = ""joinsFirst""; form1.Controls.Add(joinsFirst); joinsFirst.ContentCollection.Add(Content(""g""));
 		var unnamed = new TextBox(); unnamed.TextChanged += (s, a) => Response.Write(""[typed "" + unnamed.Text + ""]""); joinsFirst.ContentCollection[0].Controls.Add(unnamed);
+		if(!IsPostBack) first.TabPages[0].Text = ""Uno"";
+		var three = new DevExpress.Web.ContentControl(); var thirdBox = new TextBox(); thirdBox.TextChanged += (s, a) => Response.Write(""[typed "" + thirdBox.Text + ""]""); three.Controls.Add(thirdBox); first.TabPages[2].ContentCollection.Add(three);
+		loadPanel.ContentCollection.Add(new DevExpress.Web.ContentControl()); loadPanel.ContentCollection[0].Controls.Add(panelLabel);
 		var pages = Tests.Behind.Create<BootstrapPageControl>(); pages.ID = ""pages""; form1.Controls.Add(pages);
 		if(!IsPostBack) { pages.TabPages.Add(""One""); pages.TabPages.Add(""Two""); }
 		pages.TabPages[0].ContentCollection.Add(new DevExpress.Web.ContentControl()); pages.TabPages[0].Text = ""One""; pages.TabPages[1].ContentCollection.Add(Content(""h""));
@@ -169,24 +178,27 @@ namespace Tests {
 		var menu = Tests.Behind.Create<BootstrapMenu>(); menu.ID = ""menu""; menu.ItemClick += (s, a) => Response.Write(""[clicked "" + a.Item.Name + ""]""); var itemBox = new TextBox(); itemBox.TextChanged += (s, a) => Response.Write(""[changed itemBox]"");
 		foreach(Control control in new Control[] { itemLabel, itemBox, menu }) joinedItem.NestedControlContainer.Controls.Add(control);
 		if(IsPostBack) {
-			Response.Write(""[read "" + boxes[9].Text + "" "" + lateBox.Text + "" "" + lateLabel.Text + "" "" + itemLabel.Text + itemBox.Text + ""]""); lateLabel.Text = ""Later"";
+			Response.Write(""[read "" + boxes[11].Text + "" "" + lateBox.Text + "" "" + lateLabel.Text + "" "" + itemLabel.Text + itemBox.Text + "" "" + panelLabel.Text + ""]""); lateLabel.Text = ""Later"";
 			return;
 		}
 		foreach(BootstrapTextBox box in boxes) box.Text = ""Ann"";
-		label.Text = ""Set""; lateLabel.Text = ""First""; itemLabel.Text = ""Item""; itemBox.Text = ""!""; menu.Items.Add(""Home"", ""home""); page.TabIconCssClass = ""fa fa-user""; page.Badge.Text = ""7"";
+		label.Text = ""Set""; lateLabel.Text = ""First""; panelLabel.Text = ""Panel""; itemLabel.Text = ""Item""; itemBox.Text = ""!""; menu.Items.Add(""Home"", ""home""); page.TabIconCssClass = ""fa fa-user""; page.Badge.Text = ""7"";
 	}
-"), "joinsFirst$ctl01=x", "pc2$b=Bob&&pc2$ctl01=Zed&&pc2$go=Go", "show=Show", "__EVENTTARGET=joinedLayout$menu&&__EVENTARGUMENT=CLICK:0");
+"), "joinsFirst$ctl01=x&&pc1$ctl04=y", "pc2$b=Bob&&pc2$ctl01=Zed&&pc2$layout$ctl01=Yo&&pc2$go=Go", "show=Show", "__EVENTTARGET=joinedLayout$menu&&__EVENTARGUMENT=CLICK:0");
 			Assert.Contains("name=\"joinsFirst$ctl01\"", answers[0]);
-			Assert.StartsWith("[read Ann Ann First Item!][typed x]", answers[1]);
+			Assert.Contains("name=\"pc2$layout$ctl01\"", answers[0]);
+			Assert.StartsWith("[read Ann Ann First Item! Panel][typed y][typed x]", answers[1]);
 			Assert.Contains("<span>Later</span>", answers[1]);
 			Assert.DoesNotContain("[changed", answers[1]);
 			foreach(string name in new[] { "pc1$a", "pc2$b", "popup$c", "panel$d", "pc2$layout$e", "late$f", "joinsFirst$g", "pages$h", "late$lateLayout$l" })
 				Assert.Contains("name=\"" + name + "\" value=\"Ann\"", answers[1]);
 			Assert.Contains("<span id=\"pc2_label\">Set</span>", answers[1]);
 			Assert.Contains("<span class=\"image fa fa-user\"></span><span>Two</span><span class=\"badge\">7</span>", answers[1]);
-			Assert.Contains("[changed b][changed ][click Bob True]", answers[2]);
+			Assert.Contains("[changed b][changed ][changed ][click Bob True]", answers[2]);
 			Assert.DoesNotContain("secret", answers[2]);
+			Assert.DoesNotContain("pc2$layout$i", answers[2]);
 			Assert.Contains("name=\"pc1$s\" value=\"Ann\"", answers[3]);
+			Assert.Contains("name=\"pc2$layout$i\" value=\"Ann\"", answers[3]);
 			Assert.Contains("[clicked home]", answers[4]);
 		}
 
