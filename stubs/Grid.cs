@@ -349,21 +349,32 @@ namespace DevExpress.Web {
 			EnsureDataBound();
 			base.OnPreRender(e);
 		}
-		// Once ASP.NET has handed the posted data, the editors and the edit templates' own controls of a
-		// row in edit since the posted form read the form as the Update does: a box left unchecked posts
-		// nothing, and ASP.NET hands that to the box only when the last full page (not a callback's
-		// answer) registered it.
+		// A row in edit since the posted form reads the form as the Update does: a box left unchecked
+		// posts nothing, and ASP.NET hands that to the box only when the last full page (not a
+		// callback's answer) registered it. The edit templates' own controls read it once ASP.NET has
+		// handed the posted data before Page_Load (at PreLoad, or at the grid's Load when it joins the
+		// page later), so that what page code sets after stands; the editors once the postback events
+		// are done.
 		protected override void OnInit(EventArgs e) {
 			base.OnInit(e);
-			if(Page != null) Page.LoadComplete += delegate {
-				postedDataHanded = Page.IsPostBack;
-				if(Page.IsPostBack && !editorsChanged) {
+			if(Page == null) return;
+			Page.PreLoad += delegate { LoadPostedEditTemplates(); };
+			Page.LoadComplete += delegate {
+				if(Page.IsPostBack && !editorsChanged)
 					foreach(ASPxEditBase editor in EditingRowEditors.Values) ((IPostBackDataHandler)editor).LoadPostData(editor.UniqueID, Page.Request.Form);
-					LoadEditTemplatePostData(this, false);
-				}
 			};
 		}
-		// Set once ASP.NET has handed the posted data of a postback or callback.
+		protected override void OnLoad(EventArgs e) {
+			LoadPostedEditTemplates();
+			base.OnLoad(e);
+		}
+		void LoadPostedEditTemplates() {
+			if(postedDataHanded || !Page.IsPostBack) return;
+			if(!editorsChanged && DataProxy.IsEditing) LoadEditTemplatePostData(this, false);
+			postedDataHanded = true;
+		}
+		// Set on a postback or callback once the edit templates there have read the posted form: those
+		// built since read it as they are built.
 		bool postedDataHanded;
 		// The edit form template and the edit item templates, built anew after ASP.NET handed the posted
 		// data (or first drawn by a callback's answer) while their row stays in edit since the posted form:

@@ -272,23 +272,39 @@ namespace Tests {
 		cardView.Templates.CardFooter = Part(""footer"");
 		cardView.Columns.Add(new BootstrapCardViewColumn(""Name""));
 		cardView.Columns.Add(new BootstrapCardViewColumn(""City"") { EditItemTemplate = Part(""city"") });
+		cardView.Columns.Add(new BootstrapCardViewColumn(""ID"") { EditItemTemplate = new Tests.GridTemplate(c => new Control[] { new CheckBox { ID = ""ringed"", Checked = true } }) });
 		cardView.SettingsDataSecurity.AllowEdit = true;
-		cardView.RowUpdating += (s, a) => { Response.Write(""["" + a.NewValues[""Name""] + "" "" + ((TextBox)cardView.FindControl(""EditItemTemplate1$t"")).Text + ""]""); a.Cancel = true; };
+		cardView.RowUpdating += (s, a) => { Response.Write(""["" + a.NewValues[""Name""] + "" "" + ((TextBox)cardView.FindControl(""EditItemTemplate1$t"")).Text +
+			"" "" + ((CheckBox)cardView.FindControl(""EditItemTemplate2$ringed"")).Checked + ""]""); a.Cancel = true; };
 		form1.Controls.Add(cardView);
+		var save = new Button { ID = ""save"" };
+		save.Click += (s, a) => cardView.UpdateEdit();
+		form1.Controls.Add(save);
 		// Bound as the page is built, so the templates' controls are there for the first posted field.
 		cardView.DataSource = new[] { new Tests.CardViewTests.Person { ID = 1, Name = ""Ann"" }, new Tests.CardViewTests.Person { ID = 2, Name = ""Bob"" } };
 		cardView.DataBind();
+	}
+	// Page code upper-cases the city of the card in edit.
+	protected void Page_Load(object sender, EventArgs e) {
+		var city = cardView.FindControl(""EditItemTemplate1$t"") as TextBox;
+		if(city != null) city.Text = city.Text.ToUpper();
 	}
 </script>
 <html><body><form id=""form1"" runat=""server""></form></body></html>";
 			const string callback = "__CALLBACKID=cv&&__CALLBACKPARAM=";
 			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|1", "cv$DXEditor0=Bo&&cv$EditItemTemplate1$t=Rome&&" + callback + "SORT|Name",
-				callback + "UPDATEEDIT", "cv$CardHeaderTemplate0$t=hi&&cv$CardHeaderTemplate0$b=", "cv$CardFooterTemplate1$t=ft&&cv$CardFooterTemplate1$b=");
+				callback + "UPDATEEDIT", "cv$CardHeaderTemplate0$t=hi&&cv$CardHeaderTemplate0$b=", "cv$CardFooterTemplate1$t=ft&&cv$CardFooterTemplate1$b=",
+				callback + "STARTEDIT|1", "save=", callback + "STARTEDIT|1", "cv$EditItemTemplate1$t=lower case&&cv$EditItemTemplate1$b=", callback + "UPDATEEDIT");
 			Assert.Contains("name=\"cv$CardFooterTemplate1$b\"", answers[1]);
-			Assert.StartsWith("[Bo Rome]", answers[3]);
+			Assert.StartsWith("[Bo ROME False]", answers[3]);
 			Assert.StartsWith("[header hi]", answers[4]);
 			Assert.Contains("value=\"hi\" name=\"cv$CardHeaderTemplate0$t\"", answers[4]);
 			Assert.StartsWith("[footer ft]", answers[5]);
+			// The box of the edit card a callback drew, left unchecked, reads unchecked in a page button's Click.
+			Assert.StartsWith("[Bob  False]", answers[7]);
+			// What Page_Load sets in the template is shown and read by the next update.
+			Assert.Contains("value=\"LOWER CASE\" name=\"cv$EditItemTemplate1$t\"", answers[9]);
+			Assert.StartsWith("[Bob LOWER CASE False]", answers[10]);
 		}
 
 		[Fact]

@@ -101,8 +101,9 @@ namespace Tests {
 
 		// Text typed in the edit form and a box unchecked or checked there, by the grid's editors and by
 		// the page's own controls of its template (its box drawn checked by the edit callback), outlive a
-		// sort callback and another button's postback, and are what Update saves; search text set in a
-		// Click filters that answer from the first page.
+		// sort callback and another button's postback, and are what Update saves; the template's own
+		// button reads its box unchecked in a form a callback drew, and what its Click sets there stands
+		// and is saved; search text set in a Click filters that answer from the first page.
 		[Fact]
 		public void ThroughAPage_TypedTextAndBoxesOfTheEditFormAndItsTemplateOutliveASortCallbackAndAPostbackAndUpdateSavesThem_AndSearchTextSetInAClickFiltersFromTheFirstPage() {
 			string page = GridFixture.Page.Replace("form1.Controls.Add(grid);", @"grid.Settings.ShowTitlePanel = true;
@@ -113,15 +114,19 @@ namespace Tests {
 		});
 		TextBox remark = null;
 		CheckBox gift = null;
-		grid.Templates.EditForm = new Tests.GridTemplate(c => new Control[] { new BootstrapGridViewTemplateReplacement { ID = ""e"",
-			ReplacementType = DevExpress.Web.GridViewTemplateReplacementType.EditFormEditors }, remark = new TextBox { ID = ""remark"" }, gift = new CheckBox { ID = ""gift"", Checked = true } });
+		grid.Templates.EditForm = new Tests.GridTemplate(c => {
+			var suggest = new Button { ID = ""suggest"" };
+			suggest.Click += (s, a) => { Response.Write(""[gift "" + gift.Checked + ""]""); remark.Text = ""suggested for "" + grid.GetRowValues(grid.EditingRowVisibleIndex, ""Name""); gift.Checked = true; };
+			return new Control[] { new BootstrapGridViewTemplateReplacement { ID = ""e"", ReplacementType = DevExpress.Web.GridViewTemplateReplacementType.EditFormEditors },
+				remark = new TextBox { ID = ""remark"" }, gift = new CheckBox { ID = ""gift"", Checked = true }, suggest };
+		});
 		grid.RowUpdating += (s, a) => Response.Write(""[remark "" + remark.Text + ""][gift "" + gift.Checked + ""]"");
 		form1.Controls.Add(grid);
 		form1.Controls.Add(new Button { ID = ""other"" });");
 			const string callback = "__CALLBACKID=grid1&&__CALLBACKPARAM=", form = "grid1$EditFormTemplate$", box = form + "e$DXEditor3=C&&";
 			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|0", form + "e$DXEditor1=Peach&&" + form + "remark=signed copy&&" + callback + "SORT|2|ASC",
 				"other=", callback + "UPDATEEDIT", callback + "PAGERONCLICK|PBN", "grid1$TitlePanelTemplate$find=Find",
-				callback + "STARTEDIT|0", box + callback + "SORT|2|DSC", box + "other=", box + callback + "UPDATEEDIT");
+				callback + "STARTEDIT|0", box + callback + "SORT|2|DSC", box + form + "suggest=", box + form + "gift=on&&" + callback + "UPDATEEDIT");
 			// A box that posts nothing is unchecked; the page posts only the boxes a step names.
 			foreach(int i in new[] { 2, 3 }) {
 				Assert.Contains("name=\"grid1$EditFormTemplate$e$DXEditor1\" value=\"Peach\" />", answers[i]);
@@ -133,12 +138,16 @@ namespace Tests {
 			Assert.Equal("Lime,Apple", GridFixture.RowNames(answers[6]));
 			Assert.Contains("value=\"page=0;sort=2A;sel=;search=.5\"", answers[6]);
 			Assert.Contains("checked=\"checked\" name=\"grid1$EditFormTemplate$e$DXEditor3\"", answers[9]);
-			Assert.StartsWith("[selected ][Name=Lime][Price=0.5][InStock=True]", answers[10]);
+			Assert.StartsWith("[selected ][gift False]", answers[9]);
+			Assert.Contains("value=\"suggested for Lime\" name=\"grid1$EditFormTemplate$remark\"", answers[9]);
+			Assert.Contains("name=\"grid1$EditFormTemplate$gift\" checked=\"checked\"", answers[9]);
+			Assert.StartsWith("[selected ][Name=Lime][Price=0.5][InStock=True][remark suggested for Lime][gift True]", answers[10]);
 		}
 
 		// The page's own controls of columns' edit item templates, a text box and a box that starts
 		// checked from the row, keep what was typed and the box unchecked over a sort and a page callback,
-		// and are what Update reads, in the edit form and in the row.
+		// and are what Update reads, in the edit form and in the row, by callback or in a page button's
+		// Click after the edit callback.
 		[Theory]
 		[InlineData("EditForm")]
 		[InlineData("Inline")]
@@ -149,15 +158,19 @@ namespace Tests {
 			cb = new CheckBox { ID = ""cb"", Checked = (bool)DataBinder.Eval(((DevExpress.Web.Rendering.GridTemplateContainer)c).DataItem, ""InStock"") } })")
 				.Replace("form1.Controls.Add(grid);", "grid.SettingsEditing.Mode = DevExpress.Web.GridViewEditingMode." + mode + @";
 		grid.RowUpdating += (s, a) => Response.Write(""[tb "" + tb.Text + ""][cb "" + cb.Checked + ""]"");
-		form1.Controls.Add(grid);");
+		form1.Controls.Add(grid);
+		var save = new Button { ID = ""save"" };
+		save.Click += (s, a) => grid.UpdateEdit();
+		form1.Controls.Add(save);");
 			const string callback = "__CALLBACKID=grid1&&__CALLBACKPARAM=";
 			// The page posts a box only when a step names it: the box is unchecked from the first callback on.
 			List<string> answers = PageSite.Chain(page, callback + "STARTEDIT|0", "grid1$DXEditor1=Peach&&grid1$EditItemTemplate2$tb=signed&&" + callback + "SORT|1|ASC",
-				"grid1$EditItemTemplate2$tb=signed copy&&" + callback + "PAGERONCLICK|PN0", callback + "UPDATEEDIT");
+				"grid1$EditItemTemplate2$tb=signed copy&&" + callback + "PAGERONCLICK|PN0", callback + "UPDATEEDIT", callback + "STARTEDIT|0", "save=");
 			Assert.Contains("name=\"grid1$EditItemTemplate3$cb\" checked=\"checked\"", answers[1]);
 			Assert.Contains("value=\"signed\" name=\"grid1$EditItemTemplate2$tb\"", answers[2]);
 			Assert.Contains("name=\"grid1$EditItemTemplate3$cb\" />", answers[2]);
 			Assert.StartsWith("[selected ][Name=Peach][Price=1.5][InStock=True][tb signed copy][cb False]", answers[4]);
+			Assert.StartsWith("[selected ][Name=Apple][Price=1.5][InStock=True][tb worn][cb False]", answers[6]);
 		}
 
 		[Fact]
