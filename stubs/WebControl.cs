@@ -305,7 +305,8 @@ namespace DevExpress.Web {
 		readonly List<Control> contentAside = new List<Control>();
 		protected bool HasContent() { return contentAside.Count > 0 || GetPartsContent().Count > 0; }
 		// Content that the control's parts hold in collections of their own (a layout item's); it is
-		// held aside with the control's own when the control builds.
+		// held aside with the control's own when the control builds, and lifted with it when it is
+		// rebuilt, also when it joined the render controls during the build.
 		protected virtual List<Control> GetPartsContent() { return new List<Control>(); }
 		protected override void AddedControl(Control control, int index) {
 			bool content = HoldsContent && !IsChild(control);
@@ -313,6 +314,11 @@ namespace DevExpress.Web {
 			if(!content) return;
 			contentAside.Add(control);
 			ContentJoined();
+		}
+		// Holds content aside under this control, out of its render controls.
+		void HoldAside(Control content) {
+			base.AddedControl(content, -1);
+			if(!contentAside.Contains(content)) contentAside.Add(content);
 		}
 		bool built;
 		internal void ContentJoined() {
@@ -328,10 +334,7 @@ namespace DevExpress.Web {
 		protected override void CreateChildControls() {
 			built = true;
 			foreach(Control content in GetPartsContent())
-				if(!contentAside.Contains(content)) {
-					base.AddedControl(content, -1);
-					contentAside.Add(content);
-				}
+				if(!contentAside.Contains(content)) HoldAside(content);
 			foreach(Control content in contentAside)
 				if(content.Parent == this && NameNumber != null) NameContent(content);
 			object contentNameNumber = HoldsContent && NameNumber != null ? NameNumber.GetValue(this) : null;
@@ -363,7 +366,7 @@ namespace DevExpress.Web {
 		// joined) waits for the new ones.
 		protected override void LiftContent(ControlCollection controls) {
 			if(!HoldsContent) return;
-			ArrayList states = Lift(controls);
+			ArrayList states = Lift(controls, GetPartsContent());
 			if(states == null || PendingState == null) return;
 			Hashtable pending = (Hashtable)PendingState.GetValue(this) ?? new Hashtable();
 			foreach(Pair state in states)
@@ -371,22 +374,22 @@ namespace DevExpress.Web {
 			PendingState.SetValue(this, pending);
 		}
 		// The children's states that their render controls have not handed on, as ASP.NET loads them.
-		ArrayList Lift(ControlCollection controls) {
+		ArrayList Lift(ControlCollection controls, List<Control> partsContent) {
 			ArrayList states = new ArrayList();
 			Control[] children = new Control[controls.Count];
 			controls.CopyTo(children, 0);
 			for(int i = 0; i < children.Length; i++) {
 				ContentControl content = children[i] as ContentControl;
-				if(!contentAside.Contains(content)) {
+				if(!contentAside.Contains(content) && !partsContent.Contains(content)) {
 					Hashtable pending = PendingState == null ? null : (Hashtable)PendingState.GetValue(children[i]);
-					ArrayList childStates = Lift(children[i].Controls) ?? new ArrayList();
+					ArrayList childStates = Lift(children[i].Controls, partsContent) ?? new ArrayList();
 					if(pending != null) foreach(DictionaryEntry entry in pending) childStates.Add(new Pair(entry.Key, entry.Value));
 					if(childStates.Count > 0) states.Add(new Pair(i, new Pair(new object[2], childStates)));
 					continue;
 				}
 				content.Lifted = true;
 				object name = UserId != null ? UserId.GetValue(content) : null, number = NameNumber != null ? NameNumber.GetValue(this) : null;
-				base.AddedControl(content, -1);
+				HoldAside(content);
 				if(name != null && number != null && content.ID == null) {
 					UserId.SetValue(content, name);
 					NameNumber.SetValue(this, number);

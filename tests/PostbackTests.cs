@@ -203,11 +203,13 @@ namespace Tests {
 		}
 
 		// A validator in a page control's page, a popup, a callback panel or a layout item checks on
-		// every postback while Page_Load changes the control that holds it, and the page's ids stay unique.
+		// every postback while Page_Load changes the control that holds it (also content put in a layout
+		// item in Page_Load before or after a caption change, which keeps what Page_Load gave it), and
+		// the page's ids stay unique.
 		[Fact]
 		public void AValidatorInHeldContentChecksOnEveryPostbackWhileItsHolderChanges() {
 			var answers = PageSite.Chain(Page(@"
-	BootstrapPageControl pages; BootstrapPopupControl popup; BootstrapCallbackPanel panel; BootstrapLayoutItem item;
+	BootstrapPageControl pages; BootstrapPopupControl popup; BootstrapCallbackPanel panel; BootstrapLayoutItem item; BootstrapFormLayout late;
 	void Checks(Control content, string id) {
 		var box = new TextBox(); box.ID = id; content.Controls.Add(box);
 		var check = new RequiredFieldValidator(); check.ControlToValidate = id; content.Controls.Add(check);
@@ -219,21 +221,28 @@ namespace Tests {
 		popup = Tests.Behind.Create<BootstrapPopupControl>(); popup.ID = ""popup""; popup.ContentCollection.Add(Content(""b""));
 		panel = Tests.Behind.Create<BootstrapCallbackPanel>(); panel.ID = ""panel""; panel.ContentCollection.Add(Content(""c""));
 		var layout = Tests.Behind.Create<BootstrapFormLayout>(); layout.ID = ""layout""; item = new BootstrapLayoutItem(""E"", ""E""); layout.Items.Add(item); Checks(item.NestedControlContainer, ""e"");
-		foreach(Control control in new Control[] { pages, popup, panel, layout }) form1.Controls.Add(control);
+		late = Tests.Behind.Create<BootstrapFormLayout>(); late.ID = ""late""; late.Items.Add(new BootstrapLayoutItem(""M"", ""M"")); late.Items.Add(new BootstrapLayoutItem(""N"", ""N""));
+		foreach(Control control in new Control[] { pages, popup, panel, layout, late }) form1.Controls.Add(control);
 	}
 	protected void Page_Load(object sender, EventArgs e) {
 		pages.ActiveTabIndex = 0; pages.TabPages[0].Text = ""First""; ((BootstrapTabPage)pages.TabPages[0]).TabIconCssClass = ""fa fa-user"";
 		popup.HeaderText = ""Head""; panel.SettingsLoadingPanel.Text = ""Wait""; item.Caption = ""Eee"";
+		late.Items[0].Caption = ""Mmm""; var m = ((BootstrapLayoutItem)late.Items[0]).NestedControlContainer; Checks(m, ""m"");
+		var said = new Label(); said.ID = ""said""; m.Controls.Add(said); said.Text += IsPostBack ? "" post"" : ""get"";
+		Checks(((BootstrapLayoutItem)late.Items[1]).NestedControlContainer, ""n""); late.Items[1].Caption = ""Nnn"";
+	}
+	protected void Page_LoadComplete(object sender, EventArgs e) {
 		if(!IsPostBack) return;
 		Validate();
 		int invalid = 0;
 		foreach(IValidator check in Validators) if(!check.IsValid) invalid++;
 		Response.Write(""["" + IsValid + "", "" + invalid + "" of "" + Validators.Count + "" invalid]"");
 	}
-"), "", "pages$a=1&&popup$b=2&&panel$c=3&&layout$e=4");
+"), "", "pages$a=1&&popup$b=2&&panel$c=3&&layout$e=4&&late$m=5&&late$n=6");
 			Assert.Contains("<span>unnamed</span>", answers[0]);
-			Assert.StartsWith("[False, 4 of 4 invalid]", answers[1]);
-			Assert.StartsWith("[True, 0 of 4 invalid]", answers[2]);
+			Assert.StartsWith("[False, 6 of 6 invalid]", answers[1]);
+			Assert.Contains("<span id=\"late_said\">get post</span>", answers[1]);
+			Assert.StartsWith("[True, 0 of 6 invalid]", answers[2]);
 		}
 
 		// A tab's class set as it is bound and a list box's item icon, set on the first GET only,
