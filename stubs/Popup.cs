@@ -141,7 +141,15 @@ namespace DevExpress.Web {
 		public PopupWindowCollection Windows { get { return windows ?? (windows = new PopupWindowCollection(this)); } }
 		// The content controls of the default window (markup fills it); the first one is rendered.
 		public ContentControlCollection ContentCollection { get { return contentCollection ?? (contentCollection = new ContentControlCollection(this)); } }
-		protected ControlCollection BaseControls { get { return base.Controls; } }
+		protected ControlCollection BaseControls { get { return RenderControls; } }
+		// Page code's controls are the default window's content: those of the first content control,
+		// made and put into ContentCollection when none was given.
+		protected override ControlCollection ContentControls {
+			get {
+				if(ContentCollection.Count == 0) ContentCollection.Add(new ContentControl());
+				return ContentCollection[0].Controls;
+			}
+		}
 
 		public string HeaderText { get { return DefaultWindow.HeaderText; } set { DefaultWindow.HeaderText = value; } }
 		public string FooterText { get { return DefaultWindow.FooterText; } set { DefaultWindow.FooterText = value; } }
@@ -372,7 +380,15 @@ namespace DevExpress.Web {
 		protected internal ContentControl PanelContent {
 			get { return PanelCollectionInternal.Count > 0 ? PanelCollectionInternal[0] : defaultPanelContent ?? (defaultPanelContent = CreateDefaultPanelContent()); }
 		}
-		protected ControlCollection ControlsBase { get { return base.Controls; } }
+		protected ControlCollection ControlsBase { get { return RenderControls; } }
+		// Page code's controls are the panel content's; the content control made when none was given
+		// then joins the collection, as markup's does.
+		protected override ControlCollection ContentControls {
+			get {
+				if(PanelCollectionInternal.Count == 0) PanelCollectionInternal.Add(PanelContent);
+				return PanelContent.Controls;
+			}
+		}
 		// A render outside the page's render (a callback's answer); the stand-in keeps no state for it.
 		protected void BeginRendering() { }
 		protected void EndRendering() { }

@@ -74,23 +74,38 @@ namespace DevExpress.Web {
 			ChildStateWaits = false;
 			ClearControlFields();
 			CreateControlHierarchy();
-			EnsureRenderControls(this);
+			EnsureRenderControls(base.Controls);
 		}
 		// The render controls build their hierarchies with this one's: ASP.NET looks for a posted
 		// field's control only among children already built.
-		static void EnsureRenderControls(Control control) {
-			foreach(Control child in control.Controls)
-				if(!(child is INamingContainer)) EnsureRenderControls(child);
+		static void EnsureRenderControls(ControlCollection controls) {
+			foreach(Control child in controls)
+				if(!(child is INamingContainer)) EnsureRenderControls(child.Controls);
 		}
-		// The hierarchy is built when anything asks for the children, so that content placed in a
-		// render control joins the page in time for its posted values and events; not while the
+		// The hierarchy is built when anything asks for the render controls, so that content placed in
+		// a render control joins the page in time for its posted values and events; not while the
 		// children's state waits for it (ChildStateWaits).
-		public override ControlCollection Controls {
+		protected internal ControlCollection RenderControls {
 			get {
 				if(!ChildStateWaits) EnsureChildControls();
 				return base.Controls;
 			}
 		}
+		// The controls that page code adds are the control's content where it has one (ContentControls:
+		// a panel's, a popup window's), else its render controls. ASP.NET meets the render controls
+		// when it hands the children their state and when it clears them.
+		public override ControlCollection Controls {
+			get {
+				bool loadingChildState = StateLoading && ((int)StateMask.GetValue(this) & ViewStateLoaded) == 0;
+				return (clearing || loadingChildState ? null : ContentControls) ?? RenderControls;
+			}
+		}
+		protected virtual ControlCollection ContentControls { get { return null; } }
+		// Set once the control's own state is loaded; ASP.NET then hands its children theirs.
+		protected bool StateLoading { get; set; }
+		static readonly System.Reflection.FieldInfo StateMask = typeof(Control).GetField("stateMask", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		const int ViewStateLoaded = 8192;
+		bool clearing;
 		// Set when the control's own state is loaded before its hierarchy: ASP.NET then keeps the
 		// children's state and hands it to them as they join, when the hierarchy is built. A control
 		// that holds content and joins the page late waits so for its content on every request.
@@ -100,7 +115,9 @@ namespace DevExpress.Web {
 		protected bool IsChild(Control control) { return base.Controls.Contains(control); }
 		protected internal void ResetControlHierarchy() {
 			if(ChildControlsCreated) LiftContent(base.Controls);
+			clearing = true;
 			ChildControlsCreated = false;
+			clearing = false;
 		}
 		protected virtual void LiftContent(ControlCollection controls) { }
 		protected override void OnPreRender(EventArgs e) {
@@ -256,6 +273,7 @@ namespace DevExpress.Web {
 		protected override void LoadViewState(object savedState) {
 			if(HoldsContent && ChildControlsCreated) ResetControlHierarchy();
 			ChildStateWaits = HoldsContent;
+			StateLoading = true;
 			Pair pair = savedState as Pair;
 			if(pair == null)
 				base.LoadViewState(savedState);
@@ -343,7 +361,7 @@ namespace DevExpress.Web {
 			Control hidden = new Control { ID = "HiddenContent", Visible = false };
 			foreach(Control content in contentAside)
 				if(content.Parent == this) hidden.Controls.Add(content);
-			if(hidden.HasControls()) base.Controls.Add(hidden);
+			if(hidden.HasControls()) RenderControls.Add(hidden);
 			if(contentNameNumber == null) return;
 			renderNameNumber = (int)NameNumber.GetValue(this);
 			NameNumber.SetValue(this, contentNameNumber);
@@ -356,7 +374,7 @@ namespace DevExpress.Web {
 		static readonly System.Reflection.MethodInfo EnsureName = typeof(Control).GetMethod("EnsureIDInternal", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 		// Content is not shown while the control holds it aside, before it is built.
 		internal bool HoldsAside(Control control) {
-			ControlCollection built = Controls;
+			ControlCollection built = RenderControls;
 			return HoldsContent && control.Parent == this;
 		}
 		// When the control is rebuilt, the content in its render controls goes back aside as it is: not
@@ -382,7 +400,7 @@ namespace DevExpress.Web {
 				ContentControl content = children[i] as ContentControl;
 				if(!contentAside.Contains(content) && !partsContent.Contains(content)) {
 					Hashtable pending = PendingState == null ? null : (Hashtable)PendingState.GetValue(children[i]);
-					ArrayList childStates = Lift(children[i].Controls, partsContent) ?? new ArrayList();
+					ArrayList childStates = Lift(children[i] is ASPxWebControlBase ? ((ASPxWebControlBase)children[i]).RenderControls : children[i].Controls, partsContent) ?? new ArrayList();
 					if(pending != null) foreach(DictionaryEntry entry in pending) childStates.Add(new Pair(entry.Key, entry.Value));
 					if(childStates.Count > 0) states.Add(new Pair(i, new Pair(new object[2], childStates)));
 					continue;

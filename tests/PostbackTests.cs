@@ -204,12 +204,13 @@ namespace Tests {
 
 		// A validator in a page control's page, a popup, a callback panel or a layout item checks on
 		// every postback while Page_Load changes the control that holds it (also content put in a layout
-		// item in Page_Load before or after a caption change, which keeps what Page_Load gave it), and
+		// item in Page_Load before or after a caption change, which keeps what Page_Load gave it, or into
+		// a panel's or a popup's Controls, which render it in place and answer it on a callback), and
 		// the page's ids stay unique.
 		[Fact]
 		public void AValidatorInHeldContentChecksOnEveryPostbackWhileItsHolderChanges() {
 			var answers = PageSite.Chain(Page(@"
-	BootstrapPageControl pages; BootstrapPopupControl popup; BootstrapCallbackPanel panel; BootstrapLayoutItem item; BootstrapFormLayout late;
+	BootstrapPageControl pages; BootstrapPopupControl popup, inPopup; BootstrapCallbackPanel panel, inPanel; BootstrapLayoutItem item; BootstrapFormLayout late;
 	void Checks(Control content, string id) {
 		var box = new TextBox(); box.ID = id; content.Controls.Add(box);
 		var check = new RequiredFieldValidator(); check.ControlToValidate = id; content.Controls.Add(check);
@@ -222,11 +223,14 @@ namespace Tests {
 		panel = Tests.Behind.Create<BootstrapCallbackPanel>(); panel.ID = ""panel""; panel.ContentCollection.Add(Content(""c""));
 		var layout = Tests.Behind.Create<BootstrapFormLayout>(); layout.ID = ""layout""; item = new BootstrapLayoutItem(""E"", ""E""); layout.Items.Add(item); Checks(item.NestedControlContainer, ""e"");
 		late = Tests.Behind.Create<BootstrapFormLayout>(); late.ID = ""late""; late.Items.Add(new BootstrapLayoutItem(""M"", ""M"")); late.Items.Add(new BootstrapLayoutItem(""N"", ""N""));
-		foreach(Control control in new Control[] { pages, popup, panel, layout, late }) form1.Controls.Add(control);
+		inPanel = Tests.Behind.Create<BootstrapCallbackPanel>(); inPanel.ID = ""inPanel""; Checks(inPanel, ""p"");
+		inPanel.Callback += (s, a) => ((Label)inPanel.Controls[2]).Text = ""got "" + a.Parameter + ((TextBox)inPanel.Controls[0]).Text;
+		inPopup = Tests.Behind.Create<BootstrapPopupControl>(); inPopup.ID = ""inPopup""; Checks(inPopup, ""q"");
+		foreach(Control control in new Control[] { pages, popup, panel, layout, late, inPanel, inPopup }) form1.Controls.Add(control);
 	}
 	protected void Page_Load(object sender, EventArgs e) {
 		pages.ActiveTabIndex = 0; pages.TabPages[0].Text = ""First""; ((BootstrapTabPage)pages.TabPages[0]).TabIconCssClass = ""fa fa-user"";
-		popup.HeaderText = ""Head""; panel.SettingsLoadingPanel.Text = ""Wait""; item.Caption = ""Eee"";
+		popup.HeaderText = inPopup.HeaderText = ""Head""; panel.SettingsLoadingPanel.Text = inPanel.SettingsLoadingPanel.Text = ""Wait""; item.Caption = ""Eee"";
 		late.Items[0].Caption = ""Mmm""; var m = ((BootstrapLayoutItem)late.Items[0]).NestedControlContainer; Checks(m, ""m"");
 		var said = new Label(); said.ID = ""said""; m.Controls.Add(said); said.Text += IsPostBack ? "" post"" : ""get"";
 		Checks(((BootstrapLayoutItem)late.Items[1]).NestedControlContainer, ""n""); late.Items[1].Caption = ""Nnn"";
@@ -238,11 +242,14 @@ namespace Tests {
 		foreach(IValidator check in Validators) if(!check.IsValid) invalid++;
 		Response.Write(""["" + IsValid + "", "" + invalid + "" of "" + Validators.Count + "" invalid]"");
 	}
-"), "", "pages$a=1&&popup$b=2&&panel$c=3&&layout$e=4&&late$m=5&&late$n=6");
+"), "", "pages$a=1&&popup$b=2&&panel$c=3&&layout$e=4&&late$m=5&&late$n=6&&inPanel$p=7&&inPopup$q=8", "__CALLBACKID=inPanel&&__CALLBACKPARAM=5&&inPanel$p=x");
 			Assert.Contains("<span>unnamed</span>", answers[0]);
-			Assert.StartsWith("[False, 6 of 6 invalid]", answers[1]);
+			Assert.StartsWith("[False, 8 of 8 invalid]", answers[1]);
 			Assert.Contains("<span id=\"late_said\">get post</span>", answers[1]);
-			Assert.StartsWith("[True, 0 of 6 invalid]", answers[2]);
+			Assert.StartsWith("[True, 0 of 8 invalid]", answers[2]);
+			Assert.Contains("<div id=\"inPanel\">\r\n\t<input type=\"text\" value=\"7\" name=\"inPanel$p\"", answers[2]);
+			Assert.Contains("<div class=\"modal-body\">\r\n\t\t\t\t<input type=\"text\" value=\"8\" name=\"inPopup$q\"", answers[2]);
+			Assert.Contains("<span>got 5x</span>", answers[3]);
 		}
 
 		// A tab's class set as it is bound and a list box's item icon, set on the first GET only,
