@@ -101,7 +101,8 @@ namespace DevExpress.Web {
 			}
 		}
 		protected virtual ControlCollection ContentControls { get { return null; } }
-		// Set once the control's own state is loaded; ASP.NET then hands its children theirs.
+		// Set as the control's own state loads; until ASP.NET marks the state loaded, it is handing the
+		// children theirs.
 		protected bool StateLoading { get; set; }
 		static readonly System.Reflection.FieldInfo StateMask = typeof(Control).GetField("stateMask", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 		const int ViewStateLoaded = 8192;
