@@ -142,14 +142,13 @@ namespace DevExpress.Web.Bootstrap {
 			cssClasses.Add(ControlCssClassKey, CardViewSystemCssClass);
 		}
 		/// <summary>
-		/// Every key read or written by the properties above belongs in this list. "ErrorCard" has
-		/// a property but no entry here, so its key does not appear in the list.
+		/// Every key read or written by the properties above belongs in this list.
 		/// </summary>
 		protected override void PopulateCssClassesList(List<string> list) {
 			base.PopulateCssClassesList(list);
 			list.AddRange(new List<string>() {
 				"Content", "Card", "CardHeader", "CardFooter", "CommandItem", "SelectedCard",
-				"FocusedCard", "EditFormCard", "EmptyCard", "HeaderPanel", "Header", "SummaryPanel",
+				"FocusedCard", "ErrorCard", "EditFormCard", "EmptyCard", "HeaderPanel", "Header", "SummaryPanel",
 				"SummaryItem", "CTShowSummaryPanel", "CTShowHeaderPanel", "CTShowCardHeader", "CTShowCardFooter"
 			});
 		}
