@@ -210,9 +210,9 @@ namespace DevExpress.Web.Bootstrap {
 				PrepareLayoutItemTable();
 			if(IsHelpTextExists())
 				PrepareInternalNestedControlTable();
-			// NestedControlCell is never assigned in this class, so this needs a subclass that
-			// sets it.
-			if(LayoutItem.AllowEllipsisInText)
+			// NestedControlCell is never assigned in this class, so this applies only when a
+			// subclass sets it.
+			if(LayoutItem.AllowEllipsisInText && NestedControlCell != null)
 				NestedControlCell.AllowEllipsisInText(true);
 		}
 		/// <summary>
