@@ -57,6 +57,8 @@ namespace DevExpress.Web.Bootstrap {
 			return result;
 		}
 		public static void PrepareControl(Control control, Type dataType) {
+			if(dataType != null)
+				dataType = Nullable.GetUnderlyingType(dataType) ?? dataType;
 			// Only enums get items; a combo box for any other type is left empty.
 			if(control is ASPxComboBox && dataType != null && dataType.IsEnum)
 				PrepareComboBox((ASPxComboBox)control, dataType);

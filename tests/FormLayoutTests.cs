@@ -108,6 +108,9 @@ namespace Tests {
 		public void EditorTypeFollowsTheDataType() {
 			Assert.Equal(typeof(BootstrapSpinEdit), BootstrapNestedControlHelper.GetControlTypeByDataType(typeof(decimal?)));
 			Assert.Equal(typeof(BootstrapComboBox), BootstrapNestedControlHelper.GetControlTypeByDataType(typeof(DayOfWeek)));
+			var days = Behind.Create<BootstrapComboBox>();
+			BootstrapNestedControlHelper.PrepareControl(days, typeof(DayOfWeek?));
+			Assert.Equal(7, days.Items.Count);
 			Assert.Equal(typeof(ASPxTextBox), BootstrapNestedControlHelper.GetControlTypeByDataType(typeof(Guid)));
 			Assert.True(BootstrapNestedControlHelper.IsAllowedDataType(typeof(Guid?)));
 			Assert.False(BootstrapNestedControlHelper.IsAllowedDataType(typeof(DateTimeOffset)));
