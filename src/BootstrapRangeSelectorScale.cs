@@ -365,13 +365,14 @@ namespace DevExpress.Web.Bootstrap {
 		protected BootstrapRangeSelector RangeSelector { get { return Owner as BootstrapRangeSelector; } }
 
 		/// <summary>
-		/// ValueType is assigned after StartValue and EndValue, so its refresh converts the copied
-		/// values to the source's type.
+		/// The source's ValueType is stored before StartValue and EndValue, so the copied values are
+		/// converted to the source's type; the later ValueType assignment refreshes the selection.
 		/// </summary>
 		public override void Assign(PropertiesBase source) {
 			base.Assign(source);
 			BootstrapRangeSelectorScale src = source as BootstrapRangeSelectorScale;
 			if(src != null) {
+				SetObjectProperty("ValueType", typeof(object), src.ValueType);
 				StartValue = src.StartValue;
 				EndValue = src.EndValue;
 				RangeIntervalUnit = src.RangeIntervalUnit;
