@@ -19,7 +19,7 @@ namespace DevExpress.Web.Bootstrap {
 		/// JavaScriptSerializer writes a DateTime as \/Date(ms)\/. This pattern captures the signed
 		/// millisecond count so that the token can be rewritten after serialization.
 		/// </summary>
-		static readonly Regex jsonDateRegex = new Regex(@"\\\/Date\((-?\d+)\)\\\/", RegexOptions.IgnoreCase);
+		static readonly Regex jsonDateRegex = new Regex(@"""\\\/Date\((-?\d+)\)\\\/""", RegexOptions.IgnoreCase);
 
 		public BootstrapWidgetDataHelper(ASPxDataWebControl owner) {
 			dataOwner = owner;
@@ -56,8 +56,8 @@ namespace DevExpress.Web.Bootstrap {
 			// A null model means no special shape matched, so the items are serialized as they
 			// are.
 			jsonData = (jsonModel == null) ? EnumerableToJson(data) : new JavaScriptSerializer().Serialize(jsonModel);
-			// Each date token becomes expression text built from the same number. For example,
-			// \/Date(-1000)\/ becomes (new Date(-1000)).toJSON().
+			// Each quoted date token becomes expression text built from the same number. For example,
+			// "\/Date(-1000)\/" becomes (new Date(-1000)).toJSON().
 			jsonData = jsonDateRegex.Replace(jsonData, match => string.Format("(new Date({0})).toJSON()", match.Groups[1].Value));
 		}
 		public string EnumerableToJson(IEnumerable data) {
@@ -118,9 +118,8 @@ namespace DevExpress.Web.Bootstrap {
 			return DataTableToJson(dataTable);
 		}
 		public List<Dictionary<string, object>> DataViewToJson(DataView view) {
-			// Rows come from the underlying table, so the view's RowFilter and Sort are not
-			// applied.
-			return DataTableToJson(view.Table);
+			// Rows come from the view, so its RowFilter and Sort are applied.
+			return DataTableToJson(view.ToTable());
 		}
 		public List<Dictionary<string, object>> DataReaderToJson(IDataReader reader) {
 			var dataTable = new DataTable();

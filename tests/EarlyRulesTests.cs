@@ -34,12 +34,15 @@ namespace Tests {
 			var table = new DataTable();
 			table.Columns.Add("name", typeof(string));
 			table.Columns.Add("day", typeof(DateTime));
+			table.Rows.Add("z", DateTime.UtcNow);
 			table.Rows.Add("<b>", new DateTime(1970, 1, 1, 0, 0, 1, DateTimeKind.Utc));
+			table.Rows.Add("skip", DateTime.UtcNow);
 			var helper = new BootstrapWidgetDataHelper(new ASPxDataWebControl());
-			helper.PerformDataBinding(table.DefaultView);
+			// A view's filter and sort decide the rows and their order.
+			helper.PerformDataBinding(new DataView(table, "name <> 'skip'", "name", DataViewRowState.CurrentRows));
 			string json = helper.JsonData.JSScript;
-			Assert.Contains("\"name\":\"&lt;b&gt;\"", json);
-			Assert.Contains("\"day\":\"(new Date(1000)).toJSON()\"", json);
+			Assert.StartsWith("[{\"name\":\"&lt;b&gt;\",\"day\":(new Date(1000)).toJSON()},{\"name\":\"z\"", json);
+			Assert.DoesNotContain("skip", json);
 		}
 	}
 
