@@ -1774,7 +1774,7 @@ namespace DevExpress.Web {
 		public virtual string GetCommandButtonText(GridCommandButtonType buttonType, bool isBatchEditMode) {
 			switch(buttonType) {
 				case GridCommandButtonType.Edit: case GridCommandButtonType.DataRowEditButton: return Or(CommandEdit, "Edit");
-				case GridCommandButtonType.New: case GridCommandButtonType.NewRowButton: case GridCommandButtonType.Link: return Or(CommandNew, "New");
+				case GridCommandButtonType.New: case GridCommandButtonType.NewRowButton: return Or(CommandNew, "New");
 				case GridCommandButtonType.Delete: case GridCommandButtonType.DataRowDeleteButton: return Or(CommandDelete, "Delete");
 				case GridCommandButtonType.Select: case GridCommandButtonType.DataRowSelectButton: return Or(CommandSelect, "Select");
 				case GridCommandButtonType.Recover: case GridCommandButtonType.DataRowRecoverButton: return Or(CommandRecover, "Recover");

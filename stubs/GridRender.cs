@@ -632,7 +632,7 @@ namespace DevExpress.Web {
 			ASPxGridCommandButtonSettings settings = Grid.SettingsCommandButton;
 			ASPxGridViewCommandButtonSettings viewSettings = settings as ASPxGridViewCommandButtonSettings;
 			if(IsButton(buttonType, GridCommandButtonType.Edit, GridCommandButtonType.DataRowEditButton)) return settings.EditButton;
-			if(IsButton(buttonType, GridCommandButtonType.New, GridCommandButtonType.NewRowButton, GridCommandButtonType.Link)) return settings.NewButton;
+			if(IsButton(buttonType, GridCommandButtonType.New, GridCommandButtonType.NewRowButton)) return settings.NewButton;
 			if(IsButton(buttonType, GridCommandButtonType.Delete, GridCommandButtonType.DataRowDeleteButton)) return settings.DeleteButton;
 			if(IsButton(buttonType, GridCommandButtonType.Select, GridCommandButtonType.DataRowSelectButton, GridCommandButtonType.DataRowSelectEditorButton)) return settings.SelectButton;
 			if(IsButton(buttonType, GridCommandButtonType.Update, GridCommandButtonType.BatchEditSaveAllChanges)) return settings.UpdateButton;
@@ -662,7 +662,6 @@ namespace DevExpress.Web {
 			Dictionary<GridCommandButtonType, GridCommandButtonType> result = new Dictionary<GridCommandButtonType, GridCommandButtonType>();
 			result[GridCommandButtonType.Edit] = GridCommandButtonType.DataRowEditButton;
 			result[GridCommandButtonType.New] = GridCommandButtonType.NewRowButton;
-			result[GridCommandButtonType.Link] = GridCommandButtonType.NewRowButton;
 			result[GridCommandButtonType.Delete] = GridCommandButtonType.DataRowDeleteButton;
 			result[GridCommandButtonType.Select] = GridCommandButtonType.DataRowSelectButton;
 			result[GridCommandButtonType.SelectCheckbox] = GridCommandButtonType.DataRowSelectEditorButton;

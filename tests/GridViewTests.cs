@@ -177,9 +177,12 @@ namespace Tests {
 			var grid = GridFixture.Create(new List<GridProduct>());
 			grid.Columns.Add(new BootstrapGridViewCommandColumn { ShowNewButton = true });
 			grid.SettingsText.EmptyDataRow = "Nothing here";
+			var buttons = new List<string>();
+			grid.CommandButtonInitialize += (s, e) => buttons.Add(e.ButtonType + " " + e.VisibleIndex);
 			string html = GridFixture.Render(grid);
+			Assert.Equal(new[] { "New -1" }, buttons);
 			Assert.Matches("<tr id=\"grid1_DXEmptyRow\">\\s*<td colspan=\"4\"><button class=\"btn btn-link dxbs-button\" data-encodeHtml=\"true\" data-toggle=\"gridview-newrow\" " +
-				"data-visibleindex=\"0\" type=\"button\">New</button><div>\\s*Nothing here\\s*</div></td>", html);
+				"type=\"button\">New</button><div>\\s*Nothing here\\s*</div></td>", html);
 			Assert.DoesNotContain("DXDataRow", html);
 		}
 

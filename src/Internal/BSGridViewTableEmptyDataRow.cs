@@ -36,7 +36,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
       if (cmdColumnWithNewButton != null) {
         // The New button is offered only when some command column has one, letting users add the
         // first row from an empty grid.
-        this.newButtonControl = RenderHelper.CreateCommandButtonControl(cmdColumnWithNewButton, GridCommandButtonType.Link, 0, true);
+        this.newButtonControl = RenderHelper.CreateCommandButtonControl(cmdColumnWithNewButton, GridCommandButtonType.New, -1, true);
         if (NewButtonControl != null)
           cell.Controls.Add(NewButtonControl);
       }
