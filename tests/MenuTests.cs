@@ -44,7 +44,7 @@ namespace Tests {
 				"<li><a><span class=\"image fa fa-home\"></span><span>Home</span><span class=\"badge\">4</span></a></li>" +
 				"<li><a class=\"dropdown-toggle\"><span>Products</span><span class=\"popout caret\"></span></a>" +
 				"<ul class=\"dropdown-menu\"><li><a><span>Phones</span></a></li><li><a><span>Tablets</span></a></li></ul></li>" +
-				"<li class=\"separator active\"><a>&nbsp;</a></li>" +
+				"<li class=\"separator disabled\"><a>&nbsp;</a></li>" +
 				"<li><a href=\"about.aspx\"><span>About</span></a></li></ul></nav>", html);
 			Assert.Contains("var dxo = new dx.BootstrapClientMenu('menu1');", html);
 		}
@@ -164,7 +164,7 @@ namespace Tests {
 			menu.DataBind();
 			Assert.Equal(new[] { "Mail:fa fa-envelope", "Exit:" }, bound);
 			Assert.Equal("<ul class=\"nav nav-pills\"><li><a><span class=\"image fa fa-envelope\"></span><span>Mail</span></a></li>" +
-				"<li class=\"separator active\"><a>&nbsp;</a></li><li><a><span>Exit</span></a></li></ul>",
+				"<li class=\"separator disabled\"><a>&nbsp;</a></li><li><a><span>Exit</span></a></li></ul>",
 				Regex.Match(Render(menu), "<ul.*</ul>").Value);
 		}
 
@@ -186,7 +186,7 @@ namespace Tests {
 			var menu = CreateMenu();
 			menu.DataSource = nodes;
 			menu.DataBind();
-			Assert.Contains("<li><a href=\"home.aspx\"><span>Home</span></a></li><li class=\"separator active\"><a>&nbsp;</a></li>" +
+			Assert.Contains("<li><a href=\"home.aspx\"><span>Home</span></a></li><li class=\"separator disabled\"><a>&nbsp;</a></li>" +
 				"<li><a href=\"about.aspx\"><span class=\"image fa fa-info\"></span><span>About</span></a></li>", Render(menu));
 		}
 

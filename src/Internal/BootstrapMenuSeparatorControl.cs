@@ -17,7 +17,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 			get { return !Menu.IsMainMenu(ParentItem); }
 		}
 		/// <summary>
-		/// Dropdown separators use the divider class; main-menu separators reuse the active state
+		/// Dropdown separators use the divider class; main-menu separators reuse the disabled state
 		/// class.
 		/// </summary>
 		protected string AppearanceCssClass {
@@ -25,7 +25,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 				if(IsDropDownMenuSeparator) {
 					return BootstrapRenderUtils.RenderElementCssClasses[BootstrapRenderElement.Divider].ToString();
 				}
-				return BootstrapRenderUtils.RenderStateCssClasses[BootstrapRenderState.Active].ToString();
+				return BootstrapRenderUtils.RenderStateCssClasses[BootstrapRenderState.Disabled].ToString();
 			}
 		}
 		protected override bool HasRootTag() { return true; }
