@@ -115,7 +115,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 					// script count as equal to the default.
 					if(val is DevExpress.Web.Internal.JSONScriptValue) {
 						val = ((DevExpress.Web.Internal.JSONScriptValue)val).JSScript;
-						def = ((DevExpress.Web.Internal.JSONScriptValue)def).JSScript;
+						def = def is DevExpress.Web.Internal.JSONScriptValue ? ((DevExpress.Web.Internal.JSONScriptValue)def).JSScript : def;
 					}
 					if(Object.Equals(val, def) || IsEmptyCollection(val)) {
 						propertiesInfo.RemoveAt(i);
