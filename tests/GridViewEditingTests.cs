@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests {
 	public class GridViewEditingTests {
-		// The grid of the data issue with a text box for Name, a spin edit for Price and an Edit
+		// The grid of GridFixture with a text box for Name, a spin edit for Price and an Edit
 		// button, editing allowed.
 		static BootstrapGridView CreateEditable() {
 			var grid = GridFixture.Create();
