@@ -118,10 +118,10 @@ namespace DevExpress.Web.Bootstrap {
 		/// </summary>
 		public override void Assign(CollectionItem source) {
 			base.Assign(source);
-			BootstrapMenuItem sourceBSRootItem = source as BootstrapMenuItem;
-			if(sourceBSRootItem != null) {
-				Badge.Assign(sourceBSRootItem.Badge);
-				TextCssClass = sourceBSRootItem.TextCssClass;
+			BootstrapMenuItem sourceBSItem = source as BootstrapMenuItem;
+			if(sourceBSItem != null) {
+				Badge.Assign(sourceBSItem.Badge);
+				TextCssClass = sourceBSItem.TextCssClass;
 			}
 		}
 		/// <summary>

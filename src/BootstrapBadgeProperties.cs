@@ -54,11 +54,11 @@ namespace DevExpress.Web.Bootstrap {
 		/// </summary>
 		public override void Assign(PropertiesBase source) {
 			base.Assign(source);
-			BootstrapBadgeProperties imageSource = source as BootstrapBadgeProperties;
-			if(imageSource != null) {
-				this.CssClass = imageSource.CssClass;
-				this.IconCssClass = imageSource.IconCssClass;
-				this.Text = imageSource.Text;
+			BootstrapBadgeProperties sourceBadge = source as BootstrapBadgeProperties;
+			if(sourceBadge != null) {
+				this.CssClass = sourceBadge.CssClass;
+				this.IconCssClass = sourceBadge.IconCssClass;
+				this.Text = sourceBadge.Text;
 			}
 		}
 		/// <summary>

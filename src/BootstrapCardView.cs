@@ -535,10 +535,10 @@ namespace DevExpress.Web.Bootstrap {
             }
             // Unlike the header, this container is not checked for null before it is added and
             // rendered.
-            ASPxWebControlBase button = RenderHelper.CreateHeaderFilterContainer(column, filterPopupIsColumn);
-            Controls.Add(button);
-            ((IWebControl)button).EnsureChildControls();
-            filterControls[1] = RenderUtils.GetRenderResult(button);
+            ASPxWebControlBase filterContainer = RenderHelper.CreateHeaderFilterContainer(column, filterPopupIsColumn);
+            Controls.Add(filterContainer);
+            ((IWebControl)filterContainer).EnsureChildControls();
+            filterControls[1] = RenderUtils.GetRenderResult(filterContainer);
             serverReturnsArray[2] = filterControls;
             return serverReturnsArray;
         }

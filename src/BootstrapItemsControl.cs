@@ -35,8 +35,8 @@ namespace DevExpress.Web.Bootstrap {
 					if(RepeatDirection == RepeatDirection.Horizontal && RepeatColumns != 0) {
 						// Integer division sets each cell's minimum width, e.g. 3 columns give
 						// 33%; when RepeatColumns is 0 no width is set.
-						int maxWidthInPercent = 100 / RepeatColumns;
-						RenderUtils.SetStyleAttribute(columnElement, "min-width", maxWidthInPercent + "%", "");
+						int minWidthInPercent = 100 / RepeatColumns;
+						RenderUtils.SetStyleAttribute(columnElement, "min-width", minWidthInPercent + "%", "");
 					}
 				}
 			}

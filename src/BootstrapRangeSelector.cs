@@ -86,9 +86,9 @@ namespace DevExpress.Web.Bootstrap {
 			set {
 				// Both ends are converted before either is assigned, so a conversion failure
 				// leaves both ends untouched.
-				Tuple<object, object> dateTime = ConvertValueInternal(value);
-				SelectionStart = dateTime.Item1;
-				SelectionEnd = dateTime.Item2;
+				Tuple<object, object> converted = ConvertValueInternal(value);
+				SelectionStart = converted.Item1;
+				SelectionEnd = converted.Item2;
 			}
 		}
 		[

@@ -9,12 +9,12 @@ namespace DevExpress.Web.Bootstrap {
 	public class BootstrapTagCollectionConverter : TokenCollectionConverter {
 		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object destinationObj, Type destinationType) {
 			if(destinationObj is BootstrapTagCollection) {
-				BootstrapTagCollection BootstrapTagCollection = (BootstrapTagCollection)destinationObj;
+				BootstrapTagCollection tagCollection = (BootstrapTagCollection)destinationObj;
 				if(destinationType == typeof(InstanceDescriptor)) {
 					// Uses the string[] constructor so designer-generated code rebuilds the
 					// collection from its items.
 					ConstructorInfo constructor = typeof(BootstrapTagCollection).GetConstructor(new Type[] { typeof(string[]) });
-					return new InstanceDescriptor(constructor, new object[] { BootstrapTagCollection.ToArray() });
+					return new InstanceDescriptor(constructor, new object[] { tagCollection.ToArray() });
 				}
 			}
 			return base.ConvertTo(context, culture, destinationObj, destinationType);

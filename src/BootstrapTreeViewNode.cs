@@ -152,11 +152,11 @@ namespace DevExpress.Web.Bootstrap
 		public override void Assign(CollectionItem source)
 		{
 			base.Assign(source);
-			BootstrapTreeViewNode target = source as BootstrapTreeViewNode;
-			if(target != null)
+			BootstrapTreeViewNode sourceNode = source as BootstrapTreeViewNode;
+			if(sourceNode != null)
 			{
-				this.Badge.Assign(target.Badge);
-				this.TextCssClass = target.TextCssClass;
+				this.Badge.Assign(sourceNode.Badge);
+				this.TextCssClass = sourceNode.TextCssClass;
 			}
 		}
 		/// <summary>

@@ -150,11 +150,11 @@ namespace DevExpress.Web.Bootstrap
 		public override void Assign(CollectionItem source)
 		{
 			base.Assign(source);
-			BootstrapTreeViewVirtualNode target = source as BootstrapTreeViewVirtualNode;
-			if(target != null)
+			BootstrapTreeViewVirtualNode sourceNode = source as BootstrapTreeViewVirtualNode;
+			if(sourceNode != null)
 			{
-				this.Badge.Assign(target.Badge);
-				this.TextCssClass = target.TextCssClass;
+				this.Badge.Assign(sourceNode.Badge);
+				this.TextCssClass = sourceNode.TextCssClass;
 			}
 		}
 		/// <summary>

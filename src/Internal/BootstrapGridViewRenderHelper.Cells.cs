@@ -85,13 +85,13 @@ namespace DevExpress.Web.Bootstrap.Internal {
 		/// there is no command column or none qualifies.
 		/// </summary>
 		protected static GridViewCommandColumn FindCommandColumn(ASPxGridBase grid) {
-			var r = grid.ColumnHelper.AllColumns.OfType<GridViewCommandColumn>().ToList();
-			if(r.Count == 0) return null;
-			if(r.Count == 1) return r[0];
+			var commandColumns = grid.ColumnHelper.AllColumns.OfType<GridViewCommandColumn>().ToList();
+			if(commandColumns.Count == 0) return null;
+			if(commandColumns.Count == 1) return commandColumns[0];
 			// The first matching column in AllColumns order is taken when more than one qualifies.
-			GridViewCommandColumn first = r.FirstOrDefault(c => c.ShowUpdateButton);
+			GridViewCommandColumn first = commandColumns.FirstOrDefault(c => c.ShowUpdateButton);
 			if(first != null) return first;
-			first = r.FirstOrDefault(c => c.ShowEditButton || c.ShowNewButton || c.ShowNewButtonInHeader);
+			first = commandColumns.FirstOrDefault(c => c.ShowEditButton || c.ShowNewButton || c.ShowNewButtonInHeader);
 			return first;
 		}
 	}

@@ -193,15 +193,15 @@ namespace DevExpress.Web.Bootstrap.Internal {
 		protected override Control CreateDataCellDisplayControl(IWebGridDataColumn column, int visibleIndex, IValueProvider row) {
 			Control control = base.CreateDataCellDisplayControl(column, visibleIndex, row);
 			if(control is BootstrapCheckEditDisplayControl) {
-				var weGridDataColumn = column as BootstrapGridViewDataColumn;
+				var dataColumn = column as BootstrapGridViewDataColumn;
 				var cb = control as BootstrapCheckEditDisplayControl;
 				// Display check boxes are clickable only when batch editing can actually change
 				// the value. The column must not be read-only, must not be hidden from the edit
 				// form, and must show an editor in batch mode. The column is assumed to be a
 				// BootstrapGridViewDataColumn; any other type would throw here.
 				if(cb.ShowCheckBoxControl)
-					cb.Enabled = AllowBatchEditing && !column.ReadOnly && weGridDataColumn.SettingsEditForm.Visible != DefaultBoolean.False
-						&& weGridDataColumn.Settings.ShowEditorInBatchEditMode;
+					cb.Enabled = AllowBatchEditing && !column.ReadOnly && dataColumn.SettingsEditForm.Visible != DefaultBoolean.False
+						&& dataColumn.Settings.ShowEditorInBatchEditMode;
 			}
 			if(control is BootstrapHyperLinkDisplayControl)
 				(control as BootstrapHyperLinkDisplayControl).CssClass = Grid.CssClassesEditor.GetHyperlinkDisplayControlCssClass();

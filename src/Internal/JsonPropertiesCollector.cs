@@ -53,14 +53,14 @@ namespace DevExpress.Web.Bootstrap.Internal {
 		void AppendBasicProperties(List<JsonPropertyInfo> propertiesInfo) {
 			// Only properties carrying JsonBasicPropertyAttribute are taken; one marked
 			// Browsable(false) is skipped even with the attribute.
-			var jsonBasicPropertyAttribute = TypeDescriptor.GetProperties(Owner).Cast<System.ComponentModel.PropertyDescriptor>().
-				Select(PropertyDescriptor => new { PropertyDescriptor.Name, PropertyType = PropertyDescriptor.PropertyType, Descriptor = PropertyDescriptor,
-					DefaultValueAttribute = (DefaultValueAttribute)PropertyDescriptor.Attributes[typeof(DefaultValueAttribute)],
-					JsonBasicPropertyAttribute = (JsonBasicPropertyAttribute)PropertyDescriptor.Attributes[typeof(JsonBasicPropertyAttribute)],
-					BrowsableAttribute = (BrowsableAttribute)PropertyDescriptor.Attributes[typeof(BrowsableAttribute)]
+			var jsonBasicProperties = TypeDescriptor.GetProperties(Owner).Cast<System.ComponentModel.PropertyDescriptor>().
+				Select(descriptor => new { descriptor.Name, PropertyType = descriptor.PropertyType, Descriptor = descriptor,
+					DefaultValueAttribute = (DefaultValueAttribute)descriptor.Attributes[typeof(DefaultValueAttribute)],
+					JsonBasicPropertyAttribute = (JsonBasicPropertyAttribute)descriptor.Attributes[typeof(JsonBasicPropertyAttribute)],
+					BrowsableAttribute = (BrowsableAttribute)descriptor.Attributes[typeof(BrowsableAttribute)]
 				}).Where(jsonBasicPropertyInfo => jsonBasicPropertyInfo.JsonBasicPropertyAttribute != null && 
 					(jsonBasicPropertyInfo.BrowsableAttribute == null || jsonBasicPropertyInfo.BrowsableAttribute.Browsable));
-			jsonBasicPropertyAttribute.ToList().ForEach(propInfo => {
+			jsonBasicProperties.ToList().ForEach(propInfo => {
 				bool hasNestedProperties = typeof(IJsonWrapObject).IsAssignableFrom(propInfo.PropertyType);
 				// An empty attribute name falls back to the property name in lower camel case, so
 				// "MinValue" becomes "minValue".
