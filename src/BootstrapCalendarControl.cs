@@ -171,7 +171,7 @@ namespace DevExpress.Web.Bootstrap {
 					BootstrapRenderUtils.SetRenderElement(FeedbackControl, BootstrapRenderElement.FormControlFeedback);
 					// True when the error state is shown: in design mode with ShowErrorFrame, or
 					// whenever validation failed.
-					bool showErrorImage = ((ASPxWebControlBase)Calendar).DesignMode && Calendar.ShowErrorFrame || !Calendar.IsValid;
+					bool showErrorImage = Calendar.DesignMode && Calendar.ShowErrorFrame || !Calendar.IsValid;
 					if(showErrorImage) {
 						// Bootstrap 4 and later mark the control and feedback element as invalid;
 						// Bootstrap 3 sets the error state on the root instead.

@@ -67,7 +67,7 @@ namespace DevExpress.Web.Bootstrap {
 
 		IEnumerator<BootstrapChartCommonSeriesBase> System.Collections.Generic.IEnumerable<BootstrapChartCommonSeriesBase>.GetEnumerator() {
 			foreach(BootstrapChartCommonSeriesBase item in CollectionItems)
-				yield return (BootstrapChartCommonSeriesBase) item;
+				yield return item;
 		}
 		#endregion
 		/// <summary>

@@ -8,7 +8,7 @@ namespace DevExpress.Web.Bootstrap {
     public class BootstrapGridBootstrapSpecificSettings : PropertiesBase {
         public BootstrapGridBootstrapSpecificSettings(ASPxWebControl owner) : base(owner) { }
         [AutoFormatEnable, NotifyParentProperty(true), DefaultValue(BootstrapSizing.NotSet)]
-        public virtual BootstrapSizing Sizing { get { return (BootstrapSizing)(object)GetEnumProperty("Sizing", BootstrapSizing.NotSet); } set { SetEnumProperty("Sizing", BootstrapSizing.NotSet, value); } }
+        public virtual BootstrapSizing Sizing { get { return (BootstrapSizing)GetEnumProperty("Sizing", BootstrapSizing.NotSet); } set { SetEnumProperty("Sizing", BootstrapSizing.NotSet, value); } }
         /// <summary>
         /// Copies Sizing only from a source of the same type; for any other source only the base
         /// values are copied.

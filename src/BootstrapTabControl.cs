@@ -627,7 +627,7 @@ namespace DevExpress.Web.Bootstrap {
         /// properties. The tab must be a BootstrapTab, which CreateTab ensures.
         /// </summary>
         protected override void DataBindTabProperties(Tab tab, object tabObject, TabDataFields dataFields) {
-            base.DataBindTabProperties(tab, tabObject, dataFields as TabDataFields);
+            base.DataBindTabProperties(tab, tabObject, dataFields);
             BootstrapTabDataFields fields = dataFields as BootstrapTabDataFields;
             BootstrapTab bsTab = tab as BootstrapTab;
             // Site map nodes carry custom attributes through their string indexer rather than as

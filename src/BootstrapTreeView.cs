@@ -79,7 +79,7 @@ namespace DevExpress.Web.Bootstrap {
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
 		public new BootstrapTreeViewNode SelectedNode {
 			get { return base.SelectedNode as BootstrapTreeViewNode; }
-			set { base.SelectedNode = (TreeViewNode)value; }
+			set { base.SelectedNode = value; }
 		}
 		#endregion
 		#region Events

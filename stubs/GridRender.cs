@@ -1366,7 +1366,7 @@ namespace DevExpress.Web.Rendering {
 			if(!AdapterInstance.ButtonEnabled || !Grid.IsEnabled()) Link.Enabled = false;
 		}
 		protected internal virtual void AssignInnerControlCssClass(string cssClass) {
-			RenderUtils.AppendDefaultDXClassName(Link ?? (WebControl)this, cssClass);
+			RenderUtils.AppendDefaultDXClassName(Link ?? this, cssClass);
 		}
 	}
 

@@ -70,7 +70,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
             // Any other check state, or an empty CSS class for the state, yields no icon, and the
             // cell then falls back to the check box or the space.
             if(!string.IsNullOrEmpty(iconCssClass)) {
-                IconControl = (WebControl)BootstrapRenderUtils.CreateIconControl(iconCssClass, false);
+                IconControl = BootstrapRenderUtils.CreateIconControl(iconCssClass, false);
                 return IconControl;
             }
             return null;

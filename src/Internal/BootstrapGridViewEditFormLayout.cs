@@ -18,7 +18,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 		/// </summary>
 		protected override int GetColSpan(GridViewDataColumn column) {
 			int columnSpan = column.EditFormSettings.ColumnSpan > 0 ?
-				column.EditFormSettings.ColumnSpan : ((BootstrapGridViewEditingSettings)(object)Grid.SettingsEditing).EditFormColumnSpan;
+				column.EditFormSettings.ColumnSpan : ((BootstrapGridViewEditingSettings)Grid.SettingsEditing).EditFormColumnSpan;
 			int span = Math.Min(columnSpan, ColCount);
 			return span <= 0 ? 6 : span;
 
