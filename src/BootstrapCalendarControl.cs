@@ -14,10 +14,9 @@ namespace DevExpress.Web.Bootstrap {
 		/// </summary>
 		static DateTime MaxDate;
 		static BootstrapCalendarControl() {
-			DateTime maxDate = DateTime.MaxValue;
 			// Date drops the time part, and one month is stepped back so the next AddMonths(1)
 			// stays in range.
-			MaxDate = maxDate.Date.AddMonths(-1);
+			MaxDate = DateTime.MaxValue.Date.AddMonths(-1);
 		}
 		public BootstrapCalendarControl(BootstrapCalendar calendar) {
 			Calendar = calendar;

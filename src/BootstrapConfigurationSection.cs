@@ -24,8 +24,7 @@ namespace DevExpress.Web.Bootstrap {
 		/// other sources.
 		/// </summary>
 		public static BootstrapConfigurationSection Get() {
-			string sectionKey = "devExpress" + '/' + SectionName;
-			return ConfigurationManager.GetSection(sectionKey) as BootstrapConfigurationSection;
+			return ConfigurationManager.GetSection("devExpress" + '/' + SectionName) as BootstrapConfigurationSection;
 		}
 	}
 }

@@ -1046,9 +1046,8 @@ namespace DevExpress.Web.Bootstrap {
 			// The error row is rendered once on the server so the client can clone its markup
 			// instead of building it.
 			startupParams["errorItemHtml"] = RenderUtils.GetRenderResult(new BSGridViewTableEditingErrorRow(this.RenderHelper, true));
-			string script = string.Format("dx.BootstrapClientGridView.postponeInit('{0}', {1});\n",
+			return string.Format("dx.BootstrapClientGridView.postponeInit('{0}', {1});\n",
 				ClientID, HtmlConvertor.ToJSON(startupParams));
-			return script;
 		}
 		/// <summary>
 		/// Swipe paging is reported as both not enabled and disabled, so neither check in the base

@@ -158,8 +158,7 @@ namespace DevExpress.Web.Bootstrap {
 						((BootstrapCheckBox)captionForControl).HasExternalLabel = true;
 					if(captionForControl is BootstrapRadioButton)
 						((BootstrapRadioButton)captionForControl).HasExternalLabel = true;
-					string captionForControlClientID = captionForControl.ClientID();
-					CaptionLabelElement.SetStringAttribute("for", captionForControlClientID);
+					CaptionLabelElement.SetStringAttribute("for", captionForControl.ClientID());
 				}
 			}
 			CaptionLabelElement.SetRenderElement(BootstrapRenderElement.FormControlLabel);

@@ -94,7 +94,7 @@ namespace DevExpress.Web.Bootstrap {
 			}
 		}
 		protected WebControl CreateItemControl(BootstrapListEditItem item) {
-			WebControl itemControl = new BootstrapListBoxItemControl(
+			return new BootstrapListBoxItemControl(
 				item,
 				ListBox.Properties,
 				ListBox.CssClasses.GetListBoxItemCssClass(),
@@ -102,7 +102,6 @@ namespace DevExpress.Web.Bootstrap {
 				ListBox.RenderHelper.ImageColumnExists,
 				ListBox.IsAccessibilityCompliantRender(),
 				ListBox.IsStandAlone());
-			return itemControl;
 		}
 		protected WebControl CreateSampleItemControl() {
 			return new BootstrapListBoxSampleItemControl(

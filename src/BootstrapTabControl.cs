@@ -721,8 +721,7 @@ namespace DevExpress.Web.Bootstrap {
         protected override void OnTabDataBound(TabControlEventArgs e) {
             BootstrapTabControlEventHandler handler = (BootstrapTabControlEventHandler)Events[EventTabDataBound];
             if(handler != null) {
-                BootstrapTabControlEventArgs ea = new BootstrapTabControlEventArgs((BootstrapTab)e.Tab);
-                handler(this, ea);
+                handler(this, new BootstrapTabControlEventArgs((BootstrapTab)e.Tab));
             }
         }
 

@@ -1022,8 +1022,7 @@ namespace DevExpress.Web.Rendering {
 			return AddRowTemplate(Grid.Templates.FilterRow, row, columnCount, -1, "FilterRowTemplate");
 		}
 		public Control AddAdaptiveDetailRowControl(TableRow row, int columnCount) {
-			TableCell cell = CreateTemplateCell(row, columnCount);
-			return cell;
+			return CreateTemplateCell(row, columnCount);
 		}
 		// A row's template container is named with the row's visible index.
 		protected bool AddRowTemplate(ITemplate template, TableRow row, int columnCount, int visibleIndex, string id) {

@@ -34,8 +34,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 			return RenderHelper.Grid.SettingsText.GetEmptyHeaders();
 		}
 		protected bool IsEmptyPanel() {
-			GridViewColumnHelper helper = RenderHelper.Grid.ColumnHelper;
-			return helper.Leafs.Count == 0;
+			return RenderHelper.Grid.ColumnHelper.Leafs.Count == 0;
 		}
 	}
 	public class BSGridViewAdaptiveHeader : ASPxInternalWebControl {
