@@ -297,14 +297,14 @@ namespace DevExpress.Web.Bootstrap {
                 jsonPropertiesInfo.Add(new JsonPropertyInfo(
                     "tickInterval",
                     new JsonPropertyValueGetter(() => TickInterval),
-                    0M));
+                    DefaultTickInterval));
             } else {
                 jsonPropertiesInfo.Add(
                     new JsonPropertyInfo("tickInterval", new JsonNestedProperties(new List<JsonPropertyInfo>{
                         new JsonPropertyInfo(
                             JsonPropertyInfo.ToLowerCamelCase(TickIntervalUnit.ToString() + "s"),
                             new JsonPropertyValueGetter(() => TickInterval),
-                            0M)
+                            DefaultTickInterval)
                     })));
             }
             if(MinorTickIntervalUnit == VizTimeInterval.None) {

@@ -36,12 +36,12 @@ namespace DevExpress.Web.Bootstrap {
 		DefaultValue(typeof(decimal), "0"),
 		]
 		public decimal MinSegmentSize {
-			get { return GetDecimalProperty("MinSegmentSize", 0M); }
+			get { return GetDecimalProperty("MinSegmentSize", DefaultMinSegmentSize); }
 			set {
 				// Negative sizes are rejected here, before storing, so the stored value is never
 				// below zero.
 				Web.Internal.CommonUtils.CheckNegativeValue((double)value, "MinSegmentSize");
-				SetDecimalProperty("MinSegmentSize", 0M, value);
+				SetDecimalProperty("MinSegmentSize", DefaultMinSegmentSize, value);
 			}
 		}
 		[

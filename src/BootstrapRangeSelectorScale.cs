@@ -420,10 +420,10 @@ namespace DevExpress.Web.Bootstrap {
 			// Tick intervals follow the same rule as the range limits: a plain number when the
 			// unit is None, otherwise nested under the pluralized unit name.
 			if(TickIntervalUnit == VizTimeInterval.None)
-				jsonPropertiesInfo.Add(new JsonPropertyInfo("tickInterval", () => TickInterval, 0M));
+				jsonPropertiesInfo.Add(new JsonPropertyInfo("tickInterval", () => TickInterval, DefaultTickInterval));
 			else
 				jsonPropertiesInfo.Add(new JsonPropertyInfo("tickInterval", new JsonNestedProperties(new List<JsonPropertyInfo>
-					{ new JsonPropertyInfo(JsonPropertyInfo.ToLowerCamelCase(TickIntervalUnit + "s"), () => TickInterval, 0M) })));
+					{ new JsonPropertyInfo(JsonPropertyInfo.ToLowerCamelCase(TickIntervalUnit + "s"), () => TickInterval, DefaultTickInterval) })));
 			if(MinorTickIntervalUnit == VizTimeInterval.None)
 				jsonPropertiesInfo.Add(new JsonPropertyInfo("minorTickInterval", () => MinorTickInterval, 0M));
 			else

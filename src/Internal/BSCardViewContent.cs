@@ -64,11 +64,11 @@ namespace DevExpress.Web.Bootstrap.Internal {
 		}
 		protected void CreateNewCard(Control parent) {
 			// This sentinel index marks the new card for the render helper's checks.
-			parent.Controls.Add(CreateCardControl(-2147483647));
+			parent.Controls.Add(CreateCardControl(WebDataProxy.NewRowVisibleIndex));
 		}
 		protected void CreateEmptyCard(Control parent) {
 			// This sentinel index is what IsEmptyCard recognises for the empty data card.
-			parent.Controls.Add(CreateCardControl(-1000000));
+			parent.Controls.Add(CreateCardControl(BootstrapCardViewRenderHelper.EmptyCardVisibleIndex));
 		}
 		protected virtual Control CreateCardControl(int visibleIndex) {
 			return new BSCardViewCardContainer(RenderHelper, visibleIndex);

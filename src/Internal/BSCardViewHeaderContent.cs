@@ -33,7 +33,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 		protected override void PrepareControlHierarchy() {
 			base.PrepareControlHierarchy();
 			// The badge render element is applied only when the toolkit mode value is above 3.
-			if (BadgeControl != null && (int)BootstrapRenderUtils.BootstrapMode > 3)
+			if (BadgeControl != null && BootstrapRenderUtils.BootstrapMode > BootstrapMode.Bootstrap3)
 				BootstrapRenderUtils.SetRenderElement(BadgeControl, BootstrapRenderElement.Badge, BootstrapRenderOption.Default, true);
 		}
 	}

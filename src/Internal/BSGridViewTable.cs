@@ -18,10 +18,10 @@ namespace DevExpress.Web.Bootstrap.Internal {
 		/// </summary>
 		public BSGridViewTable(GridViewRenderHelper renderHelper) : this(renderHelper, GridViewHtmlTableRenderPart.All) { }
 		/// <summary>
-		/// Caches per visible index whether the row has group footers; -2147483647 is pre-seeded as
+		/// Caches per visible index whether the row has group footers; NewRowVisibleIndex is pre-seeded as
 		/// false, so the new-row and etalon index never queries group footers.
 		/// </summary>
-		Dictionary<int, bool> hasGroupFooter = new Dictionary<int, bool>() { { -2147483647, false } };
+		Dictionary<int, bool> hasGroupFooter = new Dictionary<int, bool>() { { WebDataProxy.NewRowVisibleIndex, false } };
 		public BSGridViewTable(GridViewRenderHelper renderHelper, GridViewHtmlTableRenderPart renderPart)
 			: base(renderHelper) {
 			this.renderPart = renderPart;
@@ -193,8 +193,8 @@ namespace DevExpress.Web.Bootstrap.Internal {
 			if (RenderHelper.UseEndlessPaging && !RenderHelper.CanCreateNewRowInEndlessPaging)
 				return;
 			if (DataProxy.IsNewRowEditing) {
-				// -2147483647 marks the new row, which has no visible index in the data.
-				CreateEditRow(-2147483647);
+				// NewRowVisibleIndex marks the new row, which has no visible index in the data.
+				CreateEditRow(WebDataProxy.NewRowVisibleIndex);
 				return;
 			}
 			if(RenderHelper.AllowBatchEditing)
@@ -298,7 +298,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 			// With no init values, no columns, and a data source ID, no etalon row is rendered.
 			if(Grid.BatchEditHelper.NewRowInitValues.Count == 0 && !DataProxy.HasAnyColumn && !string.IsNullOrEmpty(Grid.DataSourceID))
 				return;
-			BSGridViewTableBatchEditEtalonDataRow etalonDataRow = new BSGridViewTableBatchEditEtalonDataRow(RenderHelper, -2147483647);
+			BSGridViewTableBatchEditEtalonDataRow etalonDataRow = new BSGridViewTableBatchEditEtalonDataRow(RenderHelper, WebDataProxy.NewRowVisibleIndex);
 			AddRowAndRaiseRowCreated(etalonDataRow);
 			// The etalon row stays hidden; it is only a template for new batch-edit rows.
 			etalonDataRow.Style["display"] = "none";

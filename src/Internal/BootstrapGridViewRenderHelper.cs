@@ -36,7 +36,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 				text = Grid.SettingsText.GetCommandButtonText(buttonType, AllowBatchEditing);
 			// The new-row edit form uses visibleIndex int.MinValue + 1, so it counts as editing
 			// only while a new row is being edited.
-			bool isNewRowEditing = DataProxy.IsNewRowEditing && visibleIndex == int.MinValue + 1;
+			bool isNewRowEditing = DataProxy.IsNewRowEditing && visibleIndex == DevExpress.Web.Data.WebDataProxy.NewRowVisibleIndex;
 			bool isEditingRow = isNewRowEditing || visibleIndex >= 0 && DataProxy.IsRowEditing(visibleIndex);
 			// Styles are copied into a fresh object so the event handler can change them without
 			// touching the shared button settings.

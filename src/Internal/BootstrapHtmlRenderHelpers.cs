@@ -565,7 +565,7 @@ namespace DevExpress.Web.Bootstrap.Internal
             base.PrepareControlHierarchy();
             // Bootstrap modes above 3 use a danger table-row class; earlier modes use the danger
             // state class.
-            if((int)BootstrapRenderUtils.BootstrapMode > 3)
+            if(BootstrapRenderUtils.BootstrapMode > BootstrapMode.Bootstrap3)
                 BootstrapRenderUtils.SetRenderElement(this, BootstrapRenderElement.Table, BootstrapRenderOption.Danger, true);
             else BootstrapRenderUtils.SetRenderState(this, BootstrapRenderState.Danger);
         }

@@ -79,7 +79,7 @@ namespace DevExpress.Web.Bootstrap.Internal {
 				}
 			}
 			// The badge render element is set only when the Bootstrap mode value is above 3.
-			if(HyperLinkBadgeControl != null && (int)BootstrapRenderUtils.BootstrapMode > 3) {
+			if(HyperLinkBadgeControl != null && BootstrapRenderUtils.BootstrapMode > BootstrapMode.Bootstrap3) {
 				BootstrapRenderUtils.SetRenderElement(HyperLinkBadgeControl, BootstrapRenderElement.Badge, BootstrapRenderOption.Default, true);
 			}
 		}
