@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using DevExpress.Utils;
 using DevExpress.Web.Bootstrap.Internal;
 using DevExpress.Web.Internal;
-using LPC = DevExpress.Web.Bootstrap.Internal.BootstrapRenderUtils;
 namespace DevExpress.Web.Bootstrap {
 	[
 	DevExpress.Utils.ToolboxTabName("DX.17.2: Bootstrap Controls"),
@@ -222,7 +221,7 @@ namespace DevExpress.Web.Bootstrap {
 			// Loading panel settings are sent only outside the designer and when enabled; the div
 			// flag controls whether they include the covering div.
 			if(HasLoadingPanel() && SettingsLoadingPanel.Enabled)
-				LPC.CreateLoadingPanelProperties(properties, SettingsLoadingPanel, HasLoadingDiv());
+				BootstrapRenderUtils.CreateLoadingPanelProperties(properties, SettingsLoadingPanel, HasLoadingDiv());
 		}
 		/// <summary>
 		/// Handlers are read from the Events list at raise time, so handlers attached or removed
